@@ -1,0 +1,6 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+[assembly: AssemblyVersion("0.0.0.0")]
+[assembly: AssemblyTitle("Assembly-UnityScript")]
+[assembly: AssemblyProduct("Assembly-UnityScript")]

@@ -1,0 +1,155 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Click-to-destroy handler for one level: a left click on an object tagged "1" destroys it, with a
+/// sound when audio is on, and updates the static counters by mode.
+/// </summary>
+[Serializable]
+public class Destroythings82 : MonoBehaviour {
+   /// <summary>
+   /// The static state is shared by all instances and outlives the scene unless it is reset.
+   /// </summary>
+   public static bool ispressed;
+   public UnityEngine.AudioClip destroyobject;
+   public static bool destroyable;
+   public static bool powering;
+   public static int destroyenough;
+   public static int destroynum;
+   public UIButton countdown1;
+   public UIButton countdown2;
+   public UIButton countdown3;
+   public UIButton destroycount;
+   public UIButton edestroycount;
+   public static bool particle;
+   public static bool doit = true;
+
+   /// <summary>
+   /// The eight guards split on cheating, timing and sound; keep the sound and silent pairs
+   /// counting the same.
+   /// </summary>
+   public virtual void Update() {
+   if ((!Controlingamemenu82.cheating) && (!Controlingamemenu82.timing) && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
+         RaycastHit hit = default(RaycastHit);
+         if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit)) {
+         if (((GameObject)((Component)hit.transform).gameObject).tag == "1") {
+         (((Component)this).audio).PlayOneShot(destroyobject);
+                  GameObject.Destroy((UnityEngine.Object)((Component)hit.transform).gameObject);
+                  destroynum += 1;
+               }
+            }
+         }
+   if ((!Controlingamemenu82.cheating) && (!Controlingamemenu82.timing) && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
+         RaycastHit hit2 = default(RaycastHit);
+         if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit2)) {
+         if (((GameObject)((Component)hit2.transform).gameObject).tag == "1") {
+                  GameObject.Destroy((UnityEngine.Object)((Component)hit2.transform).gameObject);
+                  destroynum += 1;
+               }
+            }
+         }
+   // Timed play adds to both destroyenough and destroynum.
+   if ((!Controlingamemenu82.cheating) && Controlingamemenu82.timing && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
+         RaycastHit hit3 = default(RaycastHit);
+         if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit3)) {
+         if (((GameObject)((Component)hit3.transform).gameObject).tag == "1") {
+         (((Component)this).audio).PlayOneShot(destroyobject);
+                  GameObject.Destroy((UnityEngine.Object)((Component)hit3.transform).gameObject);
+                  destroyenough += 1;
+                  destroynum += 1;
+               }
+            }
+         }
+   if ((!Controlingamemenu82.cheating) && Controlingamemenu82.timing && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
+         RaycastHit hit4 = default(RaycastHit);
+         if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit4)) {
+         if (((GameObject)((Component)hit4.transform).gameObject).tag == "1") {
+                  GameObject.Destroy((UnityEngine.Object)((Component)hit4.transform).gameObject);
+                  destroyenough += 1;
+                  destroynum += 1;
+               }
+            }
+         }
+   // Cheating destroys objects without counting them.
+   if (Controlingamemenu82.cheating && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
+         RaycastHit hit5 = default(RaycastHit);
+         if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit5)) {
+         if (((GameObject)((Component)hit5.transform).gameObject).tag == "1") {
+         (((Component)this).audio).PlayOneShot(destroyobject);
+                  GameObject.Destroy((UnityEngine.Object)((Component)hit5.transform).gameObject);
+               }
+            }
+         }
+   if (Controlingamemenu82.cheating && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
+         RaycastHit hit6 = default(RaycastHit);
+         if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit6)) {
+         if (((GameObject)((Component)hit6.transform).gameObject).tag == "1") GameObject.Destroy((UnityEngine.Object)((Component)hit6.transform).gameObject);
+            }
+         }
+   // This overlaps the cheating block above, so the same click can reach here too and adds 1 to
+   // destroyenough, since the destroyed object stays until the end of the frame.
+   if (Controlingamemenu82.cheating && Controlingamemenu82.timing && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
+         RaycastHit hit7 = default(RaycastHit);
+         if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit7)) {
+         if (((GameObject)((Component)hit7.transform).gameObject).tag == "1") {
+         (((Component)this).audio).PlayOneShot(destroyobject);
+                  GameObject.Destroy((UnityEngine.Object)((Component)hit7.transform).gameObject);
+                  destroyenough += 1;
+               }
+            }
+         }
+   if (Controlingamemenu82.cheating && Controlingamemenu82.timing && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
+         RaycastHit hit8 = default(RaycastHit);
+         if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit8)) {
+         if (((GameObject)((Component)hit8.transform).gameObject).tag == "1") {
+                  GameObject.Destroy((UnityEngine.Object)((Component)hit8.transform).gameObject);
+                  destroyenough += 1;
+               }
+            }
+         }
+      // While doit is true, this starts another enable coroutine on every frame.
+      if (doit) {
+      StartCoroutine("enable");
+   }
+   }
+   /// <summary>
+   /// Sequence: hide edestroycount, show destroycount after 1 s, and when rockon is set enable
+   /// destroying at 4 s.
+   /// </summary>
+   public virtual IEnumerator enable() {
+   ((AutoSpriteControlBase)edestroycount).Hide(true);
+      yield return 
+      new UnityEngine.WaitForSeconds(1);
+      ((AutoSpriteControlBase)destroycount).Hide(false);
+   if (Controlingamemenu82.rockon) {
+         yield return 
+         new UnityEngine.WaitForSeconds(3);
+         destroyable = true;
+      }
+   }
+   /// <summary>
+   /// If displaythegoal is set, enabling destroy is left to other code.
+   /// </summary>
+   public virtual void Start() {
+      StartCoroutine("enables");
+      if (!Controlingamemenu82.displaythegoal) {
+      StartCoroutine("enabledestroy");
+      }
+   }
+   public virtual IEnumerator enables() {
+   ((AutoSpriteControlBase)edestroycount).Hide(true);
+      yield return 
+      new UnityEngine.WaitForSeconds(1);
+      ((AutoSpriteControlBase)destroycount).Hide(false);
+   }
+   /// <summary>
+   /// Enables destroying 3 s after Start.
+   /// </summary>
+   public virtual IEnumerator enabledestroy() {
+      yield return 
+      new UnityEngine.WaitForSeconds(3);
+      destroyable = true;
+   }
+   public virtual void Main() {}
+}

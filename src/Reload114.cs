@@ -1,0 +1,208 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Reload114 : MonoBehaviour
+{
+	public bool lost;
+	public UIButton ingamemenubackground;
+	public UIPanelManager panel;
+	public UIButton edestroycount;
+	public UIButton odestroycount;
+	
+	public UIButton countup1;
+	public UIButton countup2;
+	public UIButton countup3;
+	public UIButton countup4;
+	public UIButton countup5;
+	public static bool land;
+	public UIButton star3win;
+	public UIButton star2win;
+	public UIButton star1win;
+	public bool again;
+	public UIButton score1;
+	public UIButton score2;
+	public UIButton score3;
+	public PackedSprite sprite;
+	public static bool actives;
+	public AudioClip childrencheer;
+	public AudioClip crowdoh;
+	public AudioClip sweep;
+	
+	public IEnumerator OnCollisionEnter (Collision col)
+	{
+		// Unity runs this as a coroutine. This check comes before the tag test, so any collision
+		// below height 47 shows the lost menu at once.
+		if(transform.position.y < 47 ) // not win
+		{
+			sprite.DoAnim("lost");
+			Destroys114.pauseable = false;
+			Destroythings114.destroyable = false;
+			if(gamesoundmanager.soundon)audio.PlayOneShot(crowdoh);
+			Time.timeScale = 0;
+			ingamemenubackground.Hide(false);
+			panel.BringIn("lost menu");
+		}
+		// again is set only after the first one-second wait.
+		if(col.gameObject.tag == "base" && again == false)
+		{
+			land = true;
+			sprite.DoAnim("land");
+			
+			// WaitForSeconds uses scaled time, so once timeScale is 0 the remaining waits stop
+			// advancing.
+			yield return new WaitForSeconds(1);
+			edestroycount.Hide(false);
+			odestroycount.Hide(true);
+			
+			// Exactly one countup button is visible at a time, stepping 5 down to 1 every 4
+			// seconds. The result is judged 1 + 4*4 + 1 = 18 seconds after landing.
+			countup5.Hide(false);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(true);
+			again = true;
+			yield return new WaitForSeconds(4);
+			countup5.Hide(true);
+			countup4.Hide(false);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(true);
+			yield return new WaitForSeconds(4);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(false);
+			countup2.Hide(true);
+			countup1.Hide(true);
+			yield return new WaitForSeconds(4);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(false);
+			countup1.Hide(true);
+			yield return new WaitForSeconds(4);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(false);
+			
+			yield return new WaitForSeconds(1);
+
+			// The height is checked again after the countdown, so a tower that falls during it
+			// loses. At exactly 47 neither branch runs.
+			if(transform.position.y < 47 ) // not win
+				{
+					sprite.DoAnim("lost");
+					Destroys114.pauseable = false;
+					Destroythings114.destroyable = false;
+					lost = true;
+					if(gamesoundmanager.soundon)audio.PlayOneShot(crowdoh);
+					Time.timeScale = 0;
+					ingamemenubackground.Hide(false);
+					panel.BringIn("lost menu");
+				}
+			if(transform.position.y > 47 ) //win
+			{
+				Time.timeScale = 0.00001f; 
+				
+				if(gamesoundmanager.soundon){
+					audio.PlayOneShot(sweep);
+					audio.PlayOneShot(childrencheer);
+				}
+				
+				actives = true;
+				WinParticleLevel114.stops = true;
+				Destroys114.pauseable = false;
+				Destroythings114.destroyable = false;
+				AdMobAndroid.hideBanner(true);
+				Time.timeScale = 0;
+				ingamemenubackground.Hide(false);
+				panel.BringIn("win menu");
+				// numstag8 is counted across levels and grows at most once for this level, because
+				// plus114 is saved alongside it.
+				Gameunlock.done114 = true;
+				EasySave.saveBool(Gameunlock.done114, "kinkin/done.114");
+				if(Gameunlock.done114 == true && !Gameunlock.plus114)
+				{
+					Gameunlock.numstag8++;
+					Gameunlock.plus114 = true;
+				}
+				EasySave.saveBool(Gameunlock.plus114, "kinkin/plus.114");
+				EasySave.saveInt(Gameunlock.numstag8, "kinkin/numstag.8");
+				// Star bands by destroynum: below 7 gives three stars, exactly 7 gives two, and 8
+				// to 12 gives one. At 13 or more, stars and score are unchanged.
+				if(Destroythings114.destroynum < 7)
+				{
+					if(!RankProgress.rank3lvl114)
+					{
+						RankProgress.rank3lvl114 = true;
+						RankProgress.rank2lvl114 = false;
+						RankProgress.rank1lvl114 = false;
+						star3win.Hide(false);
+						score.CurrentScore += 3;
+						score3.Hide(false);
+					}
+					else
+					{
+						RankProgress.rank3lvl114 = true;
+						RankProgress.rank2lvl114 = false;
+						RankProgress.rank1lvl114 = false;
+						score.CurrentScore += 3;
+						star3win.Hide(false);
+						score3.Hide(false);
+					}
+				}
+				// The rank checks below read the flags as already updated by the three-star block.
+				if(Destroythings114.destroynum < 8 && Destroythings114.destroynum > 6)
+				{
+					if(!RankProgress.rank3lvl114 || !RankProgress.rank1lvl114)
+					{
+						RankProgress.rank2lvl114 = true;
+						score.CurrentScore += 2;
+						score2.Hide(false);
+						star2win.Hide(false);
+					}
+					if(RankProgress.rank3lvl114)
+					{
+						score.CurrentScore += 2;
+						score2.Hide(false);
+						star2win.Hide(false);
+					}
+					if(RankProgress.rank1lvl114)
+					{
+						RankProgress.rank2lvl114 = true;
+						RankProgress.rank1lvl114 = false;
+						score.CurrentScore += 2;
+						score2.Hide(false);
+						star2win.Hide(false);
+					}
+				}
+				
+				// Every matching band adds its points to the shared score.
+				if(Destroythings114.destroynum < 13 && Destroythings114.destroynum > 7)
+				{
+					if(!RankProgress.rank3lvl114 && !RankProgress.rank2lvl114)
+					{
+						RankProgress.rank1lvl114 = true;
+						score.CurrentScore += 1;
+						star1win.Hide(false);
+						score1.Hide(false);
+					}
+					if(RankProgress.rank3lvl114 || RankProgress.rank2lvl114)
+					{
+						score.CurrentScore +=1;
+						star1win.Hide(false);
+						score1.Hide(false);
+					}
+				}
+				EasySave.saveBool(RankProgress.rank3lvl114, "kinkin/rank/rank3.lvl114");
+				EasySave.saveBool(RankProgress.rank2lvl114, "kinkin/rank/rank2.lvl114");
+				EasySave.saveBool(RankProgress.rank1lvl114, "kinkin/rank/rank1.lvl114");
+				// The score key is shared by all levels, so this saves the running total.
+				EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+			}
+		}
+	}
+}

@@ -1,0 +1,278 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Reload14 : MonoBehaviour
+{
+	public bool lost = false;
+	public UIButton ingamemenubackground;
+	public UIPanelManager panel;
+	public UIButton edestroycount;
+	public UIButton odestroycount;
+	public UIButton countup1;
+	public UIButton countup2;
+	public UIButton countup3;
+	public UIButton countup4;
+	public UIButton countup5;
+	public static bool land;
+	public UIButton star3win;
+	public UIButton star2win;
+	public UIButton star1win;
+	public bool again;
+	public UIButton score1;
+	public UIButton score2;
+	public UIButton score3;
+	public PackedSprite sprite;
+	public static bool actives;
+	public AudioClip childrencheer;
+	public AudioClip crowdoh;
+	public AudioClip sweep;
+	
+	/// <summary>
+	/// Unity runs this as a coroutine on every collision, so one call may still be counting down
+	/// when later contacts arrive.
+	/// </summary>
+	public IEnumerator OnCollisionEnter (Collision col)
+	{
+		// This height check runs on every contact, not only base contacts, so any collision below
+		// 47 ends the level at once.
+		if (transform.position.y < 47)
+		{
+			sprite.DoAnim ("lost");
+			Destroys14.pauseable = false;
+			Destroythings14.destroyable = false;
+			
+			if (gamesoundmanager.soundon)
+				audio.PlayOneShot(crowdoh);
+			Time.timeScale = 0;
+			ingamemenubackground.Hide(false);
+			panel.BringIn("lost menu");
+		}
+		
+		// again is set only after the first one-second wait, so a second base contact inside that
+		// second starts another countdown.
+		if (col.gameObject.tag == "base" && again == false)
+		{
+			land = true;
+			sprite.DoAnim ("land");
+			yield return new WaitForSeconds (1);
+			edestroycount.Hide(false);
+			odestroycount.Hide(true);
+			countup5.Hide(false);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(true);
+			again = true;
+			// Digits show 5 down to 1 at four-second steps, so the verdict comes about 18 seconds
+			// after landing.
+			yield return new WaitForSeconds (4);
+			countup5.Hide(true);
+			countup4.Hide(false);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(true);
+			yield return new WaitForSeconds (4);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(false);
+			countup2.Hide(true);
+			countup1.Hide(true);
+			yield return new WaitForSeconds (4);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(false);
+			countup1.Hide(true);
+			yield return new WaitForSeconds (4);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(false);
+			yield return new WaitForSeconds (1);
+			// At exactly 47 neither branch runs, so no menu appears.
+			if(transform.position.y < 47 )
+			{
+				sprite.DoAnim("lost");
+				Destroys14.pauseable = false;
+				Destroythings14.destroyable = false;
+				lost = true;
+				if(gamesoundmanager.soundon)
+					audio.PlayOneShot(crowdoh);
+				Time.timeScale = 0;
+				ingamemenubackground.Hide(false);
+				panel.BringIn("lost menu");
+			}
+			if(transform.position.y > 47)
+			{
+				// Setting the scale to zero a few lines later overrides this value, so it has no
+				// effect within this frame.
+				Time.timeScale = 0.00001f ;
+				if(gamesoundmanager.soundon) 
+				{
+					audio.PlayOneShot(sweep);
+					audio.PlayOneShot(childrencheer);
+				}
+				actives = true;
+				WinParticleLevel14.stops = true;
+				Destroys14.pauseable = false;
+				Destroythings14.destroyable = false;
+				// Ads and UI change only after the sounds start, and the zero time scale does not
+				// stop PlayOneShot audio.
+				AdMobAndroid.hideBanner(true);
+				Time.timeScale = 0;
+				ingamemenubackground.Hide(false);
+				panel.BringIn("win menu");
+				Gameunlock.level15unlock = true;
+				EasySave.saveBool(Gameunlock.level15unlock,"calnenor/level15.unlock");
+				
+				// level14f marks a first clear; the first clear awards 3, 2 or 1 points for the
+				// stars, replays award 1.
+				if (!Gameunlock.level14f)
+				{
+					Gameunlock.level14f = true;
+					
+					// This if has no braces, so the else belongs to the inner test, and both
+					// branches award three stars whenever destroynum is below 4.
+					if (Destroythings14.destroynum < 4)
+					if ( !RankProgress.rank3lvl14 )
+					{
+						RankProgress.rank3lvl14 = true;
+						RankProgress.rank2lvl14 = false;
+						RankProgress.rank1lvl14 = false;
+						star3win.Hide(false);
+						score.CurrentScore += 3;
+						score3.Hide(false);
+					}
+					else
+					{
+						RankProgress.rank3lvl14 = true;
+						RankProgress.rank2lvl14 = false;
+						RankProgress.rank1lvl14 = false;
+						score.CurrentScore += 3;
+						star3win.Hide(false);
+						score3.Hide(false);
+					}
+					// With destroynum at 4, the first condition is always true and rank3lvl14 is
+					// set again, so this branch adds 2 and then another 2; for example, a total of
+					// 4 points on a first clear.
+					if(Destroythings14.destroynum < 5 && Destroythings14.destroynum > 3)
+					{
+						if(!RankProgress.rank3lvl14 || !RankProgress.rank1lvl14 )
+						{
+							RankProgress.rank2lvl14 = true;
+							score.CurrentScore += 2;
+							score2.Hide (false);
+							star2win.Hide (false);
+						}
+						if (RankProgress.rank3lvl14)
+						{
+							score.CurrentScore += 2;
+							score2.Hide (false);
+							star2win.Hide (false);
+						}
+						if (RankProgress.rank1lvl14)
+						{
+							RankProgress.rank2lvl14 = true;
+							RankProgress.rank1lvl14 = false;
+							score.CurrentScore += 2;
+							score2.Hide (false);
+							star2win.Hide (false);
+						}
+					}
+					// destroynum of 12 or more matches no band, so no stars or points are given
+					// but the win still saves.
+					if(Destroythings14.destroynum < 12 && Destroythings14.destroynum > 4)
+					{
+						if(!RankProgress.rank3lvl14 && !RankProgress.rank2lvl14)
+						{
+							RankProgress.rank1lvl14 = true;
+							score.CurrentScore += 1;
+							star1win.Hide (false);
+							score1.Hide (false);
+						}
+						if(RankProgress.rank3lvl14 || RankProgress.rank2lvl14)
+						{
+							score.CurrentScore += 1;
+							star1win.Hide (false);
+							score1.Hide (false);
+						}
+					}
+				}
+				else
+				{
+					// On replays every band adds 1 point per matched block, so a three-star replay
+					// adds 1.
+					if (Destroythings14.destroynum < 4)
+					if ( !RankProgress.rank3lvl14 )
+					{
+						RankProgress.rank3lvl14 = true;
+						RankProgress.rank2lvl14 = false;
+						RankProgress.rank1lvl14 = false;
+						star3win.Hide(false);
+						score.CurrentScore += 1;
+						score1.Hide(false);
+					}
+					else
+					{
+						RankProgress.rank3lvl14 = true;
+						RankProgress.rank2lvl14 = false;
+						RankProgress.rank1lvl14 = false;
+						score.CurrentScore += 1;
+						star3win.Hide(false);
+						score1.Hide(false);
+					}
+					if(Destroythings14.destroynum < 5 && Destroythings14.destroynum > 3)
+					{
+						if(!RankProgress.rank3lvl14 || !RankProgress.rank1lvl14 )
+						{
+							RankProgress.rank2lvl14 = true;
+							score.CurrentScore += 1;
+							score1.Hide (false);
+							star2win.Hide (false);
+						}
+						if (RankProgress.rank3lvl14)
+						{
+							score.CurrentScore += 1;
+							score1.Hide (false);
+							star2win.Hide (false);
+						}
+						if (RankProgress.rank1lvl14)
+						{
+							RankProgress.rank2lvl14 = true;
+							RankProgress.rank1lvl14 = false;
+							score.CurrentScore += 1;
+							score1.Hide (false);
+							star2win.Hide (false);
+						}
+					}
+					if(Destroythings14.destroynum < 12 && Destroythings14.destroynum > 4)
+					{
+						if(!RankProgress.rank3lvl14 && !RankProgress.rank2lvl14)
+						{
+							RankProgress.rank1lvl14 = true;
+							score.CurrentScore += 1;
+							star1win.Hide (false);
+							score1.Hide (false);
+						}
+						if(RankProgress.rank3lvl14 || RankProgress.rank2lvl14)
+						{
+							score.CurrentScore += 1;
+							star1win.Hide (false);
+							score1.Hide (false);
+						}
+					}
+				}
+				
+				// All keys are written after scoring, so the saved rank and score reflect this
+				// win.
+				EasySave.saveBool(Gameunlock.level14f,"calnenor/level14.f");
+				EasySave.saveBool(RankProgress.rank3lvl14,"calnenor/rank/rank3.lvl14");
+				EasySave.saveBool(RankProgress.rank2lvl14,"calnenor/rank/rank2.lvl14");
+				EasySave.saveBool(RankProgress.rank1lvl14,"calnenor/rank/rank1.lvl14");
+				EasySave.saveInt(score.CurrentScore,"calnenor/other/sco.re");
+			}
+		}
+	}
+}

@@ -1,0 +1,188 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Reload43 : MonoBehaviour
+{
+	public bool lost;
+	public UIButton ingamemenubackground;
+	public UIPanelManager panel;
+	public UIButton edestroycount;
+	public UIButton odestroycount;
+	public UIButton countup1;
+	public UIButton countup2;
+	public UIButton countup3;
+	public UIButton countup4;
+	public UIButton countup5;
+	public static bool land;
+	public UIButton star3win;
+	public UIButton star2win;
+	public UIButton star1win;
+	public bool again;
+	public UIButton score1;
+	public UIButton score2;
+	public UIButton score3;
+	public PackedSprite sprite;
+	public static bool actives;
+	public AudioClip childrencheer;
+	public AudioClip crowdoh;
+	public AudioClip sweep;
+	
+	public IEnumerator OnCollisionEnter(Collision col){
+		// This height check runs on every collision, not only the base one, so any contact while
+		// the piece sits below 47 ends the level at once.
+		if(!(transform.position.y >= 47)){
+			sprite.DoAnim ("lost");
+			Destroys43.pauseable = false;
+			Destroythings43.destroyable = false;
+			if(gamesoundmanager.soundon == true)
+				audio.PlayOneShot(crowdoh);
+			// Unity runs a collision handler that returns IEnumerator as a coroutine, so the waits
+			// below pause only this call, not the frame.
+			Time.timeScale = 0;
+			ingamemenubackground.Hide(false);
+			panel.BringIn("lost menu");
+		}
+		// The flag is set only after the first one-second wait, so it blocks repeats only from
+		// that point on.
+		if(col.gameObject.tag == "base" && again == false) {
+			land = true;
+			sprite.DoAnim ("land");
+			// WaitForSeconds uses scaled time: 1 + 4 + 4 + 4 + 4 + 1 = 18 seconds of play from
+			// landing to the verdict.
+			yield return new WaitForSeconds(1);
+			edestroycount.Hide(false);
+			odestroycount.Hide(true);
+			countup5.Hide(false);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(true);
+			again = true;
+			yield return new WaitForSeconds(4);
+			countup5.Hide(true);
+			countup4.Hide(false);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(true);
+			yield return new WaitForSeconds(4);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(false);
+			countup2.Hide(true);
+			countup1.Hide(true);
+			yield return new WaitForSeconds(4);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(false);
+			countup1.Hide(true);
+			yield return new WaitForSeconds(4);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(false);
+			yield return new WaitForSeconds(1);
+			// The piece is judged on the height it holds after the countdown. At exactly 47
+			// neither this branch nor the win branch runs.
+			if(!(transform.position.y >= 47)){
+				sprite.DoAnim ("lost");
+				Destroys43.pauseable = false;
+				Destroythings43.destroyable = false;
+				lost = true;
+				if(gamesoundmanager.soundon == true)
+					audio.PlayOneShot(crowdoh);
+				// Time scale 0 stops physics and any scaled waits while the menu is shown.
+				Time.timeScale = 0;
+				ingamemenubackground.Hide(false);
+				panel.BringIn("lost menu");
+			}
+			if(!(transform.position.y <= 47)){
+				Time.timeScale = 0.00001f;
+				if(gamesoundmanager.soundon == true){
+					audio.PlayOneShot(sweep);
+					audio.PlayOneShot(childrencheer);}
+				actives = true;
+				WinParticleSpawnerFortyThree.stops = true;
+				Destroys43.pauseable = false;
+				Destroythings43.destroyable = false;
+				AdMobAndroid.hideBanner(true);
+				Time.timeScale = 0;
+				ingamemenubackground.Hide(false);
+				panel.BringIn("win menu");
+				// The plus flag makes the stage counter grow only on the first win of this level.
+				// Later wins save the same count again.
+				Gameunlock.done43 = true;
+				EasySave.saveBool(Gameunlock.done43, "kinkin/"+ "done.43");
+				if(Gameunlock.done43 == true){
+					if(Gameunlock.plus43 == false){
+						Gameunlock.numstag3 ++;
+						Gameunlock.plus43 = true;
+					}
+				}
+				EasySave.saveBool(Gameunlock.plus43, "kinkin/"+ "plus.43");
+				// Saved under a key shared by every level of this stage.
+				EasySave.saveInt(Gameunlock.numstag3, "kinkin/"+ "numstag.3");
+				// Bands for this level: 0 to 7 destroyed gives 3 stars, 8 gives 2, 9 to 13 gives
+				// 1, and 14 or more gives none. Every band adds its stars to the total score on
+				// each win, replays included.
+				if(Destroythings43.destroynum < 8){
+					if(RankProgress.rank3lvl43 == false){
+						RankProgress.rank3lvl43 = true;
+						RankProgress.rank2lvl43 = false;
+						RankProgress.rank1lvl43 = false;
+						star3win.Hide(false);
+						score.CurrentScore += 3;
+						score3.Hide(false);
+					}
+					else
+					{
+						RankProgress.rank3lvl43 = true;
+						RankProgress.rank2lvl43 = false;
+						RankProgress.rank1lvl43 = false;
+						score.CurrentScore += 3;
+						star3win.Hide(false);
+						score3.Hide(false);
+					}
+				}
+				if(Destroythings43.destroynum < 9 && Destroythings43.destroynum > 7){
+					if(RankProgress.rank3lvl43 == false || RankProgress.rank1lvl43 == false){
+					RankProgress.rank2lvl43 = true;
+					score.CurrentScore += 2;
+					score2.Hide(false);
+					star2win.Hide(false);}
+					if(RankProgress.rank3lvl43 == true){
+					score.CurrentScore += 2;
+					score2.Hide(false);
+					star2win.Hide(false);}
+					if(RankProgress.rank1lvl43 == true){
+					RankProgress.rank2lvl43 = true;
+					RankProgress.rank1lvl43 = false;
+					score.CurrentScore += 2;
+					score2.Hide(false);
+					star2win.Hide(false);}
+				}
+				if(Destroythings43.destroynum < 14 && Destroythings43.destroynum > 8){
+					if(RankProgress.rank3lvl43 == false && RankProgress.rank2lvl43 == false){
+						RankProgress.rank1lvl43 = true;
+						score.CurrentScore += 1;
+						star1win.Hide(false);
+						score1.Hide(false);
+					}
+					else if(RankProgress.rank3lvl43 == true || RankProgress.rank2lvl43 == true){
+						score.CurrentScore += 1;
+						star1win.Hide(false);
+						score1.Hide(false);
+					}
+				}
+				EasySave.saveBool(RankProgress.rank3lvl43, "kinkin/"+ "rank/"+ "rank3.lvl43");
+				EasySave.saveBool(RankProgress.rank2lvl43, "kinkin/"+ "rank/"+ "rank2.lvl43");
+				EasySave.saveBool(RankProgress.rank1lvl43, "kinkin/"+ "rank/"+ "rank1.lvl43");
+				// All levels share this key, so it holds the running total of every star ever
+				// earned.
+				EasySave.saveInt(score.CurrentScore, "kinkin/"+ "other/"+ "sco.re");
+			}
+		}
+	}
+}

@@ -1,0 +1,280 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Ends a level when the piece settles. Landing on the object tagged "base" runs an 18 second
+/// countdown, then decides win or loss by height, then shows the menu and saves progress.
+/// </summary>
+[Serializable]
+public class Reload81 : MonoBehaviour
+{
+	public bool lost;
+
+	public UIButton ingamemenubackground;
+
+	public UIPanelManager panel;
+
+	public UIButton edestroycount;
+
+	public UIButton odestroycount;
+
+	public UIButton countup1;
+
+	public UIButton countup2;
+
+	public UIButton countup3;
+
+	public UIButton countup4;
+
+	public UIButton countup5;
+
+	public static bool land;
+
+	public UIButton star3win;
+
+	public UIButton star2win;
+
+	public UIButton star1win;
+
+	public bool again;
+
+	public UIButton score1;
+
+	public UIButton score2;
+
+	public UIButton score3;
+
+	public PackedSprite sprite;
+
+	public static bool actives;
+
+	public AudioClip childrencheer;
+
+	public AudioClip crowdoh;
+
+	public AudioClip sweep;
+
+	public Reload81()
+	{
+	}
+
+	static Reload81()
+	{
+	}
+
+	/// <summary>
+	/// Unity runs an IEnumerator OnCollisionEnter as a coroutine, so every contact starts its own
+	/// run of this method.
+	/// </summary>
+	public virtual IEnumerator OnCollisionEnter(Collision col)
+	{
+		// This height check runs on every collision, whatever it hits and before the base check,
+		// so any contact below 47 loses at once.
+		bool flag = !(((Component)this).transform.position.y >= 47f);
+		if (flag)
+		{
+			((AutoSpriteBase)sprite).DoAnim("lost");
+			Destroys81.pauseable = false;
+			Destroythings81.destroyable = false;
+			if (gamesoundmanager.soundon)
+			{
+				((Component)this).audio.PlayOneShot(crowdoh);
+			}
+			// With timeScale at 0, WaitForSeconds never completes, so a countdown already running
+			// will not reach its verdict.
+			Time.timeScale = 0f;
+			((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+			panel.BringIn("lost menu");
+		}
+		// The again flag lets only the first base contact start the countdown.
+		bool flag2 = col.gameObject.tag == "base" && !again;
+		if (flag2)
+		{
+			land = true;
+			((AutoSpriteBase)sprite).DoAnim("land");
+			yield return (object)new WaitForSeconds(1f);
+			((AutoSpriteControlBase)edestroycount).Hide(false);
+			((AutoSpriteControlBase)odestroycount).Hide(true);
+			((AutoSpriteControlBase)countup5).Hide(false);
+			((AutoSpriteControlBase)countup4).Hide(true);
+			((AutoSpriteControlBase)countup3).Hide(true);
+			((AutoSpriteControlBase)countup2).Hide(true);
+			((AutoSpriteControlBase)countup1).Hide(true);
+			// again is set only after the first one-second wait, so another base contact during
+			// that second also starts a sequence.
+			again = true;
+			// The waits total 1 + 4×4 + 1 = 18 seconds of scaled time. countup5 to countup1 are
+			// shown one at a time, four seconds each.
+			yield return (object)new WaitForSeconds(4f);
+			((AutoSpriteControlBase)countup5).Hide(true);
+			((AutoSpriteControlBase)countup4).Hide(false);
+			((AutoSpriteControlBase)countup3).Hide(true);
+			((AutoSpriteControlBase)countup2).Hide(true);
+			((AutoSpriteControlBase)countup1).Hide(true);
+			yield return (object)new WaitForSeconds(4f);
+			((AutoSpriteControlBase)countup5).Hide(true);
+			((AutoSpriteControlBase)countup4).Hide(true);
+			((AutoSpriteControlBase)countup3).Hide(false);
+			((AutoSpriteControlBase)countup2).Hide(true);
+			((AutoSpriteControlBase)countup1).Hide(true);
+			yield return (object)new WaitForSeconds(4f);
+			((AutoSpriteControlBase)countup5).Hide(true);
+			((AutoSpriteControlBase)countup4).Hide(true);
+			((AutoSpriteControlBase)countup3).Hide(true);
+			((AutoSpriteControlBase)countup2).Hide(false);
+			((AutoSpriteControlBase)countup1).Hide(true);
+			yield return (object)new WaitForSeconds(4f);
+			((AutoSpriteControlBase)countup5).Hide(true);
+			((AutoSpriteControlBase)countup4).Hide(true);
+			((AutoSpriteControlBase)countup3).Hide(true);
+			((AutoSpriteControlBase)countup2).Hide(true);
+			((AutoSpriteControlBase)countup1).Hide(false);
+			yield return (object)new WaitForSeconds(1f);
+			// The height is read again after the countdown, so the piece must still be high enough
+			// when time runs out.
+			bool flag3 = !(((Component)this).transform.position.y >= 47f);
+			if (flag3)
+			{
+				((AutoSpriteBase)sprite).DoAnim("lost");
+				Destroys81.pauseable = false;
+				Destroythings81.destroyable = false;
+				lost = true;
+				if (gamesoundmanager.soundon)
+				{
+					((Component)this).audio.PlayOneShot(crowdoh);
+				}
+				Time.timeScale = 0f;
+				((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+				panel.BringIn("lost menu");
+			}
+			// A height of exactly 47 matches neither this test nor the loss test, so no menu
+			// opens.
+			bool flag4 = (double)((Component)this).transform.position.y > 47.0;
+			if (flag4)
+			{
+				Time.timeScale = 1E-05f;
+				if (gamesoundmanager.soundon)
+				{
+					((Component)this).audio.PlayOneShot(sweep);
+					((Component)this).audio.PlayOneShot(childrencheer);
+				}
+				actives = true;
+				WinParticleSpawner81.stops = true;
+				Destroys81.pauseable = false;
+				Destroythings81.destroyable = false;
+				AdMobAndroid.hideBanner(true);
+				Time.timeScale = 0f;
+				((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+				panel.BringIn("win menu");
+				// The stage counter goes up only once per level, guarded by plus81, but it is
+				// saved on every win.
+				Gameunlock.done81 = true;
+				EasySave.saveBool(Gameunlock.done81, "calnenor/done.81");
+				bool flag5 = Gameunlock.done81;
+				if (flag5)
+				{
+					bool flag6 = !Gameunlock.plus81;
+					if (flag6)
+					{
+						Gameunlock.numstag6++;
+						Gameunlock.plus81 = true;
+					}
+				}
+				EasySave.saveBool(Gameunlock.plus81, "calnenor/plus.81");
+				EasySave.saveInt(Gameunlock.numstag6, "calnenor/numstag.6");
+				// Star bands by destroynum: 0 to 4 gives 3 stars (+3 score), 5 gives 2 stars (+2),
+				// 6 to 10 gives 1 star (+1), and 11 or more gives none.
+				bool flag8 = Destroythings81.destroynum < 5;
+				if (flag8)
+				{
+					bool flag9 = !RankProgress.rank3lvl81;
+					if (flag9)
+					{
+						RankProgress.rank3lvl81 = true;
+						RankProgress.rank2lvl81 = false;
+						RankProgress.rank1lvl81 = false;
+						((AutoSpriteControlBase)star3win).Hide(false);
+						// Score is added on every win, including replays of a level already
+						// ranked, and the total is saved below.
+						score.CurrentScore++;
+						score.CurrentScore++;
+						score.CurrentScore++;
+						((AutoSpriteControlBase)score3).Hide(false);
+					}
+					else
+					{
+						RankProgress.rank3lvl81 = true;
+						RankProgress.rank2lvl81 = false;
+						RankProgress.rank1lvl81 = false;
+						score.CurrentScore++;
+						score.CurrentScore++;
+						score.CurrentScore++;
+						((AutoSpriteControlBase)star3win).Hide(false);
+						((AutoSpriteControlBase)score3).Hide(false);
+					}
+				}
+				bool flag10 = Destroythings81.destroynum < 6 && Destroythings81.destroynum > 4;
+				if (flag10)
+				{
+					bool flag11 = !RankProgress.rank3lvl81 || !RankProgress.rank1lvl81;
+					if (flag11)
+					{
+						RankProgress.rank2lvl81 = true;
+						score.CurrentScore++;
+						score.CurrentScore++;
+						((AutoSpriteControlBase)score2).Hide(false);
+						((AutoSpriteControlBase)star2win).Hide(false);
+					}
+					bool flag12 = RankProgress.rank3lvl81;
+					if (flag12)
+					{
+						score.CurrentScore++;
+						score.CurrentScore++;
+						((AutoSpriteControlBase)score2).Hide(false);
+						((AutoSpriteControlBase)star2win).Hide(false);
+					}
+					bool flag13 = RankProgress.rank1lvl81;
+					if (flag13)
+					{
+						RankProgress.rank2lvl81 = true;
+						RankProgress.rank1lvl81 = false;
+						score.CurrentScore++;
+						score.CurrentScore++;
+						((AutoSpriteControlBase)score2).Hide(false);
+						((AutoSpriteControlBase)star2win).Hide(false);
+					}
+				}
+				bool flag14 = Destroythings81.destroynum < 11 && Destroythings81.destroynum > 5;
+				if (flag14)
+				{
+					bool flag15 = !RankProgress.rank3lvl81 && !RankProgress.rank2lvl81;
+					if (flag15)
+					{
+						RankProgress.rank1lvl81 = true;
+						score.CurrentScore++;
+						((AutoSpriteControlBase)star1win).Hide(false);
+						((AutoSpriteControlBase)score1).Hide(false);
+					}
+					bool flag16 = RankProgress.rank3lvl81 || RankProgress.rank2lvl81;
+					if (flag16)
+					{
+						score.CurrentScore++;
+						((AutoSpriteControlBase)star1win).Hide(false);
+						((AutoSpriteControlBase)score1).Hide(false);
+					}
+				}
+				// The rank flags are saved after the bands above have updated them.
+				EasySave.saveBool(RankProgress.rank3lvl81, "calnenor/rank/rank3.lvl81");
+				EasySave.saveBool(RankProgress.rank2lvl81, "calnenor/rank/rank2.lvl81");
+				EasySave.saveBool(RankProgress.rank1lvl81, "calnenor/rank/rank1.lvl81");
+				EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,328 @@
+using System;
+
+[System.Serializable]
+public class Reload85:UnityEngine.MonoBehaviour
+{
+    public bool lost=false;
+
+    public UIButton ingamemenubackground;
+
+    public UIPanelManager panel;
+
+    public UIButton edestroycount;
+
+    public UIButton odestroycount;
+
+    public UIButton countup1;
+
+    public UIButton countup2;
+
+    public UIButton countup3;
+
+    public UIButton countup4;
+
+    public UIButton countup5;
+
+    public static bool land=false;
+
+    public UIButton star3win;
+
+    public UIButton star2win;
+
+    public UIButton star1win;
+
+    public bool again=false;
+
+    public UIButton score1;
+
+    public UIButton score2;
+
+    public UIButton score3;
+
+    public PackedSprite sprite;
+
+    public static bool actives=false;
+	
+	
+    public UnityEngine.AudioClip childrencheer ;
+
+    public UnityEngine.AudioClip crowdoh ;
+
+
+    public UnityEngine.AudioClip sweep;
+   
+	
+/// <summary>
+/// Unity runs this as a coroutine because it returns IEnumerator. This height check runs on every
+/// collision, before the tag test, so any contact below height 47 brings up the lost menu at once.
+/// </summary>
+public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Collision col)
+	{
+		if(!(transform.position.y>=47))
+		{
+			sprite.DoAnim("lost");
+			Destroys85.pauseable=false;
+			Destroythings85.destroyable=false;
+			if(gamesoundmanager.soundon)
+			{
+				audio.PlayOneShot(crowdoh);
+			}
+			// A time scale of 0 stops physics, and also stops any scaled WaitForSeconds, so a
+			// countdown already running does not advance while the menu is up.
+			UnityEngine.Time.timeScale=0;
+			ingamemenubackground.Hide(false);
+			
+			panel.BringIn("lost menu");
+		}
+	    // Only collisions with an object tagged "base" start the countdown, and "again" blocks a
+	    // second one. "again" is set only after the first one-second wait.
+	    if(col.gameObject.tag=="base"&&!again )
+		{
+			
+
+			land=true;
+
+			sprite.DoAnim("land");
+
+			
+			// The verdict comes 18 seconds after landing (1 + 4×4 + 1 seconds). Each step shows
+			// exactly one countup button, counting from 5 down to 1.
+			yield return new UnityEngine.WaitForSeconds(1);
+
+			edestroycount.Hide(false);
+
+			odestroycount.Hide(true);
+
+
+
+			countup5.Hide(false);
+
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(true);
+
+			again=true;
+			yield return new UnityEngine.WaitForSeconds(4);
+
+			countup5.Hide(true);
+			countup4.Hide(false);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(true);
+
+
+			yield return new UnityEngine.WaitForSeconds(4);
+
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(false);
+			countup2.Hide(true);
+			countup1.Hide(true);
+
+
+
+			yield return new UnityEngine.WaitForSeconds(4);
+
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(false);
+			countup1.Hide(true);
+
+
+
+
+			yield return new UnityEngine.WaitForSeconds(4);
+
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(false);
+
+			yield return new UnityEngine.WaitForSeconds(1);
+		// The height is checked again after the countdown. A height of exactly 47 passes neither
+		// this test nor the win test below, so neither menu is shown.
+		if(!(transform.position.y>=47))
+		{
+			sprite.DoAnim("lost");
+			Destroys85.pauseable=false;
+			Destroythings85.destroyable=false;
+			lost=true;
+			if(gamesoundmanager.soundon)
+			{
+				audio.PlayOneShot(crowdoh);
+			}
+			UnityEngine.Time.timeScale=0;
+			ingamemenubackground.Hide(false);
+			
+			panel.BringIn("lost menu");
+		}
+		if (!(transform.position.y<=47))
+		{
+			// The near-zero time scale is overwritten by 0 further down, before any frame runs in
+			// between.
+			UnityEngine.Time.timeScale=0.00001f;		
+			
+			if(gamesoundmanager.soundon)
+			{
+				
+				audio.PlayOneShot(sweep);
+
+				audio.PlayOneShot(childrencheer);
+
+				
+			}
+			
+			actives=true;
+
+			
+			WinParticleSpawner85.stops=true;
+
+			Destroys85.pauseable=false;
+			Destroythings85.destroyable=false;
+			AdMobAndroid.hideBanner(true);
+
+			UnityEngine.Time.timeScale=0;
+			ingamemenubackground.Hide(false);
+			
+
+			panel.BringIn("win menu");
+		
+
+			
+			Gameunlock.done85=true;
+
+			EasySave.saveBool(Gameunlock.done85,"kinkin/done.85");
+
+
+			// The plus85 flag makes sure numstag6 goes up only once for this level. This level
+			// shares the numstag6 counter and its save key with levels 83 and 84.
+			if(Gameunlock.done85)
+
+			{
+			if(!Gameunlock.plus85)
+			
+			{
+
+			Gameunlock.numstag6++;
+
+			
+				Gameunlock.plus85=true;
+			
+			
+			}
+
+			}	
+			EasySave.saveBool(Gameunlock.plus85,"kinkin/plus.85");
+			EasySave.saveInt(Gameunlock.numstag6,"kinkin/numstag.6");
+			
+			
+			// Star bands by destroynum: 0–6 gives three stars, 7 gives two, 8–12 gives one, and 13
+			// or more gives none.
+			if(Destroythings85.destroynum<7)
+	
+			{		
+			if(!RankProgress.rank3lvl85)	
+				
+			{				
+				RankProgress.rank3lvl85=true;
+				
+				RankProgress.rank2lvl85=false;
+				
+				RankProgress.rank1lvl85=false;
+				
+				star3win.Hide(false);
+
+				score.CurrentScore=score.CurrentScore+3;
+
+				score3.Hide(false);
+				
+			}
+			else 
+				
+				{
+
+				RankProgress.rank3lvl85=true;
+				
+				RankProgress.rank2lvl85=false;
+				
+				RankProgress.rank1lvl85=false;
+
+
+				score.CurrentScore=score.CurrentScore+3;					
+				star3win.Hide(false);
+				score3.Hide(false);
+
+				}
+			}
+		// Each of these three ifs that is true adds 2 again. For example, with rank3lvl85 already
+		// true, both the first and second ifs run, adding 4.
+		if(Destroythings85.destroynum<8 && Destroythings85.destroynum>6)		
+		{	
+				if(!RankProgress.rank3lvl85 || !RankProgress.rank1lvl85)	
+				{
+					RankProgress.rank2lvl85=true;
+
+				score.CurrentScore=score.CurrentScore+2;				
+				score2.Hide(false);
+				star2win.Hide(false);    
+				}
+				if(RankProgress.rank3lvl85)	
+				{
+
+				score.CurrentScore=score.CurrentScore+2;
+				
+				score2.Hide(false);
+				
+				star2win.Hide(false);
+				}
+				if(RankProgress.rank1lvl85)	
+				{
+				RankProgress.rank2lvl85=true;		
+				RankProgress.rank1lvl85=false;
+
+				score.CurrentScore=score.CurrentScore+2;				
+				score2.Hide(false);
+				star2win.Hide(false);    
+			}
+			}			
+		if(Destroythings85.destroynum<13 && Destroythings85.destroynum>7)			
+		{
+
+				if(!RankProgress.rank3lvl85 && !RankProgress.rank2lvl85)	
+				{
+				
+				RankProgress.rank1lvl85=true;
+				
+				score.CurrentScore=score.CurrentScore+1;
+				
+				star1win.Hide(false);
+				
+				score1.Hide(false);
+				
+				}
+				if(RankProgress.rank3lvl85 || RankProgress.rank2lvl85)	
+				{
+				
+				score.CurrentScore=score.CurrentScore+1;
+				
+				star1win.Hide(false);
+				
+				score1.Hide(false);
+				
+			}
+		}
+			// The ranks and the total score are saved on every win, even when no band matched.
+			EasySave.saveBool(RankProgress.rank3lvl85,"kinkin/rank/rank3.lvl85");
+
+			EasySave.saveBool(RankProgress.rank2lvl85,"kinkin/rank/rank2.lvl85");
+
+			EasySave.saveBool(RankProgress.rank1lvl85,"kinkin/rank/rank1.lvl85");
+			EasySave.saveInt(score.CurrentScore,"kinkin/other/sco.re");
+			
+		}
+		}
+	}
+}

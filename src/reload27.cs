@@ -1,0 +1,215 @@
+using System.Collections;
+using System;
+/// <summary>
+/// Level end controller for level 27. The flow matches level 26, but the star thresholds differ.
+/// </summary>
+[Serializable]
+public class Reload27 : UnityEngine.MonoBehaviour
+{
+    public bool lost;
+    public UIButton ingamemenubackground;
+    public UIPanelManager panel;
+    public UIButton edestroycount;
+    public UIButton odestroycount;
+    public UIButton countup1;
+    public UIButton countup2;
+    public UIButton countup3;
+    public UIButton countup4;
+    public UIButton countup5;
+    public static  bool land;
+    public UIButton star3win;
+    public UIButton star2win;
+    public UIButton star1win;
+    public bool again;
+    public UIButton score1;
+    public UIButton score2;
+    public UIButton score3;
+    public PackedSprite sprite;
+    public static bool actives;
+    public UnityEngine.AudioClip childrencheer;
+    public UnityEngine.AudioClip crowdoh;
+    public UnityEngine.AudioClip sweep;
+    /// <summary>
+    /// This is a coroutine per collision, and "again" guards against a repeated countdown only
+    /// after the first second.
+    /// </summary>
+    public virtual IEnumerator OnCollisionEnter(UnityEngine.Collision col)
+    {
+        if (!(((UnityEngine.Component)this).transform.position.y >= 47))
+        {
+            ((AutoSpriteBase)sprite).DoAnim("lost");
+            Destroys27.pauseable = false;
+            Destroythings27.destroyable = false;
+            if (gamesoundmanager.soundon)
+                ((UnityEngine.Component)this).audio.PlayOneShot(crowdoh);
+            UnityEngine.Time.timeScale = 0f;
+            ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+            panel.BringIn("lost menu");
+        }
+
+        // A second "base" hit within the first second can still start a parallel countdown,
+        // because "again" is not set yet.
+        if (col.gameObject.tag == "base" && !again)
+        {
+            land = true;
+            ((AutoSpriteBase)sprite).DoAnim("land");
+            yield return new UnityEngine.WaitForSeconds(1f);
+            ((AutoSpriteControlBase)edestroycount).Hide(false);
+            ((AutoSpriteControlBase)odestroycount).Hide(true);
+            ((AutoSpriteControlBase)countup5).Hide(false);
+            ((AutoSpriteControlBase)countup4).Hide(true);
+            ((AutoSpriteControlBase)countup3).Hide(true);
+            ((AutoSpriteControlBase)countup2).Hide(true);
+            ((AutoSpriteControlBase)countup1).Hide(true);
+            // From here on, later base collisions are ignored.
+            again = true;
+            yield return new UnityEngine.WaitForSeconds(4f);
+            ((AutoSpriteControlBase)countup5).Hide(true);
+            ((AutoSpriteControlBase)countup4).Hide(false);
+            ((AutoSpriteControlBase)countup3).Hide(true);
+            ((AutoSpriteControlBase)countup2).Hide(true);
+            ((AutoSpriteControlBase)countup1).Hide(true);
+            yield return new UnityEngine.WaitForSeconds(4f);
+            ((AutoSpriteControlBase)countup5).Hide(true);
+            ((AutoSpriteControlBase)countup4).Hide(true);
+            ((AutoSpriteControlBase)countup3).Hide(false);
+            ((AutoSpriteControlBase)countup2).Hide(true);
+            ((AutoSpriteControlBase)countup1).Hide(true);
+            yield return new UnityEngine.WaitForSeconds(4f);
+            ((AutoSpriteControlBase)countup5).Hide(true);
+            ((AutoSpriteControlBase)countup4).Hide(true);
+            ((AutoSpriteControlBase)countup3).Hide(true);
+            ((AutoSpriteControlBase)countup2).Hide(false);
+            ((AutoSpriteControlBase)countup1).Hide(true);
+            yield return new UnityEngine.WaitForSeconds(4f);
+            ((AutoSpriteControlBase)countup5).Hide(true);
+            ((AutoSpriteControlBase)countup4).Hide(true);
+            ((AutoSpriteControlBase)countup3).Hide(true);
+            ((AutoSpriteControlBase)countup2).Hide(true);
+            ((AutoSpriteControlBase)countup1).Hide(false);
+            // The countdown totals 18 seconds of scaled time before the height is judged.
+            yield return new UnityEngine.WaitForSeconds(1);
+            // A y below 47 loses. A y above 47 wins. Exactly 47 triggers neither.
+            if (!(((UnityEngine.Component)this).transform.position.y >= 47))
+            {
+                ((AutoSpriteBase)sprite).DoAnim("lost");
+                Destroys27.pauseable = false;
+                Destroythings27.destroyable = false;
+                lost = true;
+                if (gamesoundmanager.soundon)
+                    ((UnityEngine.Component)this).audio.PlayOneShot(crowdoh);
+                UnityEngine.Time.timeScale = 0f;
+                ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+                panel.BringIn("lost menu");
+            }
+
+            if (!(((UnityEngine.Component)this).transform.position.y <= 47))
+            {
+                UnityEngine.Time.timeScale = 0.00001f;
+                if (gamesoundmanager.soundon)
+                {
+                    ((UnityEngine.Component)this).audio.PlayOneShot(sweep);
+                    ((UnityEngine.Component)this).audio.PlayOneShot(childrencheer);
+                }
+                actives = true;
+                WinParticleLevel27.stops = true;
+                Destroys27.pauseable = false;
+                Destroythings27.destroyable = false;
+                AdMobAndroid.hideBanner(true);
+                // The near-zero scale above is overwritten by a full pause.
+                UnityEngine.Time.timeScale = 0f;
+                ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+                panel.BringIn("win menu");
+                Gameunlock.done27 = true;
+                EasySave.saveBool(Gameunlock.done27, "calnenor/done.27");
+                // plus27 ensures numstag2 rises only once for this level across replays.
+                if (Gameunlock.done27)
+                    if (!Gameunlock.plus27)
+                    {
+                        Gameunlock.numstag2 = checked(Gameunlock.numstag2 + 1);
+                        Gameunlock.plus27 = true;
+                    }
+                EasySave.saveBool(Gameunlock.plus27, "calnenor/plus.27");
+                EasySave.saveInt(Gameunlock.numstag2, "calnenor/numstag.2");
+                // Both branches are identical. 0 to 4 destroyed always gives 3 stars and +3 score.
+                if (Destroythings27.destroynum < 5)
+                    if (!RankProgress.rank3lvl27)
+                    {
+                        RankProgress.rank3lvl27 = true;
+                        RankProgress.rank2lvl27 = false;
+                        RankProgress.rank1lvl27 = false;
+                        ((AutoSpriteControlBase)star3win).Hide(false);
+                        score.CurrentScore = checked(score.CurrentScore + 3);
+                        ((AutoSpriteControlBase)score3).Hide(false);
+                    }
+                    else
+                    {
+                        RankProgress.rank3lvl27 = true;
+                        RankProgress.rank2lvl27 = false;
+                        RankProgress.rank1lvl27 = false;
+                        score.CurrentScore = checked(score.CurrentScore + 3);
+                        ((AutoSpriteControlBase)star3win).Hide(false);
+                        ((AutoSpriteControlBase)score3).Hide(false);
+                    }
+
+                // 5 or 6 destroyed gives 2 stars.
+                if (Destroythings27.destroynum < 7 && Destroythings27.destroynum > 4)
+                {
+                    if (!RankProgress.rank3lvl27 && !RankProgress.rank1lvl27)
+                    {
+                        RankProgress.rank2lvl27 = true;
+                        score.CurrentScore = checked(score.CurrentScore + 2);
+                        ((AutoSpriteControlBase)score2).Hide(false);
+                        ((AutoSpriteControlBase)star2win).Hide(false);
+                    }
+
+                    // rank3 can only be set here by a previous saved win. Score is still added.
+                    if (RankProgress.rank3lvl27)
+                    {
+                        score.CurrentScore = checked(score.CurrentScore + 2);
+                        ((AutoSpriteControlBase)score2).Hide(false);
+                        ((AutoSpriteControlBase)star2win).Hide(false);
+                    }
+
+                    if (RankProgress.rank1lvl27)
+                    {
+                        RankProgress.rank2lvl27 = true;
+                        RankProgress.rank1lvl27 = false;
+                        score.CurrentScore = checked(score.CurrentScore + 2);
+                        ((AutoSpriteControlBase)score2).Hide(false);
+                        ((AutoSpriteControlBase)star2win).Hide(false);
+                    }
+                }
+
+                // 7 to 10 destroyed gives 1 star. With 11 or more, nothing is awarded.
+                if (Destroythings27.destroynum < 11 && Destroythings27.destroynum > 6)
+                {
+                    if (!RankProgress.rank3lvl27 && !RankProgress.rank2lvl27)
+                    {
+                        RankProgress.rank1lvl27 = true;
+                        score.CurrentScore = checked(score.CurrentScore + 1);
+                        ((AutoSpriteControlBase)star1win).Hide(false);
+                        ((AutoSpriteControlBase)score1).Hide(false);
+                    }
+
+                    if (RankProgress.rank3lvl27 || RankProgress.rank2lvl27)
+                    {
+                        score.CurrentScore = checked(score.CurrentScore + 1);
+                        ((AutoSpriteControlBase)star1win).Hide(false);
+                        ((AutoSpriteControlBase)score1).Hide(false);
+                    }
+                }
+
+                EasySave.saveBool(RankProgress.rank3lvl27, "calnenor/rank/rank3.lvl27");
+                EasySave.saveBool(RankProgress.rank2lvl27, "calnenor/rank/rank2.lvl27");
+                EasySave.saveBool(RankProgress.rank1lvl27, "calnenor/rank/rank1.lvl27");
+                // Score accumulates on every win, so replays keep adding to it.
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
