@@ -564,7 +564,7 @@ public class Controlingamemenu101 : MonoBehaviour
             if (gamesoundmanager.soundon)
             {
 
-                panel.Dismiss(UIPanelManager.MENU_DIRECTION.CENTER);
+                panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 
 
                 ingamemenubackground.Hide(true);
@@ -588,7 +588,7 @@ public class Controlingamemenu101 : MonoBehaviour
             if (!gamesoundmanager.soundon)
             {
 
-                panel.Dismiss(UIPanelManager.MENU_DIRECTION.CENTER);
+                panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 
 
                 ingamemenubackground.Hide(true);
@@ -1160,7 +1160,7 @@ public class Controlingamemenu101 : MonoBehaviour
             if (gamesoundmanager.soundon)
             {
 
-                panel.Dismiss(UIPanelManager.MENU_DIRECTION.CENTER);
+                panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 
 
                 ingamemenubackground.Hide(true);
@@ -1195,7 +1195,7 @@ public class Controlingamemenu101 : MonoBehaviour
             if (!gamesoundmanager.soundon)
             {
 
-                panel.Dismiss(UIPanelManager.MENU_DIRECTION.CENTER);
+                panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 
 
                 ingamemenubackground.Hide(true);
@@ -1239,7 +1239,7 @@ public class Controlingamemenu101 : MonoBehaviour
             if (gamesoundmanager.soundon)
             {
 
-                panel.Dismiss(UIPanelManager.MENU_DIRECTION.CENTER);
+                panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 
 
                 ingamemenubackground.Hide(true);
@@ -1273,7 +1273,7 @@ public class Controlingamemenu101 : MonoBehaviour
             if (!gamesoundmanager.soundon)
             {
 
-                panel.Dismiss(UIPanelManager.MENU_DIRECTION.CENTER);
+                panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 
 
                 ingamemenubackground.Hide(true);
@@ -1316,7 +1316,7 @@ public class Controlingamemenu101 : MonoBehaviour
             if (gamesoundmanager.soundon)
             {
 
-                panel.Dismiss(UIPanelManager.MENU_DIRECTION.CENTER);
+                panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 
 
                 ingamemenubackground.Hide(true);
@@ -1350,7 +1350,7 @@ public class Controlingamemenu101 : MonoBehaviour
             if (!gamesoundmanager.soundon)
             {
 
-                panel.Dismiss(UIPanelManager.MENU_DIRECTION.CENTER);
+                panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 
 
                 ingamemenubackground.Hide(true);
@@ -1825,7 +1825,7 @@ public class Controlingamemenu101 : MonoBehaviour
 
 
 
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.CENTER);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 
 
             ingamemenubackground.Hide(true);
@@ -1844,7 +1844,7 @@ public class Controlingamemenu101 : MonoBehaviour
         if (!gamesoundmanager.soundon)
         {
 
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.CENTER);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 
 
             ingamemenubackground.Hide(true);

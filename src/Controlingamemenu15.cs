@@ -321,7 +321,7 @@ public class Controlingamemenu15 : MonoBehaviour
     {
         if (gamesoundmanager.soundon == true)
         {
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.DOWN);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
             this.audio.PlayOneShot(click);
             Time.timeScale = 5f;
@@ -332,7 +332,7 @@ public class Controlingamemenu15 : MonoBehaviour
         }
         if (gamesoundmanager.soundon == false)
         {
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.DOWN);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
             Time.timeScale = 5f;
             Destroythings15.ispressed = false;
@@ -582,7 +582,7 @@ public class Controlingamemenu15 : MonoBehaviour
     {
         if (gamesoundmanager.soundon == true)
         {
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.DOWN);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
             this.audio.PlayOneShot(click);
             // 1 is one fifth of the normal in-game speed of 5, so slow motion plays at 20% speed.
@@ -599,7 +599,7 @@ public class Controlingamemenu15 : MonoBehaviour
         }
         if (gamesoundmanager.soundon == false)
         {
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.DOWN);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
             Time.timeScale = 1f;
             Destroythings15.destroyable = true;
@@ -617,7 +617,7 @@ public class Controlingamemenu15 : MonoBehaviour
     {
         if (gamesoundmanager.soundon == true)
         {
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.DOWN);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
             this.audio.PlayOneShot(click);
             // 0.00001 is one five-hundred-thousandth of normal play speed, which is close to a
@@ -633,7 +633,7 @@ public class Controlingamemenu15 : MonoBehaviour
         }
         if (gamesoundmanager.soundon == false)
         {
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.DOWN);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
             Time.timeScale = 0.00001f;
             Controlingamemenu15.timing = true;
@@ -653,7 +653,7 @@ public class Controlingamemenu15 : MonoBehaviour
     {
         if (gamesoundmanager.soundon == true)
         {
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.DOWN);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
             this.audio.PlayOneShot(click);
             Time.timeScale = 5f;
@@ -668,7 +668,7 @@ public class Controlingamemenu15 : MonoBehaviour
         }
         if (gamesoundmanager.soundon == false)
         {
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.DOWN);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
             Time.timeScale = 5f;
             Controlingamemenu15.cheating = true;
@@ -909,7 +909,7 @@ public class Controlingamemenu15 : MonoBehaviour
         if (gamesoundmanager.soundon == true)
         {
             this.audio.PlayOneShot(click);
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.DOWN);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
             Controlingamemenu15.displaythegoal = false;
             Controlingamemenu15.rockon = true;
@@ -917,7 +917,7 @@ public class Controlingamemenu15 : MonoBehaviour
         }
         if (gamesoundmanager.soundon == false)
         {
-            panel.Dismiss(UIPanelManager.MENU_DIRECTION.DOWN);
+            panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
             Controlingamemenu15.displaythegoal = false;
             Controlingamemenu15.rockon = true;

@@ -295,7 +295,7 @@ public class Controlingamemenu19 : MonoBehaviour {
 	{
 		if (gamesoundmanager.soundon == true)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 5f;
@@ -306,7 +306,7 @@ public class Controlingamemenu19 : MonoBehaviour {
 		}
 		if (gamesoundmanager.soundon == false)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 5f;
 			Destroythings19.ispressed = false;
@@ -560,7 +560,7 @@ public class Controlingamemenu19 : MonoBehaviour {
 	{
 		if (gamesoundmanager.soundon == true)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			// A time scale of 1 against the usual 5 used elsewhere plays the game at one fifth of
@@ -577,7 +577,7 @@ public class Controlingamemenu19 : MonoBehaviour {
 		}
 		if (gamesoundmanager.soundon == false)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 1f;
 			Destroythings19.destroyable = true;
@@ -595,7 +595,7 @@ public class Controlingamemenu19 : MonoBehaviour {
 	{
 		if (gamesoundmanager.soundon == true)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			// A time scale of 1E-05 almost stops scaled time without reaching zero, so the scaled
@@ -610,7 +610,7 @@ public class Controlingamemenu19 : MonoBehaviour {
 		}
 		if (gamesoundmanager.soundon == false)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 1E-05f;
 			Controlingamemenu19.timing = true;
@@ -627,7 +627,7 @@ public class Controlingamemenu19 : MonoBehaviour {
 	{
 		if (gamesoundmanager.soundon == true)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			// Unlike the other two power-ups, cheating leaves the game pauseable at once and runs
@@ -642,7 +642,7 @@ public class Controlingamemenu19 : MonoBehaviour {
 		}
 		if (gamesoundmanager.soundon == false)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 5f;
 			Controlingamemenu19.cheating = true;
@@ -891,7 +891,7 @@ public class Controlingamemenu19 : MonoBehaviour {
 		if (gamesoundmanager.soundon == true)
 		{
 			audio.PlayOneShot(click);
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			Controlingamemenu19.displaythegoal = false;
 			Controlingamemenu19.rockon = true;
@@ -899,7 +899,7 @@ public class Controlingamemenu19 : MonoBehaviour {
 		}
 		if (gamesoundmanager.soundon == false)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			Controlingamemenu19.displaythegoal = false;
 			Controlingamemenu19.rockon = true;

@@ -300,7 +300,7 @@ Time.timeScale = 5;
 }
 public void resumes () {
 if (gamesoundmanager.soundon == true){
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.BACKWARD);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 ingamemenubackground.Hide(true);
 audio.PlayOneShot (click);	//plays the click
 // Restores normal speed 5 from the timeScale 0 pause set in quick().
@@ -311,7 +311,7 @@ Destroys24.pauseable=true;
 Destroythings24.destroyable=true;
 }
 if (gamesoundmanager.soundon == false){
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.BACKWARD);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 ingamemenubackground.Hide(true);
 Time.timeScale = 5;
 Destroythings24.ispressed = false;
@@ -588,7 +588,7 @@ Destroys24.pauseable=false;
 /// </summary>
 public void slowmotions () {
 if(gamesoundmanager.soundon==true){
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.BACKWARD);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 ingamemenubackground.Hide(true);
 
 audio.PlayOneShot (click);	//plays the click
@@ -606,7 +606,7 @@ used++;
 
 }
 if(gamesoundmanager.soundon==false){
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.BACKWARD);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 ingamemenubackground.Hide(true);
 
 Time.timeScale = 1;
@@ -626,7 +626,7 @@ EasySave.saveInt(numbers.slownum, "kinkin/other/slowmo.tion");
 
 public void timemachines () {
 if(gamesoundmanager.soundon==true){
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.BACKWARD);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 ingamemenubackground.Hide(true);
 
 audio.PlayOneShot (click);	//plays the click
@@ -641,7 +641,7 @@ numbers.timenum--;
 used++;
 }
 if(gamesoundmanager.soundon==false){
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.BACKWARD);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 ingamemenubackground.Hide(true);
 
 Time.timeScale = 0.00001f;
@@ -659,7 +659,7 @@ EasySave.saveInt(numbers.timenum, "kinkin/other/free.ze");
 
 public void cheaters () {
 if(gamesoundmanager.soundon==true){
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.BACKWARD);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 ingamemenubackground.Hide(true);
 
 audio.PlayOneShot (click);	//plays the click
@@ -675,7 +675,7 @@ numbers.cheatnum--;
 used++;
 }
 if(gamesoundmanager.soundon==false){
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.BACKWARD);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 ingamemenubackground.Hide(true);
 
 Time.timeScale = 5;
@@ -898,7 +898,7 @@ AdMobAndroid.hideBanner(false);
 Destroythings24.powering = false;
 if (gamesoundmanager.soundon == true){
 audio.PlayOneShot (click);
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.BACKWARD);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 ingamemenubackground.Hide(true);
 displaythegoal=false; 
 rockon=true;
@@ -906,7 +906,7 @@ rockon=true;
 Destroythings24.doit=false;
 }
 if (gamesoundmanager.soundon == false){
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.BACKWARD);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 ingamemenubackground.Hide(true);
 displaythegoal=false;
 rockon=true;

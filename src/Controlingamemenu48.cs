@@ -286,7 +286,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	{
 	if(gamesoundmanager.soundon)
 	{
-	panel.Dismiss (UIPanelManager.MENU_DIRECTION.none);
+	panel.Dismiss (UIPanelManager.MENU_DIRECTION.None);
 	ingamemenubackground.Hide(true);
 	audio.PlayOneShot(click);
 	Time.timeScale=5;
@@ -297,7 +297,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	}
 	if(!gamesoundmanager.soundon)
 	{
-	panel.Dismiss (UIPanelManager.MENU_DIRECTION.none);
+	panel.Dismiss (UIPanelManager.MENU_DIRECTION.None);
 	ingamemenubackground.Hide(true);
 	Time.timeScale=5;
 	Destroythings48.ispressed=false;
@@ -552,7 +552,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	{
 	if(gamesoundmanager.soundon)
 	{
-	panel.Dismiss (UIPanelManager.MENU_DIRECTION.none);
+	panel.Dismiss (UIPanelManager.MENU_DIRECTION.None);
 	ingamemenubackground.Hide(true);
 	audio.PlayOneShot(click);
 	// Slow motion is timeScale 1 against the normal 5 used elsewhere, so play runs at a fifth of
@@ -568,7 +568,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	}
 	if(!gamesoundmanager.soundon)
 	{
-	panel.Dismiss (UIPanelManager.MENU_DIRECTION.none);
+	panel.Dismiss (UIPanelManager.MENU_DIRECTION.None);
 	ingamemenubackground.Hide(true);
 	Time.timeScale=1;
 	Destroythings48.destroyable=true;
@@ -587,7 +587,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	{
 	if(gamesoundmanager.soundon)
 	{
-	panel.Dismiss (UIPanelManager.MENU_DIRECTION.none);
+	panel.Dismiss (UIPanelManager.MENU_DIRECTION.None);
 	ingamemenubackground.Hide(true);
 	audio.PlayOneShot(click);
 	// A near-zero timeScale rather than 0, so that scaled waits in timings still finish (see the
@@ -602,7 +602,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	}
 	if(!gamesoundmanager.soundon)
 	{
-	panel.Dismiss (UIPanelManager.MENU_DIRECTION.none);
+	panel.Dismiss (UIPanelManager.MENU_DIRECTION.None);
 	ingamemenubackground.Hide(true);
 	Time.timeScale=0.00001f;
 	timing=true;
@@ -619,7 +619,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	{
 	if(gamesoundmanager.soundon)
 	{
-	panel.Dismiss (UIPanelManager.MENU_DIRECTION.none);
+	panel.Dismiss (UIPanelManager.MENU_DIRECTION.None);
 	ingamemenubackground.Hide(true);
 	audio.PlayOneShot(click);
 	Time.timeScale=5;
@@ -634,7 +634,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	}
 	if(!gamesoundmanager.soundon)
 	{
-	panel.Dismiss (UIPanelManager.MENU_DIRECTION.none);
+	panel.Dismiss (UIPanelManager.MENU_DIRECTION.None);
 	ingamemenubackground.Hide(true);
 	Time.timeScale=5;
 	cheating=true;
@@ -882,7 +882,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	if(gamesoundmanager.soundon)
 	{
 	audio.PlayOneShot(click);
-	panel.Dismiss (UIPanelManager.MENU_DIRECTION.none);
+	panel.Dismiss (UIPanelManager.MENU_DIRECTION.None);
 	ingamemenubackground.Hide(true);
 	displaythegoal=false;
 	rockon=true;
@@ -890,7 +890,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	}
 	if(!gamesoundmanager.soundon)
 	{
-	panel.Dismiss (UIPanelManager.MENU_DIRECTION.none);
+	panel.Dismiss (UIPanelManager.MENU_DIRECTION.None);
 	ingamemenubackground.Hide(true);
 	displaythegoal=false;
 	rockon=true;

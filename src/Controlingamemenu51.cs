@@ -295,7 +295,7 @@ public class Controlingamemenu51 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 5;
@@ -307,7 +307,7 @@ public class Controlingamemenu51 : MonoBehaviour
 		
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 5;
 			Destroythings51.ispressed = false;
@@ -585,7 +585,7 @@ public class Controlingamemenu51 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			// Speed 1 is a fifth of the normal 5. The countdown in Update therefore runs in scaled
@@ -603,7 +603,7 @@ public class Controlingamemenu51 : MonoBehaviour
 		
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 1;
 			Destroythings51.destroyable = true;
@@ -625,7 +625,7 @@ public class Controlingamemenu51 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			// At this scale the 0.0002 wait in timings lasts about 0.0002 / 0.00001 = 20 real
@@ -641,7 +641,7 @@ public class Controlingamemenu51 : MonoBehaviour
 		
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 0.00001f;
 			timing = true;
@@ -662,7 +662,7 @@ public class Controlingamemenu51 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 5;
@@ -676,7 +676,7 @@ public class Controlingamemenu51 : MonoBehaviour
 		
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 5;
 			cheating = true;
@@ -933,7 +933,7 @@ public class Controlingamemenu51 : MonoBehaviour
 		if (gamesoundmanager.soundon)
 		{
 			audio.PlayOneShot(click);
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			displaythegoal = false;
 			rockon = true;
@@ -942,7 +942,7 @@ public class Controlingamemenu51 : MonoBehaviour
 		
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 			ingamemenubackground.Hide(true);
 			displaythegoal = false;
 			rockon = true;

@@ -317,7 +317,7 @@ public class Controlingamemenu58 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Down);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 5f;
@@ -328,7 +328,7 @@ public class Controlingamemenu58 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Down);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 5f;
 			Destroythings58.ispressed = false;
@@ -580,7 +580,7 @@ public class Controlingamemenu58 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Down);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			// Slow motion is time scale 1, against 5 for normal play. Each 1 s WaitForSeconds
@@ -598,7 +598,7 @@ public class Controlingamemenu58 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Down);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 1f;
 			Destroythings58.destroyable = true;
@@ -617,7 +617,7 @@ public class Controlingamemenu58 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Down);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			// A near-zero scale stops play in practice. It stays above 0, so scaled waits in
@@ -632,7 +632,7 @@ public class Controlingamemenu58 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Down);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 1E-05f;
 			Controlingamemenu58.timing = true;
@@ -650,7 +650,7 @@ public class Controlingamemenu58 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Down);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 5f;
@@ -665,7 +665,7 @@ public class Controlingamemenu58 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Down);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 5f;
 			Controlingamemenu58.cheating = true;
@@ -919,7 +919,7 @@ public class Controlingamemenu58 : MonoBehaviour
 		if (gamesoundmanager.soundon)
 		{
 			audio.PlayOneShot(click);
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Down);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Controlingamemenu58.displaythegoal = false;
 			Controlingamemenu58.rockon = true;
@@ -927,7 +927,7 @@ public class Controlingamemenu58 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Down);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Controlingamemenu58.displaythegoal = false;
 			Controlingamemenu58.rockon = true;

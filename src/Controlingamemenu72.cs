@@ -317,7 +317,7 @@ public class Controlingamemenu72 : MonoBehaviour
 	{
 		if(gamesoundmanager.soundon == true)
 				{
-					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
 					this.audio.PlayOneShot(this.click);
 			// 5.0 is this level's normal play speed. Every path that ends a pause or power-up
@@ -330,7 +330,7 @@ public class Controlingamemenu72 : MonoBehaviour
 				}
 		if(gamesoundmanager.soundon == false)
 				{
-					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
 			Time.timeScale = 5.00f;
 				Destroythings72.ispressed = false;
@@ -655,7 +655,7 @@ public class Controlingamemenu72 : MonoBehaviour
 	{
 		if(gamesoundmanager.soundon == true)
 				{
-			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
 					this.audio.PlayOneShot(this.click);
 					// 1.0 against normal play at 5.0 runs the game at one fifth speed. Each
@@ -674,7 +674,7 @@ public class Controlingamemenu72 : MonoBehaviour
 				}
 		if(gamesoundmanager.soundon == false)
 				{
-					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
 					Time.timeScale = 1.00f;
 					Destroythings72.destroyable = true;
@@ -694,7 +694,7 @@ public class Controlingamemenu72 : MonoBehaviour
 	{
 		if(gamesoundmanager.soundon == true)
 				{
-			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
 					this.audio.PlayOneShot(this.click);
 					// 0.00001 against normal play at 5.0 is 1/500000 of normal speed. Scaled waits
@@ -709,7 +709,7 @@ public class Controlingamemenu72 : MonoBehaviour
 				}
 		if(gamesoundmanager.soundon == false)
 				{
-			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
 					Time.timeScale = 0.00001f;
 					Controlingamemenu72.timing = true;
@@ -726,7 +726,7 @@ public class Controlingamemenu72 : MonoBehaviour
 	{
 		if(gamesoundmanager.soundon == true)
 				{
-			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
 					this.audio.PlayOneShot(this.click);
 					Time.timeScale = 5.00f;
@@ -741,7 +741,7 @@ public class Controlingamemenu72 : MonoBehaviour
 				}
 		if(gamesoundmanager.soundon == false)
 				{
-			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
 					Time.timeScale = 5.00f;
 					Controlingamemenu72.cheating = true;
@@ -1004,7 +1004,7 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == true)
 				{
 					this.audio.PlayOneShot(this.click);
-					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
 					Controlingamemenu72.displaythegoal = false;
 					// Marks play as started once the goal panel is closed.
@@ -1013,7 +1013,7 @@ public class Controlingamemenu72 : MonoBehaviour
 				}
 		if(gamesoundmanager.soundon == false)
 				{
-					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.NONE);
+					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
 					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
 					Controlingamemenu72.displaythegoal = false;
 					Controlingamemenu72.rockon = true;

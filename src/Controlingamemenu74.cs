@@ -285,7 +285,7 @@ public class Controlingamemenu74:MonoBehaviour
 	{
 		if(gamesoundmanager.soundon==true)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.DISMISS_DOWN);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			// 5 is this game's normal speed, not 1.
@@ -297,7 +297,7 @@ public class Controlingamemenu74:MonoBehaviour
 		}
 		if(gamesoundmanager.soundon==false)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.DISMISS_DOWN);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale=5;
 			Destroythings74.ispressed=false;
@@ -548,7 +548,7 @@ public class Controlingamemenu74:MonoBehaviour
 	{
 		if(gamesoundmanager.soundon==true)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.DISMISS_DOWN);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale=1;
@@ -563,7 +563,7 @@ public class Controlingamemenu74:MonoBehaviour
 		}
 		if(gamesoundmanager.soundon==false)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.DISMISS_DOWN);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale=1;
 			Destroythings74.destroyable=true;
@@ -583,7 +583,7 @@ public class Controlingamemenu74:MonoBehaviour
 	{
 		if(gamesoundmanager.soundon==true)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.DISMISS_DOWN);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			// The timings coroutine waits 0.0002 scaled seconds. At this scale that is 0.0002 /
@@ -598,7 +598,7 @@ public class Controlingamemenu74:MonoBehaviour
 		}
 		if(gamesoundmanager.soundon==false)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.DISMISS_DOWN);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale=0.00001f;
 			timing=true;
@@ -617,7 +617,7 @@ public class Controlingamemenu74:MonoBehaviour
 	{
 		if(gamesoundmanager.soundon==true)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.DISMISS_DOWN);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale=5;
@@ -630,7 +630,7 @@ public class Controlingamemenu74:MonoBehaviour
 		}
 		if(gamesoundmanager.soundon==false)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.DISMISS_DOWN);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale=5;
 			cheating=true;
@@ -871,7 +871,7 @@ public class Controlingamemenu74:MonoBehaviour
 		if(gamesoundmanager.soundon==true)
 		{
 			audio.PlayOneShot(click);
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.DISMISS_DOWN);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			displaythegoal=false;
 			rockon=true;
@@ -879,7 +879,7 @@ public class Controlingamemenu74:MonoBehaviour
 		}
 		if(gamesoundmanager.soundon==false)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.DISMISS_DOWN);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			displaythegoal=false;
 			rockon=true;

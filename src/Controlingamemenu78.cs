@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -279,7 +278,7 @@ public class Controlingamemenu78 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 5f;
@@ -290,7 +289,7 @@ public class Controlingamemenu78 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 5f;
 			Destroythings78.ispressed = false;
@@ -529,7 +528,7 @@ public class Controlingamemenu78 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 1f;
@@ -542,7 +541,7 @@ public class Controlingamemenu78 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 1f;
 			Destroythings78.destroyable = true;
@@ -559,7 +558,7 @@ public class Controlingamemenu78 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 0.00001f;
@@ -572,7 +571,7 @@ public class Controlingamemenu78 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 0.00001f;
 			timing = true;
@@ -589,7 +588,7 @@ public class Controlingamemenu78 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 5f;
@@ -602,7 +601,7 @@ public class Controlingamemenu78 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 5f;
 			cheating = true;
@@ -822,7 +821,7 @@ public class Controlingamemenu78 : MonoBehaviour
 		if (gamesoundmanager.soundon)
 		{
 			audio.PlayOneShot(click);
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			displaythegoal = false;
 			rockon = true;
@@ -830,7 +829,7 @@ public class Controlingamemenu78 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			displaythegoal = false;
 			rockon = true;

@@ -325,7 +325,7 @@ public class Controlingamemenu79 : MonoBehaviour
 	{
 		if (gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 5f;
@@ -337,7 +337,7 @@ public class Controlingamemenu79 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 5f;
 			Destroythings79.ispressed = false;
@@ -594,7 +594,7 @@ public class Controlingamemenu79 : MonoBehaviour
 		{
 			if (gamesoundmanager.soundon)
 			{
-				panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+				panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 				ingamemenubackground.Hide(true);
 				audio.PlayOneShot(click);
 				Time.timeScale = 1f;
@@ -609,7 +609,7 @@ public class Controlingamemenu79 : MonoBehaviour
 			}
 			else if (!gamesoundmanager.soundon)
 			{
-				panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+				panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 				ingamemenubackground.Hide(true);
 				Time.timeScale = 1f;
 				Destroythings79.destroyable = true;
@@ -635,7 +635,7 @@ public class Controlingamemenu79 : MonoBehaviour
 		{
 			if (gamesoundmanager.soundon)
 			{
-				panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+				panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 				ingamemenubackground.Hide(true);
 				audio.PlayOneShot(click);
 				Time.timeScale = 1E-05f;
@@ -648,7 +648,7 @@ public class Controlingamemenu79 : MonoBehaviour
 			}
 			else if (!gamesoundmanager.soundon)
 			{
-				panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+				panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 				ingamemenubackground.Hide(true);
 				Time.timeScale = 1E-05f;
 				timing = true;
@@ -672,7 +672,7 @@ public class Controlingamemenu79 : MonoBehaviour
 		{
 			if (gamesoundmanager.soundon)
 			{
-				panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+				panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 				ingamemenubackground.Hide(true);
 				audio.PlayOneShot(click);
 				Time.timeScale = 5f;
@@ -685,7 +685,7 @@ public class Controlingamemenu79 : MonoBehaviour
 			}
 			else if (!gamesoundmanager.soundon)
 			{
-				panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+				panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 				ingamemenubackground.Hide(true);
 				Time.timeScale = 5f;
 				cheating = true;
@@ -944,7 +944,7 @@ public class Controlingamemenu79 : MonoBehaviour
 		if (gamesoundmanager.soundon)
 		{
 			audio.PlayOneShot(click);
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			displaythegoal = false;
 			rockon = true;
@@ -953,7 +953,7 @@ public class Controlingamemenu79 : MonoBehaviour
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.LEFT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			displaythegoal = false;
 			rockon = true;

@@ -280,7 +280,7 @@ public virtual void resumes()
 {
 if(gamesoundmanager.soundon)
 {
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.TO_LEFT);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);
 this.audio.PlayOneShot(click);
 // Restores normal speed, which is 5, not 1. Every resume and power-up end returns to this value.
@@ -292,7 +292,7 @@ Destroythings81.destroyable=true;
 }
 if(!gamesoundmanager.soundon)
 {
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.TO_LEFT);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);
 Time.timeScale=5;
 Destroythings81.ispressed=false;
@@ -539,7 +539,7 @@ public virtual void slowmotions()
 {
 if(gamesoundmanager.soundon)
 {
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.TO_LEFT);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);
 this.audio.PlayOneShot(click);
 Time.timeScale=1;
@@ -554,7 +554,7 @@ Controlingamemenu81.used++;
 }
 if(!gamesoundmanager.soundon)
 {
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.TO_LEFT);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);
 Time.timeScale=1;
 Destroythings81.destroyable=true;
@@ -574,7 +574,7 @@ public virtual void timemachines()
 {
 if(gamesoundmanager.soundon)
 {
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.TO_LEFT);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);
 this.audio.PlayOneShot(click);
 Time.timeScale=0.00001f;
@@ -587,7 +587,7 @@ Controlingamemenu81.used++;
 }
 if(!gamesoundmanager.soundon)
 {
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.TO_LEFT);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);
 Time.timeScale=0.00001f;
 Controlingamemenu81.timing=true;
@@ -606,7 +606,7 @@ public virtual void cheaters()
 {
 if(gamesoundmanager.soundon)
 {
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.TO_LEFT);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);
 this.audio.PlayOneShot(click);
 Time.timeScale=5;
@@ -619,7 +619,7 @@ Controlingamemenu81.used++;
 }
 if(!gamesoundmanager.soundon)
 {
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.TO_LEFT);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);
 Time.timeScale=5;
 Controlingamemenu81.cheating=true;
@@ -862,7 +862,7 @@ Destroythings81.powering=false;
 if(gamesoundmanager.soundon)
 {
 this.audio.PlayOneShot(click);
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.TO_LEFT);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);
 Controlingamemenu81.displaythegoal=false;
 Controlingamemenu81.rockon=true;
@@ -870,7 +870,7 @@ Destroythings81.doit=false;
 }
 if(!gamesoundmanager.soundon)
 {
-panel.Dismiss(UIPanelManager.MENU_DIRECTION.TO_LEFT);
+panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);
 Controlingamemenu81.displaythegoal=false;
 Controlingamemenu81.rockon=true;

@@ -405,7 +405,7 @@ public    void resumes ()
 	
 	{
 	
-	panel.Dismiss(UIPanelManager.MENU_DIRECTION.Automatic);
+	panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);
 	ingamemenubackground.Hide(true);
 	audio.PlayOneShot(click);
 	Time.timeScale = 5;
@@ -421,7 +421,7 @@ public    void resumes ()
 	
 	{
 	
-	panel.Dismiss(UIPanelManager.MENU_DIRECTION.Automatic);
+	panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);
 	ingamemenubackground.Hide(true);
 	Time.timeScale = 5;
           
@@ -826,7 +826,7 @@ public    void slowmotions ()
 	if(gamesoundmanager.soundon==true)
 	
 	{
-       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Automatic);
+       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);
 	   ingamemenubackground.Hide(true);
 	   audio.PlayOneShot(click);
 
@@ -847,7 +847,7 @@ public    void slowmotions ()
 	 
 	{
 	   
-       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Automatic);
+       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);
 	   ingamemenubackground.Hide(true);
        Time.timeScale                  = 1.0f;
        Destroythings83.destroyable     = true;
@@ -876,7 +876,7 @@ public    void timemachines ()
 	if(gamesoundmanager.soundon==true)
 	
 	{
-       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Automatic);
+       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);
 	   ingamemenubackground.Hide(true);
 	   audio.PlayOneShot(click);
 	   
@@ -897,7 +897,7 @@ public    void timemachines ()
 	
 	{
 	
-       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Automatic);
+       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);
 	   ingamemenubackground.Hide(true);
        Time.timeScale                  = 0.00001f;
        Controlingamemenu83.timing            = true;
@@ -926,7 +926,7 @@ public    void cheaters ()
 	{
        
        
-       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Automatic);
+       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);
 	   ingamemenubackground.Hide(true);
 	   audio.PlayOneShot(click);
        Time.timeScale                  = 5;
@@ -947,7 +947,7 @@ public    void cheaters ()
    
    {
    
-       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Automatic);
+       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);
 	   ingamemenubackground.Hide(true);
        Time.timeScale                  = 5;
        Controlingamemenu83.cheating          = true;
@@ -1308,7 +1308,7 @@ public    void ConfirmGoal ()
 	   if(gamesoundmanager.soundon==true)
 	
 	   {audio.PlayOneShot(click);
-	   panel.Dismiss(UIPanelManager.MENU_DIRECTION.Automatic);
+	   panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);
 	   ingamemenubackground.Hide(true);
        Controlingamemenu83.displaythegoal = false;
        rockon                   = true;
@@ -1318,7 +1318,7 @@ public    void ConfirmGoal ()
        if(gamesoundmanager.soundon==false)
 	
 	   {
-	   panel.Dismiss(UIPanelManager.MENU_DIRECTION.Automatic);
+	   panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);
 	   ingamemenubackground.Hide(true);
        Controlingamemenu83.displaythegoal = false;
        rockon                   = true;

@@ -298,7 +298,7 @@ public class Controlingamemenu87 : MonoBehaviour
     {
         if (gamesoundmanager.soundon == true)
         {
-            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.MENU_DIRECTION_NONE);
+            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
             this.ingamemenubackground.Hide(true);
             this.audio.PlayOneShot(click);
             Time.timeScale = 5;
@@ -310,7 +310,7 @@ public class Controlingamemenu87 : MonoBehaviour
 
         if (gamesoundmanager.soundon == false)
         {
-            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.MENU_DIRECTION_NONE);
+            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
             ingamemenubackground.Hide(true);
             Time.timeScale = 5;
             Destroythings87.ispressed = false;
@@ -582,7 +582,7 @@ public class Controlingamemenu87 : MonoBehaviour
     {
         if (gamesoundmanager.soundon == true)
         {
-            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.MENU_DIRECTION_NONE);
+            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
             this.ingamemenubackground.Hide(true);
             this.audio.PlayOneShot(click);
             // Slow motion is timeScale 1, against the normal play speed of 5 that resume, restart
@@ -601,7 +601,7 @@ public class Controlingamemenu87 : MonoBehaviour
 
         if (gamesoundmanager.soundon == false)
         {
-            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.MENU_DIRECTION_NONE);
+            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
             ingamemenubackground.Hide(true);
             Time.timeScale = 1;
             Destroythings87.destroyable = true;
@@ -621,7 +621,7 @@ public class Controlingamemenu87 : MonoBehaviour
     {
         if (gamesoundmanager.soundon == true)
         {
-            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.MENU_DIRECTION_NONE);
+            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
             this.ingamemenubackground.Hide(true);
             this.audio.PlayOneShot(click);
             // This nearly stops game time, but not quite. It is not 0, so timings can still finish
@@ -637,7 +637,7 @@ public class Controlingamemenu87 : MonoBehaviour
 
         if (gamesoundmanager.soundon == false)
         {
-            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.MENU_DIRECTION_NONE);
+            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
             ingamemenubackground.Hide(true);
             Time.timeScale = 0.00001f;
             Controlingamemenu87.timing = true;
@@ -656,7 +656,7 @@ public class Controlingamemenu87 : MonoBehaviour
     {
         if (gamesoundmanager.soundon == true)
         {
-            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.MENU_DIRECTION_NONE);
+            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
             this.ingamemenubackground.Hide(true);
             this.audio.PlayOneShot(click);
             // The skip power-up resumes at normal speed. Unlike slow motion and time freeze, it
@@ -672,7 +672,7 @@ public class Controlingamemenu87 : MonoBehaviour
 
         if (gamesoundmanager.soundon == false)
         {
-            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.MENU_DIRECTION_NONE);
+            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
             ingamemenubackground.Hide(true);
             Time.timeScale = 5;
             Controlingamemenu87.cheating = true;
@@ -934,7 +934,7 @@ public class Controlingamemenu87 : MonoBehaviour
         if (gamesoundmanager.soundon == true)
         {
             this.audio.PlayOneShot(click);
-            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.MENU_DIRECTION_NONE);
+            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
             this.ingamemenubackground.Hide(true);
             Controlingamemenu87.displaythegoal = false;
             Controlingamemenu87.rockon = true;
@@ -943,7 +943,7 @@ public class Controlingamemenu87 : MonoBehaviour
 
         if (gamesoundmanager.soundon == false)
         {
-            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.MENU_DIRECTION_NONE);
+            this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
             ingamemenubackground.Hide(true);
             Controlingamemenu87.displaythegoal = false;
             Controlingamemenu87.rockon = true;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Collections;
 using UnityScript.Lang;
-using Boo.Lang;
 
 [Serializable]
 public class Controlingamemenu89 : MonoBehaviour{

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityScript;
 using UnityScript.Lang;
-using Boo.Lang;
 
 /// <summary>
 /// Spawns one random effect after both stops and Reload104.actives are true, then clears stops so

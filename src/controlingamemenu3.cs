@@ -177,7 +177,7 @@ public class Controlingamemenu3 : MonoBehaviour
 	public void resumes ()
 	{
 		if (gamesoundmanager.soundon == true) {
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.RIGHT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot (click);
 			Time.timeScale = 5;
@@ -189,7 +189,7 @@ public class Controlingamemenu3 : MonoBehaviour
 			
 			
 		if (gamesoundmanager.soundon == false) {
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.RIGHT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 5;
 			Destroythings3.ispressed = false;
@@ -444,7 +444,7 @@ public class Controlingamemenu3 : MonoBehaviour
 	public void slowmotions ()
 	{
 		if (gamesoundmanager.soundon == true) {
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.RIGHT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot (click);
 			// The normal play speed in this scene is 5, so a scale of 1 runs the game at one fifth
@@ -462,7 +462,7 @@ public class Controlingamemenu3 : MonoBehaviour
 			
 			
 		if (gamesoundmanager.soundon == false) {
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.RIGHT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 1;
 			Destroythings3.destroyable = true;
@@ -480,7 +480,7 @@ public class Controlingamemenu3 : MonoBehaviour
 	public void timemachines ()
 	{
 		if (gamesoundmanager.soundon == true) {
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.RIGHT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot (click);
 			// The time scale is set very small, not to 0, so the wait in timings still moves
@@ -496,7 +496,7 @@ public class Controlingamemenu3 : MonoBehaviour
 			
 			
 		if (gamesoundmanager.soundon == false) {
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.RIGHT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 0.00001f;
 			timing = true;
@@ -512,7 +512,7 @@ public class Controlingamemenu3 : MonoBehaviour
 	public void cheaters ()
 	{
 		if (gamesoundmanager.soundon == true) {
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.RIGHT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			audio.PlayOneShot (click);
 			// Unlike the other two power-ups, cheat keeps normal speed and lets the game be paused
@@ -528,7 +528,7 @@ public class Controlingamemenu3 : MonoBehaviour
 			
 			
 		if (gamesoundmanager.soundon == false) {
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.RIGHT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			Time.timeScale = 5;
 			cheating = true;
@@ -777,7 +777,7 @@ public class Controlingamemenu3 : MonoBehaviour
 		Destroythings3.powering=false;
 		if (gamesoundmanager.soundon == true) {
 			audio.PlayOneShot (click);
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.RIGHT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			displaythegoal = false;
 			rockon = true;
@@ -786,7 +786,7 @@ public class Controlingamemenu3 : MonoBehaviour
 			
 			
 		if (gamesoundmanager.soundon == false) {
-			panel.Dismiss(UIPanelManager.MENU_DIRECTION.RIGHT);
+			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
 			displaythegoal = false;
 			rockon = true;

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityScript;
 using UnityScript.Lang;
-using Boo.Lang;
 
 /// <summary>
 /// Sets the shared flag to true the first time the application gains focus; nothing here ever

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityScript;
 using UnityScript.Lang;
-using Boo.Lang;
 
 [System.Serializable]
 public class quitgame : MonoBehaviour

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityScript.Lang;
-using Boo.Lang;
 
 /// <summary>
 /// Runs the end of a level once the piece touches down: a 1 s pause, a countdown from 5 to 1 shown

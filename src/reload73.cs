@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityScript.Lang;
-using Boo.Lang;
 
 /// <summary>
 /// Same end-of-level flow as level 72, using the level-73 flags, save keys and star ranges.

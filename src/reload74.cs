@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityScript.Lang;
-using Boo.Lang;
 
 /// <summary>
 /// Same end-of-level flow as levels 72 and 73, using the level-74 flags and save keys, with a wider
