@@ -594,7 +594,7 @@ public class Controlingamemenu103 : MonoBehaviour
             used++;
         }
         // Runs for both sound settings, so the saved count always matches the count in memory.
-        EasySave.saveInt(numbers.slownum,"kinkin/other/slowmo.tion");
+        EasySave.saveInt(numbers.slownum,"calnenor/other/slowmo.tion");
     }
 
 
@@ -627,7 +627,7 @@ public class Controlingamemenu103 : MonoBehaviour
             numbers.timenum--;
             used++;
         }
-        EasySave.saveInt(numbers.timenum,"kinkin/other/free.ze");
+        EasySave.saveInt(numbers.timenum,"calnenor/other/free.ze");
     }
 
     public void cheaters()
@@ -659,7 +659,7 @@ public class Controlingamemenu103 : MonoBehaviour
             numbers.cheatnum--;
             used++;
         }
-        EasySave.saveInt(numbers.cheatnum,"kinkin/other/cheat.er");
+        EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
     }
 
     /// <summary>

@@ -630,7 +630,7 @@ public class Controlingamemenu110 : MonoBehaviour
             used = used+1;
         }
         // Saves the remaining count so it carries across sessions, whichever sound branch ran.
-        EasySave.saveInt(numbers.slownum,"kinkin/other/slowmo.tion");
+        EasySave.saveInt(numbers.slownum,"calnenor/other/slowmo.tion");
     }
 
     /// <summary>
@@ -674,7 +674,7 @@ public class Controlingamemenu110 : MonoBehaviour
             used = used+1;
         }
         // Saves the remaining time-freeze count under its own key.
-        EasySave.saveInt(numbers.timenum,"kinkin/other/free.ze");
+        EasySave.saveInt(numbers.timenum,"calnenor/other/free.ze");
     }
 
     /// <summary>
@@ -718,7 +718,7 @@ public class Controlingamemenu110 : MonoBehaviour
             numbers.cheatnum=numbers.cheatnum-1;
             used = used+1;
         }
-        EasySave.saveInt(numbers.cheatnum,"kinkin/other/cheat.er");
+        EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
     }
 
 

@@ -621,7 +621,7 @@ used++;
 }
 // Saved outside both branches so the stored count matches the decrement whichever sound setting is
 // active.
-EasySave.saveInt(numbers.slownum, "kinkin/other/slowmo.tion");
+EasySave.saveInt(numbers.slownum, "calnenor/other/slowmo.tion");
 }
 
 public void timemachines () {
@@ -654,7 +654,7 @@ Destroys24.pauseable=false;
 numbers.timenum--;
 used++;
 }
-EasySave.saveInt(numbers.timenum, "kinkin/other/free.ze");
+EasySave.saveInt(numbers.timenum, "calnenor/other/free.ze");
 }
 
 public void cheaters () {
@@ -688,7 +688,7 @@ Destroys24.pauseable=true;
 numbers.cheatnum--;
 used++;
 }
-EasySave.saveInt(numbers.cheatnum,"kinkin/other/cheat.er");
+EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 }
 
 /// <summary>

@@ -551,7 +551,7 @@ public class Controlingamemenu39 : MonoBehaviour {
             used+=1;
         }
         // Saved after either branch, so the count is persisted whether or not sound is on.
-        EasySave.saveInt(numbers.slownum,"kinkin/other/slowmo.tion");
+        EasySave.saveInt(numbers.slownum,"calnenor/other/slowmo.tion");
     }
     public virtual void timemachines(){
        if (gamesoundmanager.soundon)
@@ -581,7 +581,7 @@ public class Controlingamemenu39 : MonoBehaviour {
             numbers.timenum-=1;
             used+=1;
         }
-        EasySave.saveInt(numbers.timenum,"kinkin/other/free.ze");
+        EasySave.saveInt(numbers.timenum,"calnenor/other/free.ze");
     }
     public virtual void cheaters(){
         if (gamesoundmanager.soundon)
@@ -611,7 +611,7 @@ public class Controlingamemenu39 : MonoBehaviour {
             numbers.cheatnum-=1;
             used+=1;
         }
-        EasySave.saveInt(numbers.cheatnum,"kinkin/other/cheat.er");
+        EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
     }
     // Update is called once per frame
     public virtual void Update () {

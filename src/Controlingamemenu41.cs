@@ -1032,13 +1032,20 @@ public class Controlingamemenu41 : MonoBehaviour {
 		panel.BringIn("pause menu");
 	}
 	
-	/// <summary>
-	/// After going back, hides whichever music and sound buttons do not match the current state.
-	/// This runs only when sound is on.
-	/// </summary>
 	public virtual void  backoption (){
 		if(gamesoundmanager.soundon==true){
 		panel.BringIn("pause menu");
+		
+		audio.PlayOneShot(click);
+		}
+		
+		if(gamesoundmanager.soundon==false)
+		panel.BringIn("pause menu");
+	}
+	
+	public virtual void  optionss (){
+		if(gamesoundmanager.soundon==true){
+		panel.BringIn("options");
 		
 		audio.PlayOneShot(click);
 		
@@ -1062,19 +1069,6 @@ public class Controlingamemenu41 : MonoBehaviour {
 		}
 		}
 		
-		if(gamesoundmanager.soundon==false)
-		panel.BringIn("pause menu");
-	}
-	
-	public virtual void  optionss (){
-		if(gamesoundmanager.soundon==true){
-		panel.BringIn("options");
-		
-		audio.PlayOneShot(click);
-		}
-		
-		// The four state checks below run only in this branch, where sound is off. That means only
-		// the two sound-off cases can match.
 		if(gamesoundmanager.soundon==false){
 		panel.BringIn("options");
 		

@@ -632,6 +632,7 @@ public class Controlingamemenu62 : MonoBehaviour
 			numbers.cheatnum = numbers.cheatnum - 1;
 			used = used + 1;
 		}
+		EasySave.saveInt(numbers.cheatnum, "calnenor/other/cheat.er");
 	}
 	/// <summary>
 	/// Update starts a fresh slowss instance on every frame while slow is set. Each later step

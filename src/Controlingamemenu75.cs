@@ -314,10 +314,10 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
                 used = 0;
                 Reload75.actives = false;
                 displaythegoal = true;
-                // displaythegoal is set so that the goals panel opens in Start of the scene that
-                // loads next.
-                displaythegoal = true;
-                rockon = false;
+                // Level 76's statics are primed so that the goals panel opens in Start of the scene
+                // that loads next.
+                Controlingamemenu76.displaythegoal = true;
+                Controlingamemenu76.rockon = false;
                 Destroythings75.doit = true;
                 audio.PlayOneShot(click);
                 UnityEngine.Application.LoadLevel(76);
@@ -336,8 +336,8 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
                 used = 0;
                 Reload75.actives = false;
                 displaythegoal = true;
-                displaythegoal = true;
-                rockon = false;
+                Controlingamemenu76.displaythegoal = true;
+                Controlingamemenu76.rockon = false;
                 Destroythings75.doit = true;
                 UnityEngine.Application.LoadLevel(76);
                 UnityEngine.Time.timeScale = 5;
@@ -779,7 +779,7 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
         }
         // The save happens after the sound branches, so it runs whichever branch ran. The value
         // written is the count after the decrement.
-        EasySave.saveInt(numbers.slownum, "kinkin/other/slowmo.tion");
+        EasySave.saveInt(numbers.slownum, "calnenor/other/slowmo.tion");
     }
 
     /// <summary>
@@ -815,7 +815,7 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
         }
         // Only the time-freeze count is saved here. The used counter stays in memory and is
         // cleared only when the stage is left or restarted.
-        EasySave.saveInt(numbers.timenum, "kinkin/other/free.ze");
+        EasySave.saveInt(numbers.timenum, "calnenor/other/free.ze");
     }
 
     /// <summary>
@@ -849,7 +849,7 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
             numbers.cheatnum--;
             used++;
         }
-        EasySave.saveInt(numbers.cheatnum, "kinkin/other/cheat.er");
+        EasySave.saveInt(numbers.cheatnum, "calnenor/other/cheat.er");
     }
 
     /// <summary>

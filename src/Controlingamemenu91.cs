@@ -63,11 +63,10 @@ public class Controlingamemenu91 : UnityEngine.MonoBehaviour
     
     public virtual void quick()
     {
-        // The gate reads Controlingamemenu90.used, not this class's used. While that counter is 2
-        // or more, the call does nothing: no pause and no panel.
-        if ((Controlingamemenu90.used < 2))
+        // While used is 2 or more, the call does nothing: no pause and no panel.
+        if ((Controlingamemenu91.used < 2))
         {
-            Destroythings90.destroyable = false;
+            Destroythings91.destroyable = false;
             // Pausing with timeScale 0 also stops every scaled WaitForSeconds until play resumes.
             UnityEngine.Time.timeScale = 0;
             this.panel.BringIn("powerup");

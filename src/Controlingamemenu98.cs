@@ -508,7 +508,7 @@ public class Controlingamemenu98 : MonoBehaviour {
 			numbers.slownum--;
 			used++;
 		}
-			EasySave.saveInt(numbers.slownum,"kinkin/other/slowmo.tion");
+			EasySave.saveInt(numbers.slownum,"calnenor/other/slowmo.tion");
 	}
 	/// <summary>
 	/// Spends one freeze. timeScale is set almost to 0 rather than exactly 0, so the wait in
@@ -538,7 +538,7 @@ public class Controlingamemenu98 : MonoBehaviour {
 			numbers.timenum--;
 			used++;
 		}
-			EasySave.saveInt(numbers.timenum,"kinkin/other/free.ze");
+			EasySave.saveInt(numbers.timenum,"calnenor/other/free.ze");
 	}
 	/// <summary>
 	/// Spends one skip. Play continues at normal speed and pausing is allowed again. The cheating
@@ -568,7 +568,7 @@ public class Controlingamemenu98 : MonoBehaviour {
 			numbers.cheatnum--;
 			used++;
 		}
-			EasySave.saveInt(numbers.cheatnum,"kinkin/other/cheat.er");
+			EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 	}
 	
 	

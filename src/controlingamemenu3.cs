@@ -474,7 +474,7 @@ public class Controlingamemenu3 : MonoBehaviour
 				}
 			// The new count is saved after either sound branch, so it persists for the next
 			// session.
-			EasySave.saveInt (numbers.slownum, "kinkin/other/slowmo.tion");
+			EasySave.saveInt (numbers.slownum, "calnenor/other/slowmo.tion");
 	}
 		
 	public void timemachines ()
@@ -506,7 +506,7 @@ public class Controlingamemenu3 : MonoBehaviour
 			numbers.timenum-=1;
 			used+=1;
 				}
-			EasySave.saveInt (numbers.timenum, "kinkin/other/free.ze");
+			EasySave.saveInt (numbers.timenum, "calnenor/other/free.ze");
 	}
 		
 	public void cheaters ()
@@ -538,7 +538,7 @@ public class Controlingamemenu3 : MonoBehaviour
 			numbers.cheatnum-=1;
 			used+=1;
 				}
-			EasySave.saveInt (numbers.cheatnum, "kinkin/other/cheat.er");
+			EasySave.saveInt (numbers.cheatnum, "calnenor/other/cheat.er");
 	}
 		
 	
