@@ -175,7 +175,7 @@ public class Reload100 : UnityEngine.MonoBehaviour
 					}
 				if ( Destroythings100.destroynum < 9 && Destroythings100.destroynum > 7 )
 				{
-					if ( !RankProgress.rank3lvl100 || !RankProgress.rank1lvl100 )
+					if ( !RankProgress.rank3lvl100 && !RankProgress.rank1lvl100 )
 					{
 						RankProgress.rank2lvl100 = true;
 						score.CurrentScore = checked( score.CurrentScore + 2 );

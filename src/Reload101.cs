@@ -170,7 +170,7 @@ public class Reload101 : UnityEngine.MonoBehaviour
 					}
 				if ( Destroythings101.destroynum < 8 && Destroythings101.destroynum > 6 )
 				{
-					if ( !RankProgress.rank3lvl101 || !RankProgress.rank1lvl101 )
+					if ( !RankProgress.rank3lvl101 && !RankProgress.rank1lvl101 )
 					{
 						RankProgress.rank2lvl101 = true;
 						score.CurrentScore = checked( score.CurrentScore + 2 );

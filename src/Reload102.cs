@@ -170,7 +170,7 @@ public class Reload102 : UnityEngine.MonoBehaviour
 					}
 				if ( Destroythings102.destroynum < 9 && Destroythings102.destroynum > 7 )
 				{
-					if ( !RankProgress.rank3lvl102 || !RankProgress.rank1lvl102 )
+					if ( !RankProgress.rank3lvl102 && !RankProgress.rank1lvl102 )
 					{
 						RankProgress.rank2lvl102 = true;
 						score.CurrentScore = checked( score.CurrentScore + 2 );

@@ -169,7 +169,7 @@ public class Reload103 : MonoBehaviour
 				// and only adds the points.
 				if(Destroythings103.destroynum < 5 && Destroythings103.destroynum > 3)
 				{
-					if(RankProgress.rank3lvl103 == false || RankProgress.rank1lvl103 == false)
+					if(RankProgress.rank3lvl103 == false && RankProgress.rank1lvl103 == false)
 					{
 						RankProgress.rank2lvl103 = true;
 						score.CurrentScore += 2;

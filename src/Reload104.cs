@@ -155,7 +155,7 @@ public class Reload104 : MonoBehaviour
 				// The best rank already stored is kept; a lower result only adds its points.
 				if(Destroythings104.destroynum < 6 && Destroythings104.destroynum > 4)
 				{
-					if(RankProgress.rank3lvl104 == false || RankProgress.rank1lvl104 == false)
+					if(RankProgress.rank3lvl104 == false && RankProgress.rank1lvl104 == false)
 					{
 						RankProgress.rank2lvl104 = true;
 						score.CurrentScore += 2;

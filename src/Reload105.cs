@@ -155,7 +155,7 @@ public class Reload105 : MonoBehaviour
 				// The best rank already stored is kept; a lower result only adds its points.
 				if(Destroythings105.destroynum < 6 && Destroythings105.destroynum > 4)
 				{
-					if(RankProgress.rank3lvl105 == false || RankProgress.rank1lvl105 == false)
+					if(RankProgress.rank3lvl105 == false && RankProgress.rank1lvl105 == false)
 					{
 						RankProgress.rank2lvl105 = true;
 						score.CurrentScore += 2;

@@ -142,7 +142,7 @@ public class Reload106 : MonoBehaviour
 				// With integer counts, this band is only destroynum == 7.
 				if((Destroythings106.destroynum<8)&&(Destroythings106.destroynum>6))
 				{
-				if(!RankProgress.rank3lvl106 || !RankProgress.rank1lvl106){RankProgress.rank2lvl106=true;score.CurrentScore+=2; 
+				if(!RankProgress.rank3lvl106 && !RankProgress.rank1lvl106){RankProgress.rank2lvl106=true;score.CurrentScore+=2; 
 				score2.Hide(false);
 				star2win.Hide(false);}
 				if(RankProgress.rank3lvl106){score.CurrentScore+=2; 

@@ -142,7 +142,7 @@ public class Reload107 : MonoBehaviour
 				// With integer counts, this band is only destroynum == 7.
 				if((Destroythings107.destroynum<8)&&(Destroythings107.destroynum>6))
 				{
-				if(!RankProgress.rank3lvl107 || !RankProgress.rank1lvl107){RankProgress.rank2lvl107=true;score.CurrentScore+=2; 
+				if(!RankProgress.rank3lvl107 && !RankProgress.rank1lvl107){RankProgress.rank2lvl107=true;score.CurrentScore+=2; 
 				score2.Hide(false);
 				star2win.Hide(false);}
 				if(RankProgress.rank3lvl107){score.CurrentScore+=2; 

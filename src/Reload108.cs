@@ -142,7 +142,7 @@ public class Reload108 : MonoBehaviour
 				// With integer counts, this band is only destroynum == 5.
 				if((Destroythings108.destroynum<6)&&(Destroythings108.destroynum>4))
 				{
-				if(!RankProgress.rank3lvl108 || !RankProgress.rank1lvl108){RankProgress.rank2lvl108=true;score.CurrentScore+=2; 
+				if(!RankProgress.rank3lvl108 && !RankProgress.rank1lvl108){RankProgress.rank2lvl108=true;score.CurrentScore+=2; 
 				score2.Hide(false);
 				star2win.Hide(false);}
 				if(RankProgress.rank3lvl108){score.CurrentScore+=2; 

@@ -162,10 +162,7 @@ public class Reload109 : MonoBehaviour
 				}
 				if(Destroythings109.destroynum < 6 && Destroythings109.destroynum > 4)
 				{
-					// This test and the next two are independent, so one win can pass more than
-					// one of them; for example, with only rank3 already set, the first and second
-					// both pass, and destroynum 5 adds 2 + 2 = 4 points.
-					if(RankProgress.rank3lvl109 == false || RankProgress.rank1lvl109 == false)
+					if(RankProgress.rank3lvl109 == false && RankProgress.rank1lvl109 == false)
 					{
 						RankProgress.rank2lvl109 = true;
 						score.CurrentScore = score.CurrentScore + 2;

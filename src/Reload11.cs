@@ -149,7 +149,7 @@ public class Reload11 : MonoBehaviour
 						// This test and the next two are independent; for example, with rank3
 						// already set and destroynum 5, the rank3 branch adds 2 points while the
 						// rank3-false branch does not run.
-						if(RankProgress.rank3lvl11 == false)
+						if(RankProgress.rank3lvl11 == false && RankProgress.rank1lvl11 == false)
 						{
 							RankProgress.rank2lvl11 = true;
 							score.CurrentScore = score.CurrentScore + 2;
@@ -218,7 +218,7 @@ public class Reload11 : MonoBehaviour
 					}
 					if(Destroythings11.destroynum < 6 && Destroythings11.destroynum > 4)
 					{
-						if(RankProgress.rank3lvl11 == false)
+						if(RankProgress.rank3lvl11 == false && RankProgress.rank1lvl11 == false)
 						{
 							RankProgress.rank2lvl11 = true;
 							score.CurrentScore = score.CurrentScore + 1;
@@ -231,8 +231,6 @@ public class Reload11 : MonoBehaviour
 							score1.Hide(false);
 							star2win.Hide(false);
 						}
-						// With rank1 stored, both this branch and the rank3-false branch above
-						// run, so destroynum 5 adds 1 + 1 = 2 points.
 						if(RankProgress.rank1lvl11 == true)
 						{
 							RankProgress.rank2lvl11 = true;

@@ -153,9 +153,7 @@ public class Reload110 : MonoBehaviour
 				}
 				if(Destroythings110.destroynum < 8 && Destroythings110.destroynum > 6)
 				{
-					// This test and the next two are independent; for example, with rank1 stored,
-					// both this test and the rank1 test pass, so destroynum 7 adds 4 points.
-					if(RankProgress.rank3lvl110 == false || RankProgress.rank1lvl110 == false)
+					if(RankProgress.rank3lvl110 == false && RankProgress.rank1lvl110 == false)
 					{
 						RankProgress.rank2lvl110 = true;
 						score.CurrentScore = score.CurrentScore + 2;

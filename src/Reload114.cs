@@ -123,14 +123,14 @@ public class Reload114 : MonoBehaviour
 				// numstag8 is counted across levels and grows at most once for this level, because
 				// plus114 is saved alongside it.
 				Gameunlock.done114 = true;
-				EasySave.saveBool(Gameunlock.done114, "kinkin/done.114");
+				EasySave.saveBool(Gameunlock.done114, "calnenor/done.114");
 				if(Gameunlock.done114 == true && !Gameunlock.plus114)
 				{
 					Gameunlock.numstag8++;
 					Gameunlock.plus114 = true;
 				}
-				EasySave.saveBool(Gameunlock.plus114, "kinkin/plus.114");
-				EasySave.saveInt(Gameunlock.numstag8, "kinkin/numstag.8");
+				EasySave.saveBool(Gameunlock.plus114, "calnenor/plus.114");
+				EasySave.saveInt(Gameunlock.numstag8, "calnenor/numstag.8");
 				// Star bands by destroynum: below 7 gives three stars, exactly 7 gives two, and 8
 				// to 12 gives one. At 13 or more, stars and score are unchanged.
 				if(Destroythings114.destroynum < 7)
@@ -157,7 +157,7 @@ public class Reload114 : MonoBehaviour
 				// The rank checks below read the flags as already updated by the three-star block.
 				if(Destroythings114.destroynum < 8 && Destroythings114.destroynum > 6)
 				{
-					if(!RankProgress.rank3lvl114 || !RankProgress.rank1lvl114)
+					if(!RankProgress.rank3lvl114 && !RankProgress.rank1lvl114)
 					{
 						RankProgress.rank2lvl114 = true;
 						score.CurrentScore += 2;
@@ -197,11 +197,11 @@ public class Reload114 : MonoBehaviour
 						score1.Hide(false);
 					}
 				}
-				EasySave.saveBool(RankProgress.rank3lvl114, "kinkin/rank/rank3.lvl114");
-				EasySave.saveBool(RankProgress.rank2lvl114, "kinkin/rank/rank2.lvl114");
-				EasySave.saveBool(RankProgress.rank1lvl114, "kinkin/rank/rank1.lvl114");
+				EasySave.saveBool(RankProgress.rank3lvl114, "calnenor/rank/rank3.lvl114");
+				EasySave.saveBool(RankProgress.rank2lvl114, "calnenor/rank/rank2.lvl114");
+				EasySave.saveBool(RankProgress.rank1lvl114, "calnenor/rank/rank1.lvl114");
 				// The score key is shared by all levels, so this saves the running total.
-				EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+				EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
 			}
 		}
 	}

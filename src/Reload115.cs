@@ -123,14 +123,14 @@ public class Reload115 : MonoBehaviour
 				// numstag8 is counted across levels and grows at most once for this level, because
 				// plus115 is saved alongside it.
 				Gameunlock.done115 = true;
-				EasySave.saveBool(Gameunlock.done115, "kinkin/done.115");
+				EasySave.saveBool(Gameunlock.done115, "calnenor/done.115");
 				if(Gameunlock.done115 == true && !Gameunlock.plus115)
 				{
 					Gameunlock.numstag8++;
 					Gameunlock.plus115 = true;
 				}
-				EasySave.saveBool(Gameunlock.plus115, "kinkin/plus.115");
-				EasySave.saveInt(Gameunlock.numstag8, "kinkin/numstag.8");
+				EasySave.saveBool(Gameunlock.plus115, "calnenor/plus.115");
+				EasySave.saveInt(Gameunlock.numstag8, "calnenor/numstag.8");
 				// Star bands by destroynum: below 7 gives three stars, exactly 7 gives two, and 8
 				// to 17 gives one. At 18 or more, stars and score are unchanged.
 				if(Destroythings115.destroynum < 7)
@@ -157,7 +157,7 @@ public class Reload115 : MonoBehaviour
 				// The rank checks below read the flags as already updated by the three-star block.
 				if(Destroythings115.destroynum < 8 && Destroythings115.destroynum > 6)
 				{
-					if(!RankProgress.rank3lvl115 || !RankProgress.rank1lvl115)
+					if(!RankProgress.rank3lvl115 && !RankProgress.rank1lvl115)
 					{
 						RankProgress.rank2lvl115 = true;
 						score.CurrentScore += 2;
@@ -198,11 +198,11 @@ public class Reload115 : MonoBehaviour
 						score1.Hide(false);
 					}
 				}
-				EasySave.saveBool(RankProgress.rank3lvl115, "kinkin/rank/rank3.lvl115");
-				EasySave.saveBool(RankProgress.rank2lvl115, "kinkin/rank/rank2.lvl115");
-				EasySave.saveBool(RankProgress.rank1lvl115, "kinkin/rank/rank1.lvl115");
+				EasySave.saveBool(RankProgress.rank3lvl115, "calnenor/rank/rank3.lvl115");
+				EasySave.saveBool(RankProgress.rank2lvl115, "calnenor/rank/rank2.lvl115");
+				EasySave.saveBool(RankProgress.rank1lvl115, "calnenor/rank/rank1.lvl115");
 				// The score key is shared by all levels, so this saves the running total.
-				EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+				EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
 			}
 		}
 	}

@@ -123,14 +123,14 @@ public class Reload116 : MonoBehaviour
 				// numstag8 is counted across levels and grows at most once for this level, because
 				// plus116 is saved alongside it.
 				Gameunlock.done116 = true;
-				EasySave.saveBool(Gameunlock.done116, "kinkin/done.116");
+				EasySave.saveBool(Gameunlock.done116, "calnenor/done.116");
 				if(Gameunlock.done116 == true && !Gameunlock.plus116)
 				{
 					Gameunlock.numstag8++;
 					Gameunlock.plus116 = true;
 				}
-				EasySave.saveBool(Gameunlock.plus116, "kinkin/plus.116");
-				EasySave.saveInt(Gameunlock.numstag8, "kinkin/numstag.8");
+				EasySave.saveBool(Gameunlock.plus116, "calnenor/plus.116");
+				EasySave.saveInt(Gameunlock.numstag8, "calnenor/numstag.8");
 				// Star bands by destroynum: below 7 gives three stars, exactly 7 gives two, and 8
 				// to 12 gives one. At 13 or more, stars and score are unchanged.
 				if(Destroythings116.destroynum < 7)
@@ -157,7 +157,7 @@ public class Reload116 : MonoBehaviour
 				// The rank checks below read the flags as already updated by the three-star block.
 				if(Destroythings116.destroynum < 8 && Destroythings116.destroynum > 6)
 				{
-					if(!RankProgress.rank3lvl116 || !RankProgress.rank1lvl116)
+					if(!RankProgress.rank3lvl116 && !RankProgress.rank1lvl116)
 					{
 						RankProgress.rank2lvl116 = true;
 						score.CurrentScore += 2;
@@ -197,11 +197,11 @@ public class Reload116 : MonoBehaviour
 						score1.Hide(false);
 					}
 				}
-				EasySave.saveBool(RankProgress.rank3lvl116, "kinkin/rank/rank3.lvl116");
-				EasySave.saveBool(RankProgress.rank2lvl116, "kinkin/rank/rank2.lvl116");
-				EasySave.saveBool(RankProgress.rank1lvl116, "kinkin/rank/rank1.lvl116");
+				EasySave.saveBool(RankProgress.rank3lvl116, "calnenor/rank/rank3.lvl116");
+				EasySave.saveBool(RankProgress.rank2lvl116, "calnenor/rank/rank2.lvl116");
+				EasySave.saveBool(RankProgress.rank1lvl116, "calnenor/rank/rank1.lvl116");
 				// The score key is shared by all levels, so this saves the running total.
-				EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+				EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
 			}
 		}
 	}

@@ -170,7 +170,7 @@ this.score3.Hide( false );
 }
 if ( Destroythings117.destroynum < 8 && Destroythings117.destroynum > 6 )
 {
-if ( !RankProgress.rank3lvl117 || !RankProgress.rank1lvl117 )
+if ( !RankProgress.rank3lvl117 && !RankProgress.rank1lvl117 )
 {
 RankProgress.rank2lvl117 = true;
 score.CurrentScore = score.CurrentScore + 2;

@@ -163,7 +163,7 @@ this.score3.Hide( false );
 }
 if ( Destroythings118.destroynum < 10 && Destroythings118.destroynum > 8 )
 {
-if ( !RankProgress.rank3lvl118 || !RankProgress.rank1lvl118 )
+if ( !RankProgress.rank3lvl118 && !RankProgress.rank1lvl118 )
 {
 RankProgress.rank2lvl118 = true;
 score.CurrentScore = score.CurrentScore + 2;

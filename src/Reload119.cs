@@ -163,7 +163,7 @@ this.score3.Hide( false );
 }
 if ( Destroythings119.destroynum < 10 && Destroythings119.destroynum > 8 )
 {
-if ( !RankProgress.rank3lvl119 || !RankProgress.rank1lvl119 )
+if ( !RankProgress.rank3lvl119 && !RankProgress.rank1lvl119 )
 {
 RankProgress.rank2lvl119 = true;
 score.CurrentScore = score.CurrentScore + 2;

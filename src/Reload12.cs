@@ -170,7 +170,7 @@ public class Reload12 : UnityEngine.MonoBehaviour
                     {
                         // Two stars never replace a held three-star rank, but the points and
                         // display are still given.
-                        if (!RankProgress.rank3lvl12)
+                        if (!RankProgress.rank3lvl12 && !RankProgress.rank1lvl12)
                         {
                             RankProgress.rank2lvl12 = true;
                             score.CurrentScore += 2;
@@ -239,7 +239,7 @@ public class Reload12 : UnityEngine.MonoBehaviour
                     }
                     if ((Destroythings12.destroynum < 6)&&(Destroythings12.destroynum > 4))
                     {
-                        if (!RankProgress.rank3lvl12)
+                        if (!RankProgress.rank3lvl12 && !RankProgress.rank1lvl12)
                         {
                             RankProgress.rank2lvl12 = true;
                             score.CurrentScore += 1;

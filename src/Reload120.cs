@@ -141,7 +141,7 @@ public class Reload120 : UnityEngine.MonoBehaviour
                 EasySave.saveBool(Gameunlock.plus120,"calnenor/plus.120");
                 EasySave.saveInt(Gameunlock.numstag8,"calnenor/numstag.8");
                 // Every win here pays full points. Under 8 destroyed gives three stars and 3
-                // points, 8 gives two stars and 2, and 10 to 15 gives one star and 1. For example,
+                // points, 8 gives two stars and 2, and 9 to 15 gives one star and 1. For example,
                 // 7 destroyed adds 3 on each win.
                 if (Destroythings120.destroynum < 8)
                 {
@@ -167,7 +167,7 @@ public class Reload120 : UnityEngine.MonoBehaviour
                 }
                 if ((Destroythings120.destroynum < 9)&&(Destroythings120.destroynum > 7))
                 {
-                    if ((!RankProgress.rank3lvl120)||(!RankProgress.rank1lvl120))
+                    if ((!RankProgress.rank3lvl120)&&(!RankProgress.rank1lvl120))
                     {
                         RankProgress.rank2lvl120 = true;
                         score.CurrentScore += 2;
@@ -189,7 +189,7 @@ public class Reload120 : UnityEngine.MonoBehaviour
                         star2win.Hide(false);
                     }
                 }
-                if ((Destroythings120.destroynum < 16)&&(Destroythings120.destroynum > 9))
+                if ((Destroythings120.destroynum < 16)&&(Destroythings120.destroynum > 8))
                 {
                     // One star is recorded only when no higher rank is held, so a better earlier
                     // rating is never lowered.

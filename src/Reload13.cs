@@ -166,7 +166,7 @@ public class Reload13 : UnityEngine.MonoBehaviour
                     }
                     if ((Destroythings13.destroynum < 4)&&(Destroythings13.destroynum > 2))
                     {
-                        if ((!RankProgress.rank3lvl13)||(!RankProgress.rank1lvl13))
+                        if ((!RankProgress.rank3lvl13)&&(!RankProgress.rank1lvl13))
                         {
                             RankProgress.rank2lvl13 = true;
                             score.CurrentScore += 2;
@@ -235,7 +235,7 @@ public class Reload13 : UnityEngine.MonoBehaviour
                     }
                     if ((Destroythings13.destroynum < 4)&&(Destroythings13.destroynum > 2))
                     {
-                        if ((!RankProgress.rank3lvl13)||(!RankProgress.rank1lvl13))
+                        if ((!RankProgress.rank3lvl13)&&(!RankProgress.rank1lvl13))
                         {
                             RankProgress.rank2lvl13 = true;
                             score.CurrentScore += 1;

@@ -154,12 +154,9 @@ public class Reload14 : MonoBehaviour
 						star3win.Hide(false);
 						score3.Hide(false);
 					}
-					// With destroynum at 4, the first condition is always true and rank3lvl14 is
-					// set again, so this branch adds 2 and then another 2; for example, a total of
-					// 4 points on a first clear.
 					if(Destroythings14.destroynum < 5 && Destroythings14.destroynum > 3)
 					{
-						if(!RankProgress.rank3lvl14 || !RankProgress.rank1lvl14 )
+						if(!RankProgress.rank3lvl14 && !RankProgress.rank1lvl14 )
 						{
 							RankProgress.rank2lvl14 = true;
 							score.CurrentScore += 2;
@@ -225,7 +222,7 @@ public class Reload14 : MonoBehaviour
 					}
 					if(Destroythings14.destroynum < 5 && Destroythings14.destroynum > 3)
 					{
-						if(!RankProgress.rank3lvl14 || !RankProgress.rank1lvl14 )
+						if(!RankProgress.rank3lvl14 && !RankProgress.rank1lvl14 )
 						{
 							RankProgress.rank2lvl14 = true;
 							score.CurrentScore += 1;

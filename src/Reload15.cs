@@ -153,11 +153,9 @@ public class Reload15 : MonoBehaviour
 						star3win.Hide(false);
 						score3.Hide(false);
 					}
-					// With destroynum at 3, the first condition is always true and rank3lvl15 is
-					// set again, so 2 is added twice.
 					if(Destroythings15.destroynum < 4 && Destroythings15.destroynum > 2)
 					{
-						if(!RankProgress.rank3lvl15 || !RankProgress.rank1lvl15 )
+						if(!RankProgress.rank3lvl15 && !RankProgress.rank1lvl15 )
 						{
 							RankProgress.rank2lvl15 = true;
 							score.CurrentScore += 2;
@@ -223,7 +221,7 @@ public class Reload15 : MonoBehaviour
 					}
 					if(Destroythings15.destroynum < 6 && Destroythings15.destroynum > 4)
 					{
-						if(!RankProgress.rank3lvl15 || !RankProgress.rank1lvl15 )
+						if(!RankProgress.rank3lvl15 && !RankProgress.rank1lvl15 )
 						{
 							RankProgress.rank2lvl15 = true;
 							score.CurrentScore += 1;

@@ -155,11 +155,9 @@ public class Reload16 : MonoBehaviour
 					star3win.Hide(false);
 					score3.Hide(false);
 				}
-				// With destroynum at 5, the first condition is always true and rank3lvl16 is set
-				// again, so 2 is added twice.
 				if(Destroythings16.destroynum < 6 && Destroythings16.destroynum > 4)
 				{
-					if(!RankProgress.rank3lvl16 || !RankProgress.rank1lvl16 )
+					if(!RankProgress.rank3lvl16 && !RankProgress.rank1lvl16 )
 					{
 						RankProgress.rank2lvl16 = true;
 						score.CurrentScore += 2;

@@ -189,7 +189,7 @@ public class Reload17 : MonoBehaviour
 
                 //declare level done
                 Gameunlock.done17 = true;
-                EasySave.saveBool(Gameunlock.done17, "kinkin/done.17");
+                EasySave.saveBool(Gameunlock.done17, "calnenor/done.17");
 
                 //start complete
                 if (Gameunlock.done17)
@@ -199,8 +199,8 @@ public class Reload17 : MonoBehaviour
                         Gameunlock.numstag2++;
                         Gameunlock.plus17 = true;
                     }
-                EasySave.saveBool(Gameunlock.plus17, "kinkin/plus.17");
-                EasySave.saveInt(Gameunlock.numstag2, "kinkin/numstag.2");
+                EasySave.saveBool(Gameunlock.plus17, "calnenor/plus.17");
+                EasySave.saveInt(Gameunlock.numstag2, "calnenor/numstag.2");
 
                 #region ingame scores
                 //chr destroys certain amount of balloons, score is increased and stars show
@@ -231,7 +231,7 @@ public class Reload17 : MonoBehaviour
                 //chr destroys certain amount of balloons, score is increased and stars show
                 if (Destroythings17.destroynum < 5 && Destroythings17.destroynum > 3)
                 {
-                    if (!RankProgress.rank3lvl17 || !RankProgress.rank1lvl17)
+                    if (!RankProgress.rank3lvl17 && !RankProgress.rank1lvl17)
                     {
                         RankProgress.rank2lvl17 = true;
 
@@ -261,7 +261,7 @@ public class Reload17 : MonoBehaviour
                 }
 
                 ///chr destroys certain amount of balloons, score is increased and stars show
-                if (Destroythings17.destroynum < 9 && Destroythings17.destroynum > 5)
+                if (Destroythings17.destroynum < 9 && Destroythings17.destroynum > 4)
                 {
                     if (!RankProgress.rank3lvl17 && !RankProgress.rank2lvl17)
                     {
@@ -282,12 +282,12 @@ public class Reload17 : MonoBehaviour
                 }
 
                 //save ranks
-                EasySave.saveBool(RankProgress.rank3lvl17, "kinkin/rank/rank3.lvl17");
-                EasySave.saveBool(RankProgress.rank2lvl17, "kinkin/rank/rank2.lvl17");
-                EasySave.saveBool(RankProgress.rank1lvl17, "kinkin/rank/rank1.lvl17");
+                EasySave.saveBool(RankProgress.rank3lvl17, "calnenor/rank/rank3.lvl17");
+                EasySave.saveBool(RankProgress.rank2lvl17, "calnenor/rank/rank2.lvl17");
+                EasySave.saveBool(RankProgress.rank1lvl17, "calnenor/rank/rank1.lvl17");
 
                 //save score
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
                 #endregion
             }
 

@@ -186,7 +186,7 @@ public class Reload18 : MonoBehaviour
 
                 //declare level done
                 Gameunlock.done18 = true;
-                EasySave.saveBool(Gameunlock.done18, "kinkin/done.18");
+                EasySave.saveBool(Gameunlock.done18, "calnenor/done.18");
 
                 //start complete
                 if (Gameunlock.done18)
@@ -196,8 +196,8 @@ public class Reload18 : MonoBehaviour
                         Gameunlock.numstag2++;
                         Gameunlock.plus18 = true;
                     }
-                EasySave.saveBool(Gameunlock.plus18, "kinkin/plus.18");
-                EasySave.saveInt(Gameunlock.numstag2, "kinkin/numstag.2");
+                EasySave.saveBool(Gameunlock.plus18, "calnenor/plus.18");
+                EasySave.saveInt(Gameunlock.numstag2, "calnenor/numstag.2");
 
                 #region ingame scores
                 //chr destroys certain amount of balloons, score is increased and stars show
@@ -228,7 +228,7 @@ public class Reload18 : MonoBehaviour
                 //chr destroys certain amount of balloons, score is increased and stars show
                 if (Destroythings18.destroynum < 6 && Destroythings18.destroynum > 4)
                 {
-                    if (!RankProgress.rank3lvl18 || !RankProgress.rank1lvl18)
+                    if (!RankProgress.rank3lvl18 && !RankProgress.rank1lvl18)
                     {
                         RankProgress.rank2lvl18 = true;
 
@@ -279,12 +279,12 @@ public class Reload18 : MonoBehaviour
                 }
 
                 //save ranks
-                EasySave.saveBool(RankProgress.rank3lvl18, "kinkin/rank/rank3.lvl18");
-                EasySave.saveBool(RankProgress.rank2lvl18, "kinkin/rank/rank2.lvl18");
-                EasySave.saveBool(RankProgress.rank1lvl18, "kinkin/rank/rank1.lvl18");
+                EasySave.saveBool(RankProgress.rank3lvl18, "calnenor/rank/rank3.lvl18");
+                EasySave.saveBool(RankProgress.rank2lvl18, "calnenor/rank/rank2.lvl18");
+                EasySave.saveBool(RankProgress.rank1lvl18, "calnenor/rank/rank1.lvl18");
 
                 //save score
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
                 #endregion
             }
 

@@ -185,7 +185,7 @@ public class Reload19 : MonoBehaviour
 
                 //declare level done
                 Gameunlock.done19 = true;
-                EasySave.saveBool(Gameunlock.done19, "kinkin/done.19");
+                EasySave.saveBool(Gameunlock.done19, "calnenor/done.19");
 
                 //start complete
                 if (Gameunlock.done19)
@@ -195,8 +195,8 @@ public class Reload19 : MonoBehaviour
                         Gameunlock.numstag2++;
                         Gameunlock.plus19 = true;
                     }
-                EasySave.saveBool(Gameunlock.plus19, "kinkin/plus.19");
-                EasySave.saveInt(Gameunlock.numstag2, "kinkin/numstag.2");
+                EasySave.saveBool(Gameunlock.plus19, "calnenor/plus.19");
+                EasySave.saveInt(Gameunlock.numstag2, "calnenor/numstag.2");
 
                 #region ingame scores
                 //chr destroys certain amount of balloons, score is increased and stars show
@@ -227,7 +227,7 @@ public class Reload19 : MonoBehaviour
                 //chr destroys certain amount of balloons, score is increased and stars show
                 if (Destroythings19.destroynum < 6 && Destroythings19.destroynum > 4)
                 {
-                    if (!RankProgress.rank3lvl19 || !RankProgress.rank1lvl19)
+                    if (!RankProgress.rank3lvl19 && !RankProgress.rank1lvl19)
                     {
                         RankProgress.rank2lvl19 = true;
 
@@ -278,12 +278,12 @@ public class Reload19 : MonoBehaviour
                 }
 
                 //save ranks
-                EasySave.saveBool(RankProgress.rank3lvl19, "kinkin/rank/rank3.lvl19");
-                EasySave.saveBool(RankProgress.rank2lvl19, "kinkin/rank/rank2.lvl19");
-                EasySave.saveBool(RankProgress.rank1lvl19, "kinkin/rank/rank1.lvl19");
+                EasySave.saveBool(RankProgress.rank3lvl19, "calnenor/rank/rank3.lvl19");
+                EasySave.saveBool(RankProgress.rank2lvl19, "calnenor/rank/rank2.lvl19");
+                EasySave.saveBool(RankProgress.rank1lvl19, "calnenor/rank/rank1.lvl19");
 
                 //save score
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
                 #endregion
             }
 

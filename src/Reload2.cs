@@ -186,7 +186,7 @@ public class Reload2 : MonoBehaviour
 
                 //unlocks level 3
                 Gameunlock.level3unlock = true;
-                EasySave.saveBool(Gameunlock.level3unlock, "kinkin/level3.unlock");
+                EasySave.saveBool(Gameunlock.level3unlock, "calnenor/level3.unlock");
 
                 #region ingame scores
                 //level 2 first completion, certain amount of balloons are needed to destroy to recieve score
@@ -253,15 +253,15 @@ public class Reload2 : MonoBehaviour
                 }
                 // Saved on every win, after the rank blocks, so the saved value matches the flag
                 // in memory.
-                EasySave.saveBool(Gameunlock.level2f, "kinkin/level2.f");
+                EasySave.saveBool(Gameunlock.level2f, "calnenor/level2.f");
 
                 //save ranks
-                EasySave.saveBool(RankProgress.rank3lvl2, "kinkin/rank/rank3.lvl2");
-                EasySave.saveBool(RankProgress.rank2lvl2, "kinkin/rank/rank2.lvl2");
-                EasySave.saveBool(RankProgress.rank1lvl2, "kinkin/rank/rank1.lvl2");
+                EasySave.saveBool(RankProgress.rank3lvl2, "calnenor/rank/rank3.lvl2");
+                EasySave.saveBool(RankProgress.rank2lvl2, "calnenor/rank/rank2.lvl2");
+                EasySave.saveBool(RankProgress.rank1lvl2, "calnenor/rank/rank1.lvl2");
 
                 //save score
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
                 #endregion
 
             }

@@ -122,15 +122,15 @@ public class Reload20 : MonoBehaviour
                 // done20 is saved every win, but plus20 makes numstag2 rise only on the first win
                 // of this level.
                 Gameunlock.done20 = true;
-                EasySave.saveBool(Gameunlock.done20, "kinkin/done.20");
+                EasySave.saveBool(Gameunlock.done20, "calnenor/done.20");
                 if(Gameunlock.done20){
                     if(!Gameunlock.plus20){
                         Gameunlock.numstag2 += 1;
                         Gameunlock.plus20 = true;
                     }
                 }
-                EasySave.saveBool(Gameunlock.plus20, "kinkin/plus.20");
-                EasySave.saveInt(Gameunlock.numstag2, "kinkin/numstag.2");
+                EasySave.saveBool(Gameunlock.plus20, "calnenor/plus.20");
+                EasySave.saveInt(Gameunlock.numstag2, "calnenor/numstag.2");
                 // Stars come from destroynum: 0–3 gives 3 stars, 4–5 gives 2, 6–7 gives 1, 8 or
                 // more gives none.
                 if(Destroythings20.destroynum < 4){
@@ -191,10 +191,10 @@ public class Reload20 : MonoBehaviour
                 }
                 // All three rank flags are saved together, so at most one is true after a change
                 // made here.
-                EasySave.saveBool(RankProgress.rank3lvl20, "kinkin/rank/rank3.lvl20");
-                EasySave.saveBool(RankProgress.rank2lvl20, "kinkin/rank/rank2.lvl20");
-                EasySave.saveBool(RankProgress.rank1lvl20, "kinkin/rank/rank1.lvl20");
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveBool(RankProgress.rank3lvl20, "calnenor/rank/rank3.lvl20");
+                EasySave.saveBool(RankProgress.rank2lvl20, "calnenor/rank/rank2.lvl20");
+                EasySave.saveBool(RankProgress.rank1lvl20, "calnenor/rank/rank1.lvl20");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
             }
         }
     }

@@ -119,15 +119,15 @@ public class Reload21 : MonoBehaviour
                 // plus21 makes numstag2 rise only on the first win of this level, while done21 is
                 // saved on every win.
                 Gameunlock.done21 = true;
-                EasySave.saveBool(Gameunlock.done21, "kinkin/done.21");
+                EasySave.saveBool(Gameunlock.done21, "calnenor/done.21");
                 if(Gameunlock.done21){
                     if(!Gameunlock.plus21){
                         Gameunlock.numstag2 += 1;
                         Gameunlock.plus21 = true;
                     }
                 }
-                EasySave.saveBool(Gameunlock.plus21, "kinkin/plus.21");
-                EasySave.saveInt(Gameunlock.numstag2, "kinkin/numstag.2");
+                EasySave.saveBool(Gameunlock.plus21, "calnenor/plus.21");
+                EasySave.saveInt(Gameunlock.numstag2, "calnenor/numstag.2");
                 // In this level 0–5 destroyed gives 3 stars and exactly 6 gives 2. There is no
                 // 1-star band, so 7 or more gives no stars.
                 if(Destroythings21.destroynum < 6){
@@ -171,10 +171,10 @@ public class Reload21 : MonoBehaviour
                     }
                 }
                 // The three rank flags are saved together under per-level keys.
-                EasySave.saveBool(RankProgress.rank3lvl21, "kinkin/rank/rank3.lvl21");
-                EasySave.saveBool(RankProgress.rank2lvl21, "kinkin/rank/rank2.lvl21");
-                EasySave.saveBool(RankProgress.rank1lvl21, "kinkin/rank/rank1.lvl21");
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveBool(RankProgress.rank3lvl21, "calnenor/rank/rank3.lvl21");
+                EasySave.saveBool(RankProgress.rank2lvl21, "calnenor/rank/rank2.lvl21");
+                EasySave.saveBool(RankProgress.rank1lvl21, "calnenor/rank/rank1.lvl21");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
             }
         }
     }

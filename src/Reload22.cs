@@ -118,15 +118,15 @@ public class Reload22 : MonoBehaviour
                 panel.BringIn("win menu");
                 // plus22 makes numstag2 rise only on the first win of this level.
                 Gameunlock.done22 = true;
-                EasySave.saveBool(Gameunlock.done22, "kinkin/done.22");
+                EasySave.saveBool(Gameunlock.done22, "calnenor/done.22");
                 if(Gameunlock.done22){
                     if(!Gameunlock.plus22){
                         Gameunlock.numstag2 += 1;
                         Gameunlock.plus22 = true;
                     }
                 }
-                EasySave.saveBool(Gameunlock.plus22, "kinkin/plus.22");
-                EasySave.saveInt(Gameunlock.numstag2, "kinkin/numstag.2");
+                EasySave.saveBool(Gameunlock.plus22, "calnenor/plus.22");
+                EasySave.saveInt(Gameunlock.numstag2, "calnenor/numstag.2");
                 // In this level 0–4 destroyed gives 3 stars, exactly 5 gives 2, 6–8 gives 1, and 9
                 // or more gives none.
                 if(Destroythings22.destroynum < 5){
@@ -185,10 +185,10 @@ public class Reload22 : MonoBehaviour
                 }
                 // The three rank flags are saved together under per-level keys, and the total
                 // score is saved under one shared key.
-                EasySave.saveBool(RankProgress.rank3lvl22, "kinkin/rank/rank3.lvl22");
-                EasySave.saveBool(RankProgress.rank2lvl22, "kinkin/rank/rank2.lvl22");
-                EasySave.saveBool(RankProgress.rank1lvl22, "kinkin/rank/rank1.lvl22");
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveBool(RankProgress.rank3lvl22, "calnenor/rank/rank3.lvl22");
+                EasySave.saveBool(RankProgress.rank2lvl22, "calnenor/rank/rank2.lvl22");
+                EasySave.saveBool(RankProgress.rank1lvl22, "calnenor/rank/rank1.lvl22");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
             }
         }
     }

@@ -200,7 +200,7 @@ public class Reload23 : MonoBehaviour
 				// Only destroynum 5 reaches this block. A rank already held as three stars is
 				// kept.
 				if (Destroythings23.destroynum < 6 && Destroythings23.destroynum > 4) {
-					if(RankProgress.rank3lvl23 == false || RankProgress.rank1lvl23 == false) {
+					if(RankProgress.rank3lvl23 == false && RankProgress.rank1lvl23 == false) {
 						
 						RankProgress.rank2lvl23 = true;
 						

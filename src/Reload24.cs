@@ -174,7 +174,7 @@ public class Reload24 : MonoBehaviour
 				
 				
 				if (Destroythings24.destroynum < 6 && Destroythings24.destroynum > 4) {
-					if(RankProgress.rank3lvl24 == false || RankProgress.rank1lvl24 == false) {
+					if(RankProgress.rank3lvl24 == false && RankProgress.rank1lvl24 == false) {
 						
 						RankProgress.rank2lvl24 = true;
 						

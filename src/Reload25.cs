@@ -173,7 +173,7 @@ public class Reload25 : MonoBehaviour
 				
 				
 				if (Destroythings25.destroynum < 6 && Destroythings25.destroynum > 4) {
-					if(RankProgress.rank3lvl25 == false || RankProgress.rank1lvl25 == false) {
+					if(RankProgress.rank3lvl25 == false && RankProgress.rank1lvl25 == false) {
 						
 						RankProgress.rank2lvl25 = true;
 						

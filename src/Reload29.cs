@@ -143,9 +143,7 @@ IEnumerator OnCollisionEnter (Collision col) {
 				}	
 			}
 				if(Destroythings29.destroynum > 3 && Destroythings29.destroynum < 5){
-					// This test is false only when both rank3 and rank1 are set, so a two-star
-					// result usually sets rank2 without clearing rank3.
-					if(!RankProgress.rank3lvl29 || !RankProgress.rank1lvl29){
+					if(!RankProgress.rank3lvl29 && !RankProgress.rank1lvl29){
 			RankProgress.rank2lvl29=true;
 			score.CurrentScore+=2;
 			score2.Hide(false);

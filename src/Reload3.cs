@@ -136,7 +136,7 @@ IEnumerator OnCollisionEnter (Collision col) {
 				}	
 			}
 				if(Destroythings3.destroynum > 2 && Destroythings3.destroynum < 4){
-					if(!RankProgress.rank3lvl3){
+					if(!RankProgress.rank3lvl3 && !RankProgress.rank1lvl3){
 			RankProgress.rank2lvl3=true;
 			score.CurrentScore+=2;
 			score2.Hide(false);
@@ -175,7 +175,7 @@ IEnumerator OnCollisionEnter (Collision col) {
 				}	
 			}
 				if(Destroythings3.destroynum > 2 && Destroythings3.destroynum < 4){
-					if(!RankProgress.rank3lvl3){
+					if(!RankProgress.rank3lvl3 && !RankProgress.rank1lvl3){
 			RankProgress.rank2lvl3=true;
 			score.CurrentScore+=1;
 			score1.Hide(false);

@@ -140,9 +140,7 @@ IEnumerator OnCollisionEnter (Collision col) {
 				}	
 			}
 				if(Destroythings30.destroynum > 4 && Destroythings30.destroynum < 6){
-					// This test is false only when both rank3 and rank1 are set, so a two-star
-					// result usually sets rank2 without clearing rank3.
-					if(!RankProgress.rank3lvl30 || !RankProgress.rank1lvl30){
+					if(!RankProgress.rank3lvl30 && !RankProgress.rank1lvl30){
 			RankProgress.rank2lvl30=true;
 			score.CurrentScore+=2;
 			score2.Hide(false);

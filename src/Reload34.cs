@@ -177,7 +177,7 @@ public class Reload34 : UnityEngine.MonoBehaviour
                 }
                 if (Destroythings34.destroynum < 7 && Destroythings34.destroynum > 5)
                 {
-                    if (!RankProgress.rank3lvl34 || !RankProgress.rank1lvl34)
+                    if (!RankProgress.rank3lvl34 && !RankProgress.rank1lvl34)
                     {
                         RankProgress.rank2lvl34 = true;
                         score.CurrentScore += 2;

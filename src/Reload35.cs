@@ -176,7 +176,7 @@ public class Reload35 : UnityEngine.MonoBehaviour
                 }
                 if (Destroythings35.destroynum < 8 && Destroythings35.destroynum > 6)
                 {
-                    if (!RankProgress.rank3lvl35 || !RankProgress.rank1lvl35)
+                    if (!RankProgress.rank3lvl35 && !RankProgress.rank1lvl35)
                     {
                         RankProgress.rank2lvl35 = true;
                         score.CurrentScore += 2;

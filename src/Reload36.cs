@@ -177,7 +177,7 @@ public class Reload36 : UnityEngine.MonoBehaviour
                 }
                 if (Destroythings36.destroynum < 5 && Destroythings36.destroynum > 3)
                 {
-                    if (!RankProgress.rank3lvl36 || !RankProgress.rank1lvl36)
+                    if (!RankProgress.rank3lvl36 && !RankProgress.rank1lvl36)
                     {
                         RankProgress.rank2lvl36 = true;
                         score.CurrentScore += 2;

@@ -170,7 +170,7 @@ public class Reload4 : MonoBehaviour
 					// the points and two-star display are given.
 					if (Destroythings4.destroynum < 4 && Destroythings4.destroynum > 2)
 					{
-						if (RankProgress.rank3lvl4 == false)
+						if (RankProgress.rank3lvl4 == false && RankProgress.rank1lvl4 == false)
 						{
 							RankProgress.rank2lvl4 = true;
 							score.CurrentScore += 2;
@@ -183,8 +183,6 @@ public class Reload4 : MonoBehaviour
 							this.score2.Hide(false);
 							this.star2win.Hide(false);
 						}
-						// Reached after the first branch when rank1lvl4 is set: it raises the
-						// stored rank to two but pays two points a second time.
 						if (RankProgress.rank1lvl4)
 						{
 							RankProgress.rank2lvl4 = true;
@@ -238,7 +236,7 @@ public class Reload4 : MonoBehaviour
 					}
 					if (Destroythings4.destroynum < 4 && Destroythings4.destroynum > 2)
 					{
-						if (RankProgress.rank3lvl4 == false)
+						if (RankProgress.rank3lvl4 == false && RankProgress.rank1lvl4 == false)
 						{
 							RankProgress.rank2lvl4 = true;
 							score.CurrentScore += 1;

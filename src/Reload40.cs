@@ -166,10 +166,7 @@ public class Reload40 : MonoBehaviour
 				}
 				if (Destroythings40.destroynum < 5 && Destroythings40.destroynum > 3)
 				{
-					// This test passes unless both rank3 and rank1 are set, so with three stars
-					// stored it sets rank2 as well and the rank3 block below pays another two
-					// points.
-					if (RankProgress.rank3lvl40 == false || RankProgress.rank1lvl40 == false)
+					if (RankProgress.rank3lvl40 == false && RankProgress.rank1lvl40 == false)
 					{
 						RankProgress.rank2lvl40 = true;
 						score.CurrentScore += 2;
@@ -182,8 +179,6 @@ public class Reload40 : MonoBehaviour
 						this.score2.Hide(false);
 						this.star2win.Hide(false);
 					}
-					// An earlier block can already have set rank2, so this step may add points a
-					// third time in the same win.
 					if (RankProgress.rank1lvl40)
 					{
 						RankProgress.rank2lvl40 = true;

@@ -166,9 +166,7 @@ public class Reload41 : MonoBehaviour
 				}
 				if (Destroythings41.destroynum < 5 && Destroythings41.destroynum > 3)
 				{
-					// True unless both rank3 and rank1 are set, so a stored three-star rank also
-					// sets rank2 and gets two points twice.
-					if (RankProgress.rank3lvl41 == false || RankProgress.rank1lvl41 == false)
+					if (RankProgress.rank3lvl41 == false && RankProgress.rank1lvl41 == false)
 					{
 						RankProgress.rank2lvl41 = true;
 						score.CurrentScore += 2;

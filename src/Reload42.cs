@@ -113,16 +113,16 @@ public class Reload42 : MonoBehaviour
 				// The plus flag makes the stage counter grow only on the first win of this level.
 				// Later wins save the same count again.
 				Gameunlock.done42 = true;
-				EasySave.saveBool(Gameunlock.done42, "kinkin/"+ "done.42");
+				EasySave.saveBool(Gameunlock.done42, "calnenor/"+ "done.42");
 				if(Gameunlock.done42 == true){
 					if(Gameunlock.plus42 == false){
 						Gameunlock.numstag3 ++;
 						Gameunlock.plus42 = true;
 					}
 				}
-				EasySave.saveBool(Gameunlock.plus42, "kinkin/"+ "plus.42");
+				EasySave.saveBool(Gameunlock.plus42, "calnenor/"+ "plus.42");
 				// Saved under a key shared by every level of this stage.
-				EasySave.saveInt(Gameunlock.numstag3, "kinkin/"+ "numstag.3");
+				EasySave.saveInt(Gameunlock.numstag3, "calnenor/"+ "numstag.3");
 				// Bands for this level: 0 to 3 destroyed gives 3 stars, 4 gives 2, 5 to 8 gives 1,
 				// and 9 or more gives none. Every band adds its stars to the total score on each
 				// win, replays included.
@@ -146,7 +146,7 @@ public class Reload42 : MonoBehaviour
 					}
 				}
 				if(Destroythings42.destroynum < 5 && Destroythings42.destroynum > 3){
-					if(RankProgress.rank3lvl42 == false || RankProgress.rank1lvl42 == false){
+					if(RankProgress.rank3lvl42 == false && RankProgress.rank1lvl42 == false){
 					RankProgress.rank2lvl42 = true;
 					score.CurrentScore += 2;
 					score2.Hide(false);
@@ -175,12 +175,12 @@ public class Reload42 : MonoBehaviour
 						score1.Hide(false);
 					}
 				}
-				EasySave.saveBool(RankProgress.rank3lvl42, "kinkin/"+ "rank/"+ "rank3.lvl42");
-				EasySave.saveBool(RankProgress.rank2lvl42, "kinkin/"+ "rank/"+ "rank2.lvl42");
-				EasySave.saveBool(RankProgress.rank1lvl42, "kinkin/"+ "rank/"+ "rank1.lvl42");
+				EasySave.saveBool(RankProgress.rank3lvl42, "calnenor/"+ "rank/"+ "rank3.lvl42");
+				EasySave.saveBool(RankProgress.rank2lvl42, "calnenor/"+ "rank/"+ "rank2.lvl42");
+				EasySave.saveBool(RankProgress.rank1lvl42, "calnenor/"+ "rank/"+ "rank1.lvl42");
 				// All levels share this key, so it holds the running total of every star ever
 				// earned.
-				EasySave.saveInt(score.CurrentScore, "kinkin/"+ "other/"+ "sco.re");
+				EasySave.saveInt(score.CurrentScore, "calnenor/"+ "other/"+ "sco.re");
 			}
 		}
 	}

@@ -114,16 +114,16 @@ public class Reload43 : MonoBehaviour
 				// The plus flag makes the stage counter grow only on the first win of this level.
 				// Later wins save the same count again.
 				Gameunlock.done43 = true;
-				EasySave.saveBool(Gameunlock.done43, "kinkin/"+ "done.43");
+				EasySave.saveBool(Gameunlock.done43, "calnenor/"+ "done.43");
 				if(Gameunlock.done43 == true){
 					if(Gameunlock.plus43 == false){
 						Gameunlock.numstag3 ++;
 						Gameunlock.plus43 = true;
 					}
 				}
-				EasySave.saveBool(Gameunlock.plus43, "kinkin/"+ "plus.43");
+				EasySave.saveBool(Gameunlock.plus43, "calnenor/"+ "plus.43");
 				// Saved under a key shared by every level of this stage.
-				EasySave.saveInt(Gameunlock.numstag3, "kinkin/"+ "numstag.3");
+				EasySave.saveInt(Gameunlock.numstag3, "calnenor/"+ "numstag.3");
 				// Bands for this level: 0 to 7 destroyed gives 3 stars, 8 gives 2, 9 to 13 gives
 				// 1, and 14 or more gives none. Every band adds its stars to the total score on
 				// each win, replays included.
@@ -147,7 +147,7 @@ public class Reload43 : MonoBehaviour
 					}
 				}
 				if(Destroythings43.destroynum < 9 && Destroythings43.destroynum > 7){
-					if(RankProgress.rank3lvl43 == false || RankProgress.rank1lvl43 == false){
+					if(RankProgress.rank3lvl43 == false && RankProgress.rank1lvl43 == false){
 					RankProgress.rank2lvl43 = true;
 					score.CurrentScore += 2;
 					score2.Hide(false);
@@ -176,12 +176,12 @@ public class Reload43 : MonoBehaviour
 						score1.Hide(false);
 					}
 				}
-				EasySave.saveBool(RankProgress.rank3lvl43, "kinkin/"+ "rank/"+ "rank3.lvl43");
-				EasySave.saveBool(RankProgress.rank2lvl43, "kinkin/"+ "rank/"+ "rank2.lvl43");
-				EasySave.saveBool(RankProgress.rank1lvl43, "kinkin/"+ "rank/"+ "rank1.lvl43");
+				EasySave.saveBool(RankProgress.rank3lvl43, "calnenor/"+ "rank/"+ "rank3.lvl43");
+				EasySave.saveBool(RankProgress.rank2lvl43, "calnenor/"+ "rank/"+ "rank2.lvl43");
+				EasySave.saveBool(RankProgress.rank1lvl43, "calnenor/"+ "rank/"+ "rank1.lvl43");
 				// All levels share this key, so it holds the running total of every star ever
 				// earned.
-				EasySave.saveInt(score.CurrentScore, "kinkin/"+ "other/"+ "sco.re");
+				EasySave.saveInt(score.CurrentScore, "calnenor/"+ "other/"+ "sco.re");
 			}
 		}
 	}

@@ -112,16 +112,16 @@ public class Reload44 : MonoBehaviour
 				// The plus flag makes the stage counter grow only on the first win of this level.
 				// Later wins save the same count again.
 				Gameunlock.done44 = true;
-				EasySave.saveBool(Gameunlock.done44, "kinkin/"+ "done.44");
+				EasySave.saveBool(Gameunlock.done44, "calnenor/"+ "done.44");
 				if(Gameunlock.done44 == true){
 					if(Gameunlock.plus44 == false){
 						Gameunlock.numstag3 ++;
 						Gameunlock.plus44 = true;
 					}
 				}
-				EasySave.saveBool(Gameunlock.plus44, "kinkin/"+ "plus.44");
+				EasySave.saveBool(Gameunlock.plus44, "calnenor/"+ "plus.44");
 				// Saved under a key shared by every level of this stage.
-				EasySave.saveInt(Gameunlock.numstag3, "kinkin/"+ "numstag.3");
+				EasySave.saveInt(Gameunlock.numstag3, "calnenor/"+ "numstag.3");
 				// Bands for this level: 0 to 7 destroyed gives 3 stars, 8 gives 2, 9 to 14 gives
 				// 1, and 15 or more gives none. Every band adds its stars to the total score on
 				// each win, replays included.
@@ -145,7 +145,7 @@ public class Reload44 : MonoBehaviour
 					}
 				}
 				if(Destroythings44.destroynum < 9 && Destroythings44.destroynum > 7){
-					if(RankProgress.rank3lvl44 == false || RankProgress.rank1lvl44 == false){
+					if(RankProgress.rank3lvl44 == false && RankProgress.rank1lvl44 == false){
 					RankProgress.rank2lvl44 = true;
 					score.CurrentScore += 2;
 					score2.Hide(false);
@@ -174,12 +174,12 @@ public class Reload44 : MonoBehaviour
 						score1.Hide(false);
 					}
 				}
-				EasySave.saveBool(RankProgress.rank3lvl44, "kinkin/"+ "rank/"+ "rank3.lvl44");
-				EasySave.saveBool(RankProgress.rank2lvl44, "kinkin/"+ "rank/"+ "rank2.lvl44");
-				EasySave.saveBool(RankProgress.rank1lvl44, "kinkin/"+ "rank/"+ "rank1.lvl44");
+				EasySave.saveBool(RankProgress.rank3lvl44, "calnenor/"+ "rank/"+ "rank3.lvl44");
+				EasySave.saveBool(RankProgress.rank2lvl44, "calnenor/"+ "rank/"+ "rank2.lvl44");
+				EasySave.saveBool(RankProgress.rank1lvl44, "calnenor/"+ "rank/"+ "rank1.lvl44");
 				// All levels share this key, so it holds the running total of every star ever
 				// earned.
-				EasySave.saveInt(score.CurrentScore, "kinkin/"+ "other/"+ "sco.re");
+				EasySave.saveInt(score.CurrentScore, "calnenor/"+ "other/"+ "sco.re");
 			}
 		}
 	}

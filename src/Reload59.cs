@@ -211,12 +211,10 @@ public class Reload59 : MonoBehaviour
 							((AutoSpriteControlBase)score3).Hide(false);
 						}
 					}
-					// Exactly three destroyed earns two stars. The first and second checks can
-					// both be true, for example a stored three-star rank adds 2 twice, so the
-					// total can grow by 4 or 6 points in one win.
+					// Exactly three destroyed earns two stars.
 					if (Destroythings59.destroynum < 4 && Destroythings59.destroynum > 2)
 					{
-						if (!(RankProgress.rank3lvl59 && RankProgress.rank1lvl59))
+						if (!RankProgress.rank3lvl59 && !RankProgress.rank1lvl59)
 						{
 							RankProgress.rank2lvl59 = true;
 							score.CurrentScore = checked(score.CurrentScore + 2);

@@ -201,7 +201,7 @@ public class Reload6 : MonoBehaviour
 						// raised to two.
 						if (Destroythings6.destroynum < 5 && Destroythings6.destroynum > 3)
 						{
-							if (!RankProgress.rank3lvl6)
+							if (!RankProgress.rank3lvl6 && !RankProgress.rank1lvl6)
 							{
 								RankProgress.rank2lvl6 = true;
 								score.CurrentScore = checked(score.CurrentScore + 2);
@@ -214,9 +214,6 @@ public class Reload6 : MonoBehaviour
 								((AutoSpriteControlBase)score2).Hide(false);
 								((AutoSpriteControlBase)star2win).Hide(false);
 							}
-							// This check runs after the ones above, so one-star and three-star
-							// flags that are both stored can add 2 twice, and a rank-1 win can add
-							// 4.
 							if (RankProgress.rank1lvl6)
 							{
 								RankProgress.rank2lvl6 = true;
@@ -271,12 +268,10 @@ public class Reload6 : MonoBehaviour
 								((AutoSpriteControlBase)score1).Hide(false);
 							}
 						}
-						// On a replay, exactly four destroyed still shows two stars, and each
-						// check that matches adds 1. The first two checks are exact opposites, so
-						// at least 1 point is added, and 2 if a one-star rank was stored.
+						// On a replay, exactly four destroyed still shows two stars and adds 1.
 						if (Destroythings6.destroynum < 5 && Destroythings6.destroynum > 3)
 						{
-							if (!RankProgress.rank3lvl6)
+							if (!RankProgress.rank3lvl6 && !RankProgress.rank1lvl6)
 							{
 								RankProgress.rank2lvl6 = true;
 								score.CurrentScore = checked(score.CurrentScore + 1);

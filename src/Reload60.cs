@@ -197,11 +197,10 @@ public class Reload60 : MonoBehaviour
 							((AutoSpriteControlBase)score3).Hide(false);
 						}
 					}
-					// Exactly three destroyed earns two stars. Overlapping checks can add 2 more
-					// than once. For example, a stored three-star rank adds 2 twice.
+					// Exactly three destroyed earns two stars.
 					if (Destroythings60.destroynum < 4 && Destroythings60.destroynum > 2)
 					{
-						if (!(RankProgress.rank3lvl60 && RankProgress.rank1lvl60))
+						if (!RankProgress.rank3lvl60 && !RankProgress.rank1lvl60)
 						{
 							RankProgress.rank2lvl60 = true;
 							score.CurrentScore = checked(score.CurrentScore + 2);

@@ -143,15 +143,15 @@ public class Reload64 : MonoBehaviour
 				// plus64 keeps numstag5 from growing again on a repeat win. The same counter and
 				// save key are used by levels 65 and 66.
 				Gameunlock.done64 = true;
-				EasySave.saveBool(Gameunlock.done64, "kinkin/done.64");
+				EasySave.saveBool(Gameunlock.done64, "calnenor/done.64");
 				if (Gameunlock.done64)
 					if (!Gameunlock.plus64)
 					{
 						Gameunlock.numstag5++;
 						Gameunlock.plus64 = true;
 					}
-				EasySave.saveBool(Gameunlock.plus64, "kinkin/plus.64");
-				EasySave.saveInt(Gameunlock.numstag5, "kinkin/numstag.5");
+				EasySave.saveBool(Gameunlock.plus64, "calnenor/plus.64");
+				EasySave.saveInt(Gameunlock.numstag5, "calnenor/numstag.5");
 				// Stars by destroynum: under 6 gives three, exactly 6 gives two, 7 to 11 gives
 				// one, and 12 or more gives none and adds no score. The score gains the stars of
 				// every win, repeats included, while the rank flags keep only the best result.
@@ -218,11 +218,11 @@ public class Reload64 : MonoBehaviour
 					}
 				}
 				// Saved even when no star was earned, so the flags keep their prior values.
-				EasySave.saveBool(RankProgress.rank3lvl64, "kinkin/rank/rank3.lvl64");
-				EasySave.saveBool(RankProgress.rank2lvl64, "kinkin/rank/rank2.lvl64");
-				EasySave.saveBool(RankProgress.rank1lvl64, "kinkin/rank/rank1.lvl64");
+				EasySave.saveBool(RankProgress.rank3lvl64, "calnenor/rank/rank3.lvl64");
+				EasySave.saveBool(RankProgress.rank2lvl64, "calnenor/rank/rank2.lvl64");
+				EasySave.saveBool(RankProgress.rank1lvl64, "calnenor/rank/rank1.lvl64");
 				// A single running total shared by all levels, stored under one key.
-				EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+				EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
 			}
 		}
 	}

@@ -143,15 +143,15 @@ public class Reload65 : MonoBehaviour
 				// plus65 keeps numstag5 from growing again on a repeat win. The same counter and
 				// save key are used by levels 64 and 66.
 				Gameunlock.done65 = true;
-				EasySave.saveBool(Gameunlock.done65, "kinkin/done.65");
+				EasySave.saveBool(Gameunlock.done65, "calnenor/done.65");
 				if (Gameunlock.done65)
 					if (!Gameunlock.plus65)
 					{
 						Gameunlock.numstag5++;
 						Gameunlock.plus65 = true;
 					}
-				EasySave.saveBool(Gameunlock.plus65, "kinkin/plus.65");
-				EasySave.saveInt(Gameunlock.numstag5, "kinkin/numstag.5");
+				EasySave.saveBool(Gameunlock.plus65, "calnenor/plus.65");
+				EasySave.saveInt(Gameunlock.numstag5, "calnenor/numstag.5");
 				// Stars by destroynum: under 6 gives three, exactly 6 gives two, 7 or 8 gives one,
 				// and 9 or more gives none and adds no score. The score gains the stars of every
 				// win, repeats included, while the rank flags keep only the best result.
@@ -218,11 +218,11 @@ public class Reload65 : MonoBehaviour
 					}
 				}
 				// Saved even when no star was earned, so the flags keep their prior values.
-				EasySave.saveBool(RankProgress.rank3lvl65, "kinkin/rank/rank3.lvl65");
-				EasySave.saveBool(RankProgress.rank2lvl65, "kinkin/rank/rank2.lvl65");
-				EasySave.saveBool(RankProgress.rank1lvl65, "kinkin/rank/rank1.lvl65");
+				EasySave.saveBool(RankProgress.rank3lvl65, "calnenor/rank/rank3.lvl65");
+				EasySave.saveBool(RankProgress.rank2lvl65, "calnenor/rank/rank2.lvl65");
+				EasySave.saveBool(RankProgress.rank1lvl65, "calnenor/rank/rank1.lvl65");
 				// A single running total shared by all levels, stored under one key.
-				EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+				EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
 			}
 		}
 	}

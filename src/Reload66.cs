@@ -143,15 +143,15 @@ public class Reload66 : MonoBehaviour
 				// plus66 keeps numstag5 from growing again on a repeat win. The same counter and
 				// save key are used by levels 64 and 65.
 				Gameunlock.done66 = true;
-				EasySave.saveBool(Gameunlock.done66, "kinkin/done.66");
+				EasySave.saveBool(Gameunlock.done66, "calnenor/done.66");
 				if (Gameunlock.done66)
 					if (!Gameunlock.plus66)
 					{
 						Gameunlock.numstag5++;
 						Gameunlock.plus66 = true;
 					}
-				EasySave.saveBool(Gameunlock.plus66, "kinkin/plus.66");
-				EasySave.saveInt(Gameunlock.numstag5, "kinkin/numstag.5");
+				EasySave.saveBool(Gameunlock.plus66, "calnenor/plus.66");
+				EasySave.saveInt(Gameunlock.numstag5, "calnenor/numstag.5");
 				// Stars by destroynum: under 5 gives three, exactly 5 gives two, 6 to 9 gives one,
 				// and 10 or more gives none and adds no score. The score gains the stars of every
 				// win, repeats included, while the rank flags keep only the best result.
@@ -218,11 +218,11 @@ public class Reload66 : MonoBehaviour
 					}
 				}
 				// Saved even when no star was earned, so the flags keep their prior values.
-				EasySave.saveBool(RankProgress.rank3lvl66, "kinkin/rank/rank3.lvl66");
-				EasySave.saveBool(RankProgress.rank2lvl66, "kinkin/rank/rank2.lvl66");
-				EasySave.saveBool(RankProgress.rank1lvl66, "kinkin/rank/rank1.lvl66");
+				EasySave.saveBool(RankProgress.rank3lvl66, "calnenor/rank/rank3.lvl66");
+				EasySave.saveBool(RankProgress.rank2lvl66, "calnenor/rank/rank2.lvl66");
+				EasySave.saveBool(RankProgress.rank1lvl66, "calnenor/rank/rank1.lvl66");
 				// A single running total shared by all levels, stored under one key.
-				EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+				EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
 			}
 		}
 	}

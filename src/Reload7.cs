@@ -165,7 +165,7 @@ public class Reload7 : MonoBehaviour
                     // The two-star band covers only destroynum == 4.
                     if ((Destroythings7.destroynum < 5) && (Destroythings7.destroynum > 3))
                     {
-                        if (!RankProgress.rank3lvl7)
+                        if (!RankProgress.rank3lvl7 && !RankProgress.rank1lvl7)
                         {
                             RankProgress.rank2lvl7 = true;
                             score.CurrentScore += 2;
@@ -236,7 +236,7 @@ public class Reload7 : MonoBehaviour
                     }
                     if ((Destroythings7.destroynum < 5) && (Destroythings7.destroynum > 3))
                     {
-                        if (!RankProgress.rank3lvl7)
+                        if (!RankProgress.rank3lvl7 && !RankProgress.rank1lvl7)
                         {
                             RankProgress.rank2lvl7 = true;
                             score.CurrentScore += 1;

@@ -167,7 +167,7 @@ public class Reload70 : MonoBehaviour
                 }
                 if ((Destroythings70.destroynum < 7) && (Destroythings70.destroynum > 5))
                 {
-                    if (!RankProgress.rank3lvl70 || !RankProgress.rank1lvl70)
+                    if (!RankProgress.rank3lvl70 && !RankProgress.rank1lvl70)
                     {
                         RankProgress.rank2lvl70 = true;
                         score.CurrentScore += 2;

@@ -165,7 +165,7 @@ public class Reload71 : MonoBehaviour
                 }
                 if ((Destroythings71.destroynum < 6) && (Destroythings71.destroynum > 4))
                 {
-                    if (!RankProgress.rank3lvl71 || !RankProgress.rank1lvl71)
+                    if (!RankProgress.rank3lvl71 && !RankProgress.rank1lvl71)
                     {
                         RankProgress.rank2lvl71 = true;
                         score.CurrentScore += 2;

@@ -120,7 +120,7 @@ public class Reload75 : UnityEngine.MonoBehaviour
                 ingamemenubackground.Hide(false);
                 panel.BringIn("win menu");
                 Gameunlock.done75=true;
-                EasySave.saveBool(Gameunlock.done75,"kinkin/done.75");
+                EasySave.saveBool(Gameunlock.done75,"calnenor/done.75");
                 // plus75 guards the stage counter so numstag5 rises only once for this level,
                 // however many times it is won.
                 if(Gameunlock.done75)
@@ -131,8 +131,8 @@ public class Reload75 : UnityEngine.MonoBehaviour
                         Gameunlock.plus75=true;
                     }
                 }
-                EasySave.saveBool(Gameunlock.plus75, "kinkin/plus.75");
-                EasySave.saveInt(Gameunlock.numstag5,"kinkin/numstag.5");
+                EasySave.saveBool(Gameunlock.plus75, "calnenor/plus.75");
+                EasySave.saveInt(Gameunlock.numstag5,"calnenor/numstag.5");
                 // Fewer destroyed is better. 0 to 6 gives three stars, 7 gives two, 8 or 9 gives
                 // one, and 10 or more gives no stars and no points.
                 if(Destroythings75.destroynum<7)
@@ -204,12 +204,12 @@ public class Reload75 : UnityEngine.MonoBehaviour
                 }
                 // All three flags are saved on each win, so the stored set matches what is held in
                 // memory.
-                EasySave.saveBool(RankProgress.rank3lvl75,"kinkin/rank/rank3.lvl75");
-                EasySave.saveBool(RankProgress.rank2lvl75,"kinkin/rank/rank2.lvl75");
-                EasySave.saveBool(RankProgress.rank1lvl75,"kinkin/rank/rank1.lvl75");
+                EasySave.saveBool(RankProgress.rank3lvl75,"calnenor/rank/rank3.lvl75");
+                EasySave.saveBool(RankProgress.rank2lvl75,"calnenor/rank/rank2.lvl75");
+                EasySave.saveBool(RankProgress.rank1lvl75,"calnenor/rank/rank1.lvl75");
                 // Every level shares this score key, and points are added on every win, including
                 // replays.
-                EasySave.saveInt(score.CurrentScore,"kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore,"calnenor/other/sco.re");
             }
         }
     }

@@ -120,7 +120,7 @@ public class Reload76 : UnityEngine.MonoBehaviour
                 ingamemenubackground.Hide(false);
                 panel.BringIn("win menu");
                 Gameunlock.done76=true;
-                EasySave.saveBool(Gameunlock.done76,"kinkin/done.76");
+                EasySave.saveBool(Gameunlock.done76,"calnenor/done.76");
                 // plus76 guards the stage counter so numstag6 rises only once for this level,
                 // however many times it is won.
                 if(Gameunlock.done76)
@@ -131,8 +131,8 @@ public class Reload76 : UnityEngine.MonoBehaviour
                         Gameunlock.plus76=true;
                     }
                 }
-                EasySave.saveBool(Gameunlock.plus76, "kinkin/plus.76");
-                EasySave.saveInt(Gameunlock.numstag6,"kinkin/numstag.6");
+                EasySave.saveBool(Gameunlock.plus76, "calnenor/plus.76");
+                EasySave.saveInt(Gameunlock.numstag6,"calnenor/numstag.6");
                 // Fewer destroyed is better. 0 to 7 gives three stars, 8 gives two, 9 to 12 gives
                 // one, and 13 or more gives no stars and no points.
                 if(Destroythings76.destroynum<8)
@@ -204,12 +204,12 @@ public class Reload76 : UnityEngine.MonoBehaviour
                 }
                 // All three flags are saved on each win, so the stored set matches what is held in
                 // memory.
-                EasySave.saveBool(RankProgress.rank3lvl76,"kinkin/rank/rank3.lvl76");
-                EasySave.saveBool(RankProgress.rank2lvl76,"kinkin/rank/rank2.lvl76");
-                EasySave.saveBool(RankProgress.rank1lvl76,"kinkin/rank/rank1.lvl76");
+                EasySave.saveBool(RankProgress.rank3lvl76,"calnenor/rank/rank3.lvl76");
+                EasySave.saveBool(RankProgress.rank2lvl76,"calnenor/rank/rank2.lvl76");
+                EasySave.saveBool(RankProgress.rank1lvl76,"calnenor/rank/rank1.lvl76");
                 // Every level shares this score key, and points are added on every win, including
                 // replays.
-                EasySave.saveInt(score.CurrentScore,"kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore,"calnenor/other/sco.re");
             }
         }
     }

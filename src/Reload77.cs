@@ -120,7 +120,7 @@ public class Reload77 : UnityEngine.MonoBehaviour
                 ingamemenubackground.Hide(false);
                 panel.BringIn("win menu");
                 Gameunlock.done77=true;
-                EasySave.saveBool(Gameunlock.done77,"kinkin/done.77");
+                EasySave.saveBool(Gameunlock.done77,"calnenor/done.77");
                 // plus77 guards the stage counter so numstag6 rises only once for this level. This
                 // level shares that counter with level 76.
                 if(Gameunlock.done77)
@@ -131,8 +131,8 @@ public class Reload77 : UnityEngine.MonoBehaviour
                         Gameunlock.plus77=true;
                     }
                 }
-                EasySave.saveBool(Gameunlock.plus77, "kinkin/plus.77");
-                EasySave.saveInt(Gameunlock.numstag6,"kinkin/numstag.6");
+                EasySave.saveBool(Gameunlock.plus77, "calnenor/plus.77");
+                EasySave.saveInt(Gameunlock.numstag6,"calnenor/numstag.6");
                 // Fewer destroyed is better. 0 to 4 gives three stars, 5 gives two, 6 to 12 gives
                 // one, and 13 or more gives no stars and no points.
                 if(Destroythings77.destroynum<5)
@@ -204,12 +204,12 @@ public class Reload77 : UnityEngine.MonoBehaviour
                 }
                 // All three flags are saved on each win, so the stored set matches what is held in
                 // memory.
-                EasySave.saveBool(RankProgress.rank3lvl77,"kinkin/rank/rank3.lvl77");
-                EasySave.saveBool(RankProgress.rank2lvl77,"kinkin/rank/rank2.lvl77");
-                EasySave.saveBool(RankProgress.rank1lvl77,"kinkin/rank/rank1.lvl77");
+                EasySave.saveBool(RankProgress.rank3lvl77,"calnenor/rank/rank3.lvl77");
+                EasySave.saveBool(RankProgress.rank2lvl77,"calnenor/rank/rank2.lvl77");
+                EasySave.saveBool(RankProgress.rank1lvl77,"calnenor/rank/rank1.lvl77");
                 // Every level shares this score key, and points are added on every win, including
                 // replays.
-                EasySave.saveInt(score.CurrentScore,"kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore,"calnenor/other/sco.re");
             }
         }
     }

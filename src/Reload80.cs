@@ -218,7 +218,7 @@ public class Reload80 : MonoBehaviour
 				bool flag10 = Destroythings80.destroynum < 6 && Destroythings80.destroynum > 4;
 				if (flag10)
 				{
-					bool flag11 = !RankProgress.rank3lvl80 || !RankProgress.rank1lvl80;
+					bool flag11 = !RankProgress.rank3lvl80 && !RankProgress.rank1lvl80;
 					if (flag11)
 					{
 						RankProgress.rank2lvl80 = true;

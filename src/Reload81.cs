@@ -218,7 +218,7 @@ public class Reload81 : MonoBehaviour
 				bool flag10 = Destroythings81.destroynum < 6 && Destroythings81.destroynum > 4;
 				if (flag10)
 				{
-					bool flag11 = !RankProgress.rank3lvl81 || !RankProgress.rank1lvl81;
+					bool flag11 = !RankProgress.rank3lvl81 && !RankProgress.rank1lvl81;
 					if (flag11)
 					{
 						RankProgress.rank2lvl81 = true;

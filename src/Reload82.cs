@@ -219,7 +219,7 @@ public class Reload82 : MonoBehaviour
 				bool flag10 = Destroythings82.destroynum < 7 && Destroythings82.destroynum > 5;
 				if (flag10)
 				{
-					bool flag11 = !RankProgress.rank3lvl82 || !RankProgress.rank1lvl82;
+					bool flag11 = !RankProgress.rank3lvl82 && !RankProgress.rank1lvl82;
 					if (flag11)
 					{
 						RankProgress.rank2lvl82 = true;

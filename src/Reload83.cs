@@ -193,7 +193,7 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 			
 			Gameunlock.done83=true;
 
-			EasySave.saveBool(Gameunlock.done83,"kinkin/done.83");
+			EasySave.saveBool(Gameunlock.done83,"calnenor/done.83");
 
 
 			// The plus83 flag makes sure numstag6 goes up only once for this level, however many
@@ -214,8 +214,8 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 			}
 
 			}	
-			EasySave.saveBool(Gameunlock.plus83,"kinkin/plus.83");
-			EasySave.saveInt(Gameunlock.numstag6,"kinkin/numstag.6");
+			EasySave.saveBool(Gameunlock.plus83,"calnenor/plus.83");
+			EasySave.saveInt(Gameunlock.numstag6,"calnenor/numstag.6");
 			
 			
 			// Star bands by destroynum: 0–4 gives three stars, 5 gives two, 6–11 gives one, and 12
@@ -256,11 +256,9 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 
 				}
 			}
-		// Each of these three ifs that is true adds 2 again. For example, with rank3lvl83 already
-		// true, both the first and second ifs run, adding 4.
 		if(Destroythings83.destroynum<6 && Destroythings83.destroynum>4)		
 		{	
-				if(!RankProgress.rank3lvl83 || !RankProgress.rank1lvl83)	
+				if(!RankProgress.rank3lvl83 && !RankProgress.rank1lvl83)	
 				{
 					RankProgress.rank2lvl83=true;
 
@@ -314,12 +312,12 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 			}
 		}
 			// The ranks and the total score are saved on every win, even when no band matched.
-			EasySave.saveBool(RankProgress.rank3lvl83,"kinkin/rank/rank3.lvl83");
+			EasySave.saveBool(RankProgress.rank3lvl83,"calnenor/rank/rank3.lvl83");
 
-			EasySave.saveBool(RankProgress.rank2lvl83,"kinkin/rank/rank2.lvl83");
+			EasySave.saveBool(RankProgress.rank2lvl83,"calnenor/rank/rank2.lvl83");
 
-			EasySave.saveBool(RankProgress.rank1lvl83,"kinkin/rank/rank1.lvl83");
-			EasySave.saveInt(score.CurrentScore,"kinkin/other/sco.re");
+			EasySave.saveBool(RankProgress.rank1lvl83,"calnenor/rank/rank1.lvl83");
+			EasySave.saveInt(score.CurrentScore,"calnenor/other/sco.re");
 			
 		}
 		}

@@ -190,7 +190,7 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 			
 			Gameunlock.done84=true;
 
-			EasySave.saveBool(Gameunlock.done84,"kinkin/done.84");
+			EasySave.saveBool(Gameunlock.done84,"calnenor/done.84");
 
 
 			// The plus84 flag makes sure numstag6 goes up only once for this level. This level
@@ -211,8 +211,8 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 			}
 
 			}	
-			EasySave.saveBool(Gameunlock.plus84,"kinkin/plus.84");
-			EasySave.saveInt(Gameunlock.numstag6,"kinkin/numstag.6");
+			EasySave.saveBool(Gameunlock.plus84,"calnenor/plus.84");
+			EasySave.saveInt(Gameunlock.numstag6,"calnenor/numstag.6");
 			
 			
 			// Star bands by destroynum: 0–5 gives three stars, 6 gives two, 7–8 gives one, and 9
@@ -253,11 +253,9 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 
 				}
 			}
-		// Each of these three ifs that is true adds 2 again. For example, with rank3lvl84 already
-		// true, both the first and second ifs run, adding 4.
 		if(Destroythings84.destroynum<7 && Destroythings84.destroynum>5)		
 		{	
-				if(!RankProgress.rank3lvl84 || !RankProgress.rank1lvl84)	
+				if(!RankProgress.rank3lvl84 && !RankProgress.rank1lvl84)	
 				{
 					RankProgress.rank2lvl84=true;
 
@@ -311,12 +309,12 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 			}
 		}
 			// The ranks and the total score are saved on every win, even when no band matched.
-			EasySave.saveBool(RankProgress.rank3lvl84,"kinkin/rank/rank3.lvl84");
+			EasySave.saveBool(RankProgress.rank3lvl84,"calnenor/rank/rank3.lvl84");
 
-			EasySave.saveBool(RankProgress.rank2lvl84,"kinkin/rank/rank2.lvl84");
+			EasySave.saveBool(RankProgress.rank2lvl84,"calnenor/rank/rank2.lvl84");
 
-			EasySave.saveBool(RankProgress.rank1lvl84,"kinkin/rank/rank1.lvl84");
-			EasySave.saveInt(score.CurrentScore,"kinkin/other/sco.re");
+			EasySave.saveBool(RankProgress.rank1lvl84,"calnenor/rank/rank1.lvl84");
+			EasySave.saveInt(score.CurrentScore,"calnenor/other/sco.re");
 			
 		}
 		}

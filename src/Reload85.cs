@@ -194,7 +194,7 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 			
 			Gameunlock.done85=true;
 
-			EasySave.saveBool(Gameunlock.done85,"kinkin/done.85");
+			EasySave.saveBool(Gameunlock.done85,"calnenor/done.85");
 
 
 			// The plus85 flag makes sure numstag6 goes up only once for this level. This level
@@ -215,8 +215,8 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 			}
 
 			}	
-			EasySave.saveBool(Gameunlock.plus85,"kinkin/plus.85");
-			EasySave.saveInt(Gameunlock.numstag6,"kinkin/numstag.6");
+			EasySave.saveBool(Gameunlock.plus85,"calnenor/plus.85");
+			EasySave.saveInt(Gameunlock.numstag6,"calnenor/numstag.6");
 			
 			
 			// Star bands by destroynum: 0–6 gives three stars, 7 gives two, 8–12 gives one, and 13
@@ -257,11 +257,9 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 
 				}
 			}
-		// Each of these three ifs that is true adds 2 again. For example, with rank3lvl85 already
-		// true, both the first and second ifs run, adding 4.
 		if(Destroythings85.destroynum<8 && Destroythings85.destroynum>6)		
 		{	
-				if(!RankProgress.rank3lvl85 || !RankProgress.rank1lvl85)	
+				if(!RankProgress.rank3lvl85 && !RankProgress.rank1lvl85)	
 				{
 					RankProgress.rank2lvl85=true;
 
@@ -315,12 +313,12 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 			}
 		}
 			// The ranks and the total score are saved on every win, even when no band matched.
-			EasySave.saveBool(RankProgress.rank3lvl85,"kinkin/rank/rank3.lvl85");
+			EasySave.saveBool(RankProgress.rank3lvl85,"calnenor/rank/rank3.lvl85");
 
-			EasySave.saveBool(RankProgress.rank2lvl85,"kinkin/rank/rank2.lvl85");
+			EasySave.saveBool(RankProgress.rank2lvl85,"calnenor/rank/rank2.lvl85");
 
-			EasySave.saveBool(RankProgress.rank1lvl85,"kinkin/rank/rank1.lvl85");
-			EasySave.saveInt(score.CurrentScore,"kinkin/other/sco.re");
+			EasySave.saveBool(RankProgress.rank1lvl85,"calnenor/rank/rank1.lvl85");
+			EasySave.saveInt(score.CurrentScore,"calnenor/other/sco.re");
 			
 		}
 		}

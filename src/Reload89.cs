@@ -185,9 +185,7 @@ if (Gameunlock.plus89 == false)
                 }
                 if (Destroythings89.destroynum < 9 && Destroythings89.destroynum > 7)
                 {
-                    // True unless the level already holds both rank 3 and rank 1. A level already
-                    // holding rank 3 therefore also runs the next block and gets +4 in total.
-                    if (RankProgress.rank3lvl89 == false || RankProgress.rank1lvl89 == false)
+                    if (RankProgress.rank3lvl89 == false && RankProgress.rank1lvl89 == false)
                     {
                         RankProgress.rank2lvl89 = true;
                         score.CurrentScore = score.CurrentScore + 2;

@@ -167,10 +167,7 @@ public class Reload9 : MonoBehaviour
                 }
                 if (Destroythings9.destroynum < 4 && Destroythings9.destroynum > 2)
                 {
-                    // Unlike the other levels, this test alone means a stored rank 3 adds +2 from
-                    // the next block too, and a stored rank 1 adds another +2 from the block after
-                    // it.
-                    if (RankProgress.rank3lvl9 == false)
+                    if (RankProgress.rank3lvl9 == false && RankProgress.rank1lvl9 == false)
                     {
                         RankProgress.rank2lvl9 = true;
                         score.CurrentScore = score.CurrentScore + 2;
@@ -238,11 +235,9 @@ public class Reload9 : MonoBehaviour
                         }
                        
                     }
-                    // With stored rank 3 or rank 1, two of these sub-blocks fire and add 2 in
-                    // total.
                     if (Destroythings9.destroynum < 4 && Destroythings9.destroynum > 2)
                     {
-                        if (RankProgress.rank3lvl9 == false)
+                        if (RankProgress.rank3lvl9 == false && RankProgress.rank1lvl9 == false)
                         {
                             RankProgress.rank2lvl9 = true;
                             score.CurrentScore = score.CurrentScore + 1;

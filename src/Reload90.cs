@@ -168,9 +168,7 @@ if (Gameunlock.plus90 == false)
                 }
                 if (Destroythings90.destroynum < 8 && Destroythings90.destroynum > 6)
                 {
-                    // True unless ranks 3 and 1 are both stored, so a stored rank 3 makes the next
-                    // block also add 2, for a total of +4.
-                    if (RankProgress.rank3lvl90 == false || RankProgress.rank1lvl90 == false)
+                    if (RankProgress.rank3lvl90 == false && RankProgress.rank1lvl90 == false)
                     {
                         RankProgress.rank2lvl90 = true;
                         score.CurrentScore = score.CurrentScore + 2;

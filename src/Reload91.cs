@@ -130,7 +130,7 @@ public class Reload91 : MonoBehaviour
 				}
 				EasySave.saveBool(Gameunlock.plus91,"calnenor/plus.91");
 				EasySave.saveInt(Gameunlock.numstag7,"calnenor/numstag.7");
-				// Bands for destroynum: 0–3 gives three stars, 4 two stars, 6–11 one star. 5 and
+				// Bands for destroynum: 0–3 gives three stars, 4 two stars, 5–11 one star.
 				// 12 or more award nothing. The bands do not overlap, so at most one block runs.
 				if(Destroythings91.destroynum < 4) {
 					if(!(RankProgress.rank3lvl91)) {
@@ -172,7 +172,7 @@ public class Reload91 : MonoBehaviour
 						star2win.Hide(false);
 					}
 				}
-				if(((Destroythings91.destroynum < 12) && (Destroythings91.destroynum > 5))) {
+				if(((Destroythings91.destroynum < 12) && (Destroythings91.destroynum > 4))) {
 					if((!(RankProgress.rank3lvl91) && !(RankProgress.rank2lvl91))) {
 						RankProgress.rank1lvl91 = true;
 						score.CurrentScore = (score.CurrentScore + 1);

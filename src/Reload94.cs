@@ -121,12 +121,12 @@ public class Reload94 : MonoBehaviour
                 ingamemenubackground.Hide(false);
                 panel.BringIn("win menu");
                 Gameunlock.done94 = true;
-                EasySave.saveBool(Gameunlock.done94, "kinkin/done.94");
+                EasySave.saveBool(Gameunlock.done94, "calnenor/done.94");
                 // The plus94 flag lets numstag7 grow only on the first win of this level. Later
                 // wins save the same count again.
                 if (Gameunlock.done94 == true) if (Gameunlock.plus94 == false) { Gameunlock.numstag7 = Gameunlock.numstag7 + 1; Gameunlock.plus94 = true; }
-                EasySave.saveBool(Gameunlock.plus94, "kinkin/plus.94");
-                EasySave.saveInt(Gameunlock.numstag7, "kinkin/numstag.7");
+                EasySave.saveBool(Gameunlock.plus94, "calnenor/plus.94");
+                EasySave.saveInt(Gameunlock.numstag7, "calnenor/numstag.7");
 
                 // Stars come from destroynum: 0–6 gives 3 stars, 7 gives 2 stars, 8–10 gives 1
                 // star, and 11 or more gives none. Both arms of the inner if do the same thing, so
@@ -148,12 +148,12 @@ public class Reload94 : MonoBehaviour
                     if (RankProgress.rank3lvl94 == true || RankProgress.rank2lvl94 == true) { score.CurrentScore = score.CurrentScore + 1; star1win.Hide(false); score1.Hide(false); }
                 }
 
-                EasySave.saveBool(RankProgress.rank3lvl94, "kinkin/rank/rank3.lvl94");
-                EasySave.saveBool(RankProgress.rank2lvl94, "kinkin/rank/rank2.lvl94");
-                EasySave.saveBool(RankProgress.rank1lvl94, "kinkin/rank/rank1.lvl94");
+                EasySave.saveBool(RankProgress.rank3lvl94, "calnenor/rank/rank3.lvl94");
+                EasySave.saveBool(RankProgress.rank2lvl94, "calnenor/rank/rank2.lvl94");
+                EasySave.saveBool(RankProgress.rank1lvl94, "calnenor/rank/rank1.lvl94");
                 // CurrentScore grows on every win, including replays. The saved total is therefore
                 // cumulative and not a per-level best.
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
             }
         }
     }

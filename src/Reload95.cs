@@ -120,12 +120,12 @@ public class Reload95 : MonoBehaviour
                 ingamemenubackground.Hide(false);
                 panel.BringIn("win menu");
                 Gameunlock.done95 = true;
-                EasySave.saveBool(Gameunlock.done95, "kinkin/done.95");
+                EasySave.saveBool(Gameunlock.done95, "calnenor/done.95");
                 // The plus95 flag lets numstag7 grow only on the first win of this level. Later
                 // wins save the same count again.
                 if (Gameunlock.done95 == true) if (Gameunlock.plus95 == false) { Gameunlock.numstag7 = Gameunlock.numstag7 + 1; Gameunlock.plus95 = true; }
-                EasySave.saveBool(Gameunlock.plus95, "kinkin/plus.95");
-                EasySave.saveInt(Gameunlock.numstag7, "kinkin/numstag.7");
+                EasySave.saveBool(Gameunlock.plus95, "calnenor/plus.95");
+                EasySave.saveInt(Gameunlock.numstag7, "calnenor/numstag.7");
 
                 // Stars come from destroynum: 0–5 gives 3 stars, 6 gives 2 stars, 7–10 gives 1
                 // star, and 11 or more gives none. A 3-star result always overwrites the stored
@@ -147,12 +147,12 @@ public class Reload95 : MonoBehaviour
                     if (RankProgress.rank3lvl95 == true || RankProgress.rank2lvl95 == true) { score.CurrentScore = score.CurrentScore + 1; star1win.Hide(false); score1.Hide(false); }
                 }
 
-                EasySave.saveBool(RankProgress.rank3lvl95, "kinkin/rank/rank3.lvl95");
-                EasySave.saveBool(RankProgress.rank2lvl95, "kinkin/rank/rank2.lvl95");
-                EasySave.saveBool(RankProgress.rank1lvl95, "kinkin/rank/rank1.lvl95");
+                EasySave.saveBool(RankProgress.rank3lvl95, "calnenor/rank/rank3.lvl95");
+                EasySave.saveBool(RankProgress.rank2lvl95, "calnenor/rank/rank2.lvl95");
+                EasySave.saveBool(RankProgress.rank1lvl95, "calnenor/rank/rank1.lvl95");
                 // CurrentScore grows on every win, including replays. The saved total is therefore
                 // cumulative.
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
             }
         }
     }

@@ -120,12 +120,12 @@ public class Reload96 : MonoBehaviour
                 ingamemenubackground.Hide(false);
                 panel.BringIn("win menu");
                 Gameunlock.done96 = true;
-                EasySave.saveBool(Gameunlock.done96, "kinkin/done.96");
+                EasySave.saveBool(Gameunlock.done96, "calnenor/done.96");
                 // The plus96 flag lets numstag7 grow only on the first win of this level. Later
                 // wins save the same count again.
                 if (Gameunlock.done96 == true) if (Gameunlock.plus96 == false) { Gameunlock.numstag7 = Gameunlock.numstag7 + 1; Gameunlock.plus96 = true; }
-                EasySave.saveBool(Gameunlock.plus96, "kinkin/plus.96");
-                EasySave.saveInt(Gameunlock.numstag7, "kinkin/numstag.7");
+                EasySave.saveBool(Gameunlock.plus96, "calnenor/plus.96");
+                EasySave.saveInt(Gameunlock.numstag7, "calnenor/numstag.7");
 
                 // Stars come from destroynum: 0–5 gives 3 stars, 6 gives 2 stars, 7–13 gives 1
                 // star, and 14 or more gives none. A 3-star result always overwrites the stored
@@ -147,12 +147,12 @@ public class Reload96 : MonoBehaviour
                     if (RankProgress.rank3lvl96 == true || RankProgress.rank2lvl96 == true) { score.CurrentScore = score.CurrentScore + 1; star1win.Hide(false); score1.Hide(false); }
                 }
 
-                EasySave.saveBool(RankProgress.rank3lvl96, "kinkin/rank/rank3.lvl96");
-                EasySave.saveBool(RankProgress.rank2lvl96, "kinkin/rank/rank2.lvl96");
-                EasySave.saveBool(RankProgress.rank1lvl96, "kinkin/rank/rank1.lvl96");
+                EasySave.saveBool(RankProgress.rank3lvl96, "calnenor/rank/rank3.lvl96");
+                EasySave.saveBool(RankProgress.rank2lvl96, "calnenor/rank/rank2.lvl96");
+                EasySave.saveBool(RankProgress.rank1lvl96, "calnenor/rank/rank1.lvl96");
                 // CurrentScore grows on every win, including replays. The saved total is therefore
                 // cumulative.
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
             }
         }
     }

@@ -108,6 +108,9 @@ public class levelcount : MonoBehaviour {
 		CountLevel(Gameunlock.done99, ref Gameunlock.plus99, ref Gameunlock.numstag7);
 		CountLevel(Gameunlock.done100, ref Gameunlock.plus100, ref Gameunlock.numstag7);
 		CountLevel(Gameunlock.done101, ref Gameunlock.plus101, ref Gameunlock.numstag7);
+		CountLevel(Gameunlock.done102, ref Gameunlock.plus102, ref Gameunlock.numstag7);
+		CountLevel(Gameunlock.done103, ref Gameunlock.plus103, ref Gameunlock.numstag7);
+		CountLevel(Gameunlock.done104, ref Gameunlock.plus104, ref Gameunlock.numstag7);
 		CountLevel(Gameunlock.done105, ref Gameunlock.plus105, ref Gameunlock.numstag7);
 
 		// Levels 106 to 120 count toward stage 8.

@@ -190,9 +190,7 @@ public class Reload48 : MonoBehaviour
 
         if (Destroythings48.destroynum < 6 && Destroythings48.destroynum > 4)
         {
-          // With rank3 set and rank1 cleared this is true, and the rank3 test below also passes,
-          // so a three-star holder gets 2 added twice (4 points) and rank2 set too.
-          if (!RankProgress.rank3lvl48 || !RankProgress.rank1lvl48)
+          if (!RankProgress.rank3lvl48 && !RankProgress.rank1lvl48)
           {
             RankProgress.rank2lvl48 = true;
             score.CurrentScore = score.CurrentScore + 2;

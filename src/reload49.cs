@@ -182,9 +182,7 @@ public class Reload49 : MonoBehaviour
 
         if (Destroythings49.destroynum < 7 && Destroythings49.destroynum > 5)
         {
-          // Passes whenever rank1 is false, so after a three-star save the rank3 block below also
-          // adds 2, for 4 in total.
-          if (!RankProgress.rank3lvl49 || !RankProgress.rank1lvl49)
+          if (!RankProgress.rank3lvl49 && !RankProgress.rank1lvl49)
           {
             RankProgress.rank2lvl49 = true;
             score.CurrentScore = score.CurrentScore + 2;

@@ -175,9 +175,7 @@ public class Reload5 : MonoBehaviour
 
           if (Destroythings5.destroynum < 6 && Destroythings5.destroynum > 4)
           {
-            // Unlike levels 48 and 49 this test is only on rank3, so a three-star holder gets 2
-            // once from the block below and rank2 is left unchanged.
-            if (!RankProgress.rank3lvl5)
+            if (!RankProgress.rank3lvl5 && !RankProgress.rank1lvl5)
             {
               RankProgress.rank2lvl5 = true;
               score.CurrentScore = score.CurrentScore + 2;
@@ -192,8 +190,6 @@ public class Reload5 : MonoBehaviour
               star2win.Hide(false);
             }
 
-            // Also passes right after the first block, which set nothing else, so a rank1 holder
-            // is moved to rank2 and gets 2 added a second time.
             if (RankProgress.rank1lvl5)
             {
               RankProgress.rank2lvl5 = true;
@@ -224,8 +220,7 @@ public class Reload5 : MonoBehaviour
         }
         else
         {
-          // Replay scoring. The two blocks here test opposite rank3 states, but the first sets
-          // rank3, so both run and a three-star replay adds 2 in total.
+          // Replay scoring.
           if (Destroythings5.destroynum < 5)
           {
             if (!RankProgress.rank3lvl5)
@@ -237,8 +232,7 @@ public class Reload5 : MonoBehaviour
               score.CurrentScore = score.CurrentScore + 1;
               score1.Hide(false);
             }
-
-            if (RankProgress.rank3lvl5)
+            else
             {
               RankProgress.rank3lvl5 = true;
               RankProgress.rank2lvl5 = false;
@@ -251,9 +245,7 @@ public class Reload5 : MonoBehaviour
 
           if (Destroythings5.destroynum < 6 && Destroythings5.destroynum > 4)
           {
-            // For a rank1 holder this block and the rank1 block below both run, adding 2 in total
-            // and moving rank1 to rank2.
-            if (!RankProgress.rank3lvl5)
+            if (!RankProgress.rank3lvl5 && !RankProgress.rank1lvl5)
             {
               RankProgress.rank2lvl5 = true;
               score.CurrentScore = score.CurrentScore + 1;

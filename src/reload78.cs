@@ -153,7 +153,7 @@ public class Reload78 : MonoBehaviour
                 ingamemenubackground.Hide(false);
                 panel.BringIn("win menu");
                 Gameunlock.done78 = true;
-                EasySave.saveBool(Gameunlock.done78, "kinkin/done.78");
+                EasySave.saveBool(Gameunlock.done78, "calnenor/done.78");
                 // The plus78 flag makes sure a replayed win adds to numstag6 only once. Both are
                 // saved so this guard holds across sessions.
                 if (Gameunlock.done78)
@@ -163,8 +163,8 @@ public class Reload78 : MonoBehaviour
                         Gameunlock.plus78 = true;
                     }
 
-                EasySave.saveBool(Gameunlock.plus78, "kinkin/plus.78");
-                EasySave.saveInt(Gameunlock.numstag6, "kinkin/numstag.6");
+                EasySave.saveBool(Gameunlock.plus78, "calnenor/plus.78");
+                EasySave.saveInt(Gameunlock.numstag6, "calnenor/numstag.6");
                 // Star bands by destroynum: under 6 gives three stars, 6 gives two and 7 to 13
                 // gives one. From 14 up no star is shown and no score is added, but the ranks are
                 // still saved.
@@ -190,10 +190,7 @@ public class Reload78 : MonoBehaviour
 
                 if (Destroythings78.destroynum < 7 && Destroythings78.destroynum > 5)
                 {
-                    // The three-star branch above clears rank1, so for a count of 6 this check is
-                    // always true and the +2 is always added. The rank3 block below can add 2 a
-                    // second time.
-                    if (!RankProgress.rank3lvl78 || !RankProgress.rank1lvl78)
+                    if (!RankProgress.rank3lvl78 && !RankProgress.rank1lvl78)
                     {
                         RankProgress.rank2lvl78 = true;
                         score.CurrentScore = score.CurrentScore + 2;
@@ -238,11 +235,11 @@ public class Reload78 : MonoBehaviour
                     }
                 }
 
-                EasySave.saveBool(RankProgress.rank3lvl78, "kinkin/rank/rank3.lvl78");
-                EasySave.saveBool(RankProgress.rank2lvl78, "kinkin/rank/rank2.lvl78");
-                EasySave.saveBool(RankProgress.rank1lvl78, "kinkin/rank/rank1.lvl78");
+                EasySave.saveBool(RankProgress.rank3lvl78, "calnenor/rank/rank3.lvl78");
+                EasySave.saveBool(RankProgress.rank2lvl78, "calnenor/rank/rank2.lvl78");
+                EasySave.saveBool(RankProgress.rank1lvl78, "calnenor/rank/rank1.lvl78");
                 // The total score is a single shared key for all levels, written after each win.
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
             }
         }
     }

@@ -147,7 +147,7 @@ public class Reload79 : MonoBehaviour
                 ingamemenubackground.Hide(false);
                 panel.BringIn("win menu");
                 Gameunlock.done79 = true;
-                EasySave.saveBool(Gameunlock.done79, "kinkin/done.79");
+                EasySave.saveBool(Gameunlock.done79, "calnenor/done.79");
                 // numstag6 is shared with level 78, and each level adds to it once, guarded by its
                 // own plus flag.
                 if (Gameunlock.done79)
@@ -157,8 +157,8 @@ public class Reload79 : MonoBehaviour
                         Gameunlock.plus79 = true;
                     }
 
-                EasySave.saveBool(Gameunlock.plus79, "kinkin/plus.79");
-                EasySave.saveInt(Gameunlock.numstag6, "kinkin/numstag.6");
+                EasySave.saveBool(Gameunlock.plus79, "calnenor/plus.79");
+                EasySave.saveInt(Gameunlock.numstag6, "calnenor/numstag.6");
                 // Here the one-star band is 7 to 9, narrower than level 78's band. Ten or more
                 // destroyed pieces wins with no stars and no score.
                 if (Destroythings79.destroynum < 6)
@@ -183,9 +183,7 @@ public class Reload79 : MonoBehaviour
 
                 if (Destroythings79.destroynum < 7 && Destroythings79.destroynum > 5)
                 {
-                    // Because rank1 was just cleared or was never set, this condition passes for a
-                    // count of 6. If rank3 is stored, the score goes up by 2 twice.
-                    if (!RankProgress.rank3lvl79 || !RankProgress.rank1lvl79)
+                    if (!RankProgress.rank3lvl79 && !RankProgress.rank1lvl79)
                     {
                         RankProgress.rank2lvl79 = true;
                         score.CurrentScore = score.CurrentScore + 2;
@@ -228,11 +226,11 @@ public class Reload79 : MonoBehaviour
                     }
                 }
 
-                EasySave.saveBool(RankProgress.rank3lvl79, "kinkin/rank/rank3.lvl79");
-                EasySave.saveBool(RankProgress.rank2lvl79, "kinkin/rank/rank2.lvl79");
-                EasySave.saveBool(RankProgress.rank1lvl79, "kinkin/rank/rank1.lvl79");
+                EasySave.saveBool(RankProgress.rank3lvl79, "calnenor/rank/rank3.lvl79");
+                EasySave.saveBool(RankProgress.rank2lvl79, "calnenor/rank/rank2.lvl79");
+                EasySave.saveBool(RankProgress.rank1lvl79, "calnenor/rank/rank1.lvl79");
                 // The shared total score is saved after each win in every level.
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
             }
         }
     }

@@ -146,7 +146,7 @@ public class Reload8 : MonoBehaviour
                 panel.BringIn("win menu");
                 // Level 9 unlocks on every win here, and the unlock is saved each time.
                 Gameunlock.level9unlock = true;
-                EasySave.saveBool(Gameunlock.level9unlock, "kinkin/level9.unlock");
+                EasySave.saveBool(Gameunlock.level9unlock, "calnenor/level9.unlock");
                 // The level8f flag marks the first win, which pays 3, 2 or 1 points for under 4,
                 // exactly 4 or exactly 5 destroyed pieces. Six or more earns no stars.
                 if (!Gameunlock.level8f)
@@ -177,7 +177,7 @@ public class Reload8 : MonoBehaviour
                         // The three-star branch above handles counts under 4 only, so at 4 a
                         // stored rank3 is still set and the +2 comes from the block below. At most
                         // one of these blocks adds.
-                        if (!RankProgress.rank3lvl8)
+                        if (!RankProgress.rank3lvl8 && !RankProgress.rank1lvl8)
                         {
                             RankProgress.rank2lvl8 = true;
                             score.CurrentScore = score.CurrentScore + 2;
@@ -193,7 +193,6 @@ public class Reload8 : MonoBehaviour
                         }
 
                         // This block is reached only when rank1 was stored from an earlier run.
-                        // Then the score also goes up by 2 a second time, since rank3 is false.
                         if (RankProgress.rank1lvl8)
                         {
                             RankProgress.rank2lvl8 = true;
@@ -244,10 +243,9 @@ public class Reload8 : MonoBehaviour
                             score1.Hide(false);
                         }
 
-                    // At a count of 4 with rank1 stored, two of these blocks each add 1.
                     if (Destroythings8.destroynum < 5 && Destroythings8.destroynum > 3)
                     {
-                        if (!RankProgress.rank3lvl8)
+                        if (!RankProgress.rank3lvl8 && !RankProgress.rank1lvl8)
                         {
                             RankProgress.rank2lvl8 = true;
                             score.CurrentScore = score.CurrentScore + 1;
@@ -293,11 +291,11 @@ public class Reload8 : MonoBehaviour
 
                 // The first-win flag is saved even when the count earned no stars, so the higher
                 // points never come back.
-                EasySave.saveBool(Gameunlock.level8f, "kinkin/level8.f");
-                EasySave.saveBool(RankProgress.rank3lvl8, "kinkin/rank/rank3.lvl8");
-                EasySave.saveBool(RankProgress.rank2lvl8, "kinkin/rank/rank2.lvl8");
-                EasySave.saveBool(RankProgress.rank1lvl8, "kinkin/rank/rank1.lvl8");
-                EasySave.saveInt(score.CurrentScore, "kinkin/other/sco.re");
+                EasySave.saveBool(Gameunlock.level8f, "calnenor/level8.f");
+                EasySave.saveBool(RankProgress.rank3lvl8, "calnenor/rank/rank3.lvl8");
+                EasySave.saveBool(RankProgress.rank2lvl8, "calnenor/rank/rank2.lvl8");
+                EasySave.saveBool(RankProgress.rank1lvl8, "calnenor/rank/rank1.lvl8");
+                EasySave.saveInt(score.CurrentScore, "calnenor/other/sco.re");
             }
         }
     }

@@ -128,6 +128,9 @@ public class unlockstage : MonoBehaviour
 		if (Gameunlock.done99) if (!Gameunlock.plus99) { Gameunlock.numstag7 += 1; Gameunlock.plus99 = true; }
 		if (Gameunlock.done100) if (!Gameunlock.plus100) { Gameunlock.numstag7 += 1; Gameunlock.plus100 = true; }
 		if (Gameunlock.done101) if (!Gameunlock.plus101) { Gameunlock.numstag7 += 1; Gameunlock.plus101 = true; }
+		if (Gameunlock.done102) if (!Gameunlock.plus102) { Gameunlock.numstag7 += 1; Gameunlock.plus102 = true; }
+		if (Gameunlock.done103) if (!Gameunlock.plus103) { Gameunlock.numstag7 += 1; Gameunlock.plus103 = true; }
+		if (Gameunlock.done104) if (!Gameunlock.plus104) { Gameunlock.numstag7 += 1; Gameunlock.plus104 = true; }
 		if (Gameunlock.done105) if (!Gameunlock.plus105) { Gameunlock.numstag7 += 1; Gameunlock.plus105 = true; }
 
 		// Stage8
