@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	/// <summary>
+	/// One run of the game as host/ joins it, on a fresh save folder: the game's static fields are set back to
+	/// their first values (as in a new process), the folder may be seeded with saved keys, then scene 0 boots.
+	/// </summary>
+	public sealed class Session : IDisposable
+	{
+		public readonly string SaveFolder;
+		private readonly Host.Game game = new Host.Game();
+
+		public Session(params (string key, object value)[] saved)
+		{
+			SaveFolder = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("EASYSAVE_FOLDER", SaveFolder);
+			foreach (var (key, value) in saved)
+			{
+				if (value is bool b) EasySave.saveBool(b, key);
+				else EasySave.saveInt((int)value, key);
+			}
+			ResetStatics();
+			Boot = Capture(w => game.Boot(w));
+		}
+
+		/// <summary>What scene 0 printed while it booted.</summary>
+		public readonly string Boot;
+
+		/// <summary>Runs typed commands; returns what they printed.</summary>
+		public string Run(params string[] lines)
+		{
+			return Capture(w => { foreach (string line in lines) game.Execute(line, w); });
+		}
+
+		/// <summary>Another run of the game on the same save folder, as a restart would be.</summary>
+		public Session Restart()
+		{
+			return new Session(SaveFolder);
+		}
+
+		private Session(string folder)
+		{
+			SaveFolder = folder;
+			Environment.SetEnvironmentVariable("EASYSAVE_FOLDER", SaveFolder);
+			ResetStatics();
+			Boot = Capture(w => game.Boot(w));
+		}
+
+		public static T Component<T>() where T : UnityEngine.Component
+		{
+			foreach (GameObject go in Player.Objects)
+			{
+				T c = go.GetComponent<T>();
+				if (c != null) return c;
+			}
+			return null;
+		}
+
+		public static T Control<T>(string name) where T : UnityEngine.Component
+		{
+			foreach (GameObject go in Player.Objects)
+				if (go.name == name && go.GetComponent<T>() != null) return go.GetComponent<T>();
+			throw new InvalidOperationException("no control " + name + " in scene " + Player.LoadedLevel);
+		}
+
+		public static string Panel => Component<UIPanelManager>()?.CurrentPanel;
+
+		private static string Capture(Action<TextWriter> run)
+		{
+			var w = new StringWriter();
+			run(w);
+			return w.ToString();
+		}
+
+		// Unity starts each run with the class initialisers' values: put every static field of the game back.
+		private static void ResetStatics()
+		{
+			Player.Reset();
+			AudioSource.Played.Clear();
+			AdMobAndroid.BannerHidden = false;
+			foreach (Type type in typeof(loadgame).Assembly.GetTypes())
+			{
+				foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+					if (!f.IsLiteral && !f.IsInitOnly)
+						f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+				type.TypeInitializer?.Invoke(null, null);
+			}
+		}
+
+		public void Dispose()
+		{
+			if (Directory.Exists(SaveFolder)) Directory.Delete(SaveFolder, true);
+		}
+	}
+}
