@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -79,19 +80,25 @@ namespace Tests
 			return w.ToString();
 		}
 
-		// Unity starts each run with the class initialisers' values: put every static field of the game back.
+		// Unity starts each run with the class initialisers' values: they are read once, before any run, and put
+		// back into every static field of the game at the start of each session.
+		private static readonly List<(FieldInfo field, object value)> firstValues = new List<(FieldInfo, object)>();
+
+		static Session()
+		{
+			foreach (Type type in typeof(loadgame).Assembly.GetTypes())
+				foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+					if (!f.IsLiteral && !f.IsInitOnly)
+						firstValues.Add((f, f.GetValue(null)));
+		}
+
 		private static void ResetStatics()
 		{
 			Player.Reset();
 			AudioSource.Played.Clear();
 			AdMobAndroid.BannerHidden = false;
-			foreach (Type type in typeof(loadgame).Assembly.GetTypes())
-			{
-				foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-					if (!f.IsLiteral && !f.IsInitOnly)
-						f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-				type.TypeInitializer?.Invoke(null, null);
-			}
+			foreach (var (field, value) in firstValues)
+				field.SetValue(null, value);
 		}
 
 		public void Dispose()
