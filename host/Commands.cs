@@ -87,7 +87,7 @@ namespace Host
 
 		private static MethodInfo Handler(Component c, string name)
 		{
-			MethodInfo m = c.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
+			MethodInfo m = c.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
 			return m != null && m.DeclaringType.Assembly == Scenes.Game ? m : null;
 		}
 

@@ -1,0 +1,173 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	public class PauseTests
+	{
+		public static IEnumerable<object[]> Levels => Enumerable.Range(1, 120).Select(n => new object[] { n });
+
+		[Fact]
+		public void MenuKeyPausesAndResumeGoesOnAtSpeedFive()
+		{
+			using var s = new Session();
+			Play(s, 50);
+			s.Run("key menu", "tap piece1");
+			Assert.Equal("pause menu", Session.Panel);
+			Assert.Equal(0f, Time.timeScale);
+			Assert.False(Background.IsHidden());
+			Assert.NotNull(Piece(1));
+			s.Run("click resumes", "tap piece1", "wait 0.1");
+			Assert.Null(Session.Panel);
+			Assert.Equal(5f, Time.timeScale);
+			Assert.True(Background.IsHidden());
+			Assert.Null(Piece(1));
+		}
+
+		[Theory]
+		[MemberData(nameof(Levels))]
+		public void EscapePausesEachLevel(int n)
+		{
+			using var s = new Session();
+			Play(s, n);
+			s.Run("key escape");
+			Assert.Equal(("pause menu", 0f, false), (Session.Panel, Time.timeScale, Background.IsHidden()));
+			s.Run("click resumes");
+			Assert.Equal((null, 5f, true), (Session.Panel, Time.timeScale, Background.IsHidden()));
+		}
+
+		// Level 41's checks stood in backoption before a mend; they belong to optionss.
+		[Theory]
+		[InlineData(40, false, false)]
+		[InlineData(41, true, true)]
+		[InlineData(41, false, true)]
+		public void OptionsShowOnlyTheButtonsOfTheCurrentSettings(int n, bool music, bool sound)
+		{
+			using var s = new Session(("calnenor/other/mus.ic", music), ("calnenor/other/sou.nd", sound));
+			Play(s, n);
+			s.Run("key escape", "click optionss");
+			Assert.Equal("options", Session.Panel);
+			Assert.Equal((music, !music, sound, !sound), (Shown("musicons"), Shown("musicoffs"), Shown("soundons"), Shown("soundoffs")));
+		}
+
+		[Fact]
+		public void SlowMotionRunsAtSpeedOneUntilItsCountdownEnds()
+		{
+			using var s = new Session(("calnenor/other/slowmo.tion", 1), ("calnenor/other/free.ze", 0), ("calnenor/other/cheat.er", 2));
+			Play(s, 50);
+			s.Run("click quick");
+			Assert.Equal(("powerup", 0f), (Session.Panel, Time.timeScale));
+			Assert.Equal((true, false, true), (Enabled("slowmotion"), Enabled("timemachine"), Enabled("cheater")));
+			s.Run("click slowmotions", "wait 4");
+			Assert.Equal((null, 1f, 0), (Session.Panel, Time.timeScale, numbers.slownum));
+			s.Run("wait 1.5");
+			Assert.Equal(5f, Time.timeScale);
+		}
+
+		[Fact]
+		public void TimeMachineHoldsTimeUntilTwoPiecesGoOrTheWaitEnds()
+		{
+			using var s = new Session(("calnenor/other/slowmo.tion", 1), ("calnenor/other/free.ze", 2), ("calnenor/other/cheat.er", 1));
+			Play(s, 50);
+			s.Run("click quick", "click timemachines", "tap piece1", "wait 19");
+			Assert.InRange(Time.timeScale, 0f, 0.001f);
+			Assert.Null(Piece(1));
+			s.Run("wait 2");
+			Assert.Equal(5f, Time.timeScale);
+			s.Run("click quick", "click timemachines", "tap piece2", "wait 0.1");
+			Assert.InRange(Time.timeScale, 0f, 0.001f);
+			s.Run("tap piece3", "wait 0.1");
+			Assert.Equal((5f, 0), (Time.timeScale, numbers.timenum));
+		}
+
+		// Level 1 shows the count of removed pieces in its destroy box.
+		[Fact]
+		public void CheatRemovesPiecesWithoutCountingThem()
+		{
+			using var s = new Session(("calnenor/other/slowmo.tion", 1), ("calnenor/other/free.ze", 1), ("calnenor/other/cheat.er", 1));
+			Play(s, 1);
+			s.Run("tap piece1", "wait 0.1");
+			Assert.Equal("1", Session.Control<UIButton>("destroybox").Text);
+			s.Run("click powerupsss", "click cheaters", "tap piece2", "wait 0.1");
+			Assert.Equal((null, 5f, 0), (Session.Panel, Time.timeScale, numbers.cheatnum));
+			Assert.Null(Piece(2));
+			Assert.Equal("1", Session.Control<UIButton>("destroybox").Text);
+		}
+
+		// Level 91's gate read level 90's counter before a mend.
+		[Theory]
+		[InlineData(50)]
+		[InlineData(91)]
+		public void ThirdPowerUpInALevelIsRefused(int n)
+		{
+			using var s = new Session(("calnenor/other/slowmo.tion", 3), ("calnenor/other/free.ze", 3), ("calnenor/other/cheat.er", 3));
+			Play(s, n);
+			s.Run("click quick", "click cheaters", "click quick", "click cheaters", "click quick");
+			Assert.Equal((null, 5f, 1), (Session.Panel, Time.timeScale, numbers.cheatnum));
+			s.Run("key escape");
+			Assert.Equal("pause menu", Session.Panel);
+			Assert.False(Enabled("powerup"));
+		}
+
+		// Levels 3, 24, 39, 75, 98, 103 and 110 saved the counts under a wrong key, and level 62 did
+		// not save the cheat, before a mend.
+		[Theory]
+		[InlineData(3)]
+		[InlineData(24)]
+		[InlineData(39)]
+		[InlineData(50)]
+		[InlineData(62)]
+		[InlineData(75)]
+		[InlineData(98)]
+		[InlineData(103)]
+		[InlineData(110)]
+		public void SpentPowerUpsStaySpentAfterARestart(int n)
+		{
+			using var s = new Session(("calnenor/other/slowmo.tion", 2), ("calnenor/other/free.ze", 2), ("calnenor/other/cheat.er", 2));
+			string quick = Name(n, "quick", "powerupsss");
+			Play(s, n);
+			s.Run("click " + quick, "click slowmotions", "click " + quick, "click timemachines", "click playagain",
+				"click " + quick, "click cheaters");
+			using var again = s.Restart();
+			Assert.Equal((1, 1, 1), (numbers.slownum, numbers.timenum, numbers.cheatnum));
+		}
+
+		// Level 75 primed its own goal flags instead of level 76's before a mend. Its win, the 12th of
+		// stage 5, opens stage 6.
+		[Fact]
+		public void Level75NextLevelOpensLevel76OnItsGoalPanel()
+		{
+			using var s = new Session(("calnenor/numstag.5", 11));
+			Play(s, 75);
+			s.Run("land 60", "wait 5");
+			Assert.Equal("win menu", Session.Panel);
+			s.Run("click nextlevel");
+			Assert.Equal((76, "primary goals"), (Player.LoadedLevel, Session.Panel));
+			Assert.False(Background.IsHidden());
+		}
+
+		// Enters level n from its stage's level select, dismisses the goal panel and waits until taps count.
+		private static void Play(Session s, int n)
+		{
+			s.Run("click world1", "click stage1", "click level" + n, "click " + Name(n, "oks", "ConfirmGoal", "AcknowledgeGoal", "OnOkPressed"), "wait 1");
+		}
+
+		// The first of these handlers that level n's menu has.
+		private static string Name(int n, params string[] names)
+		{
+			System.Type menu = Host.Scenes.Find("Controlingamemenu" + n);
+			return names.First(m => menu.GetMethod(m, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) != null);
+		}
+
+		private static AutoSpriteBase Background => Session.Control<AutoSpriteBase>("ingamemenubackground");
+
+		private static bool Shown(string name) => !Session.Control<AutoSpriteBase>(name).IsHidden();
+
+		private static bool Enabled(string name) => Session.Control<UIButton>(name).controlIsEnabled;
+
+		private static GameObject Piece(int i) => Player.Objects.FirstOrDefault(o => o.name == "piece" + i);
+	}
+}
