@@ -614,10 +614,23 @@ namespace UnityEngine
 			return co;
 		}
 
-		// Exceptions from the scripts come out as they are, not wrapped.
+		// As in Unity, a script's exception is logged and the frame goes on.
 		internal static object Invoke(MethodInfo m, object target, object[] args)
 		{
-			return m.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
+			try
+			{
+				return m.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
+			}
+			catch (Exception e)
+			{
+				Error(e);
+				return null;
+			}
+		}
+
+		private static void Error(Exception e)
+		{
+			Log?.Invoke("error: " + e.GetType().Name + ": " + e.Message);
 		}
 
 		private static void Call(Component c, string message)
@@ -636,7 +649,17 @@ namespace UnityEngine
 			co.waitingOn = null;
 			co.until = 0;
 			co.frame = frameCount;
-			if (!co.routine.MoveNext())
+			bool more;
+			try
+			{
+				more = co.routine.MoveNext();
+			}
+			catch (Exception e)
+			{
+				Error(e);
+				more = false;
+			}
+			if (!more)
 			{
 				co.done = true;
 				coroutines.Remove(co);
