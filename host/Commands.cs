@@ -1,7 +1,6 @@
 // The typed commands (DESIGN.md, "host/: the start"), usable from tests in the same process:
 // Boot loads scene 0, Execute runs one command line; events and answers go to the given writer.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -68,7 +67,7 @@ namespace Host
 			return !Player.Quit;
 		}
 
-		// A button press: the public method of that name on the first scene script that has one.
+		// A button press: the message of that name, sent to the first scene script that has the handler.
 		private void Click(string name)
 		{
 			List<Component> found = Scripts().Where(c => Handler(c, name) != null).ToList();
@@ -79,9 +78,7 @@ namespace Host
 			}
 			output.WriteLine("click " + found[0].GetType().Name + "." + name
 				+ (found.Count > 1 ? " (also on " + string.Join(", ", found.Skip(1).Select(c => c.GetType().Name)) + ")" : ""));
-			object result = Handler(found[0], name).Invoke(found[0], null);
-			if (result is IEnumerator)
-				((MonoBehaviour)found[0]).StartCoroutine((IEnumerator)result);
+			Player.Send(found[0].gameObject, name);
 			Step();
 		}
 

@@ -137,7 +137,7 @@ namespace UnityEngine
 
 		public AudioSource audio
 		{
-			get { return GetComponent<AudioSource>() ?? AddComponent<AudioSource>(); }
+			get { return GetComponent<AudioSource>(); }
 		}
 	}
 
