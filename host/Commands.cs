@@ -67,9 +67,16 @@ namespace Host
 			return !Player.Quit;
 		}
 
-		// A button press: the message of that name, sent to the first scene script that has the handler.
+		// A button press: the message of that name, sent to the first scene script that has the handler,
+		// unless the button that calls it (the control NAME, else NAME less a final "s") is disabled.
 		private void Click(string name)
 		{
+			AutoSpriteControlBase button = Button(name) ?? (name.EndsWith("s") ? Button(name.Substring(0, name.Length - 1)) : null);
+			if ((object)button != null && !button.controlIsEnabled)
+			{
+				output.WriteLine("button " + button.gameObject.name + " is disabled");
+				return;
+			}
 			List<Component> found = Scripts().Where(c => Handler(c, name) != null).ToList();
 			if (found.Count == 0)
 			{
@@ -80,6 +87,11 @@ namespace Host
 				+ (found.Count > 1 ? " (also on " + string.Join(", ", found.Skip(1).Select(c => c.GetType().Name)) + ")" : ""));
 			Player.Send(found[0].gameObject, name);
 			Step();
+		}
+
+		private static AutoSpriteControlBase Button(string name)
+		{
+			return Player.Objects.Where(o => o.name == name).Select(o => o.GetComponent<AutoSpriteControlBase>()).FirstOrDefault(b => (object)b != null);
 		}
 
 		private static MethodInfo Handler(Component c, string name)

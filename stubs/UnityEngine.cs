@@ -38,6 +38,7 @@ namespace UnityEngine
 					if (f.DeclaringType != typeof(Object))
 						f.SetValue(copy, f.GetValue(c));
 			}
+			Player.Log?.Invoke("spawn " + clone.name);
 			return clone;
 		}
 

@@ -147,8 +147,10 @@ namespace Tests
 		{
 			using var s = new Session(saved);
 			Play(s, n);
-			// The host's scene has three pieces: the count of removed pieces is set directly.
-			typeof(loadgame).Assembly.GetType("Destroythings" + n).GetField("destroynum").SetValue(null, pieces);
+			s.Run("wait 1");
+			for (int i = 1; i <= pieces; i++)
+				s.Run("tap piece" + i);
+			Assert.Equal(pieces, Get<int>("Destroythings" + n, "destroynum"));
 			s.Run("land 60", "wait 4");
 			Assert.Equal("win menu", Session.Panel);
 			using var r = s.Restart();

@@ -13,8 +13,7 @@ namespace Tests
 		[Fact]
 		public void MenuKeyPausesAndResumeGoesOnAtSpeedFive()
 		{
-			using var s = new Session();
-			Play(s, 50);
+			using var s = Play(50);
 			s.Run("key menu", "tap piece1");
 			Assert.Equal("pause menu", Session.Panel);
 			Assert.Equal(0f, Time.timeScale);
@@ -31,8 +30,7 @@ namespace Tests
 		[MemberData(nameof(Levels))]
 		public void EscapePausesEachLevel(int n)
 		{
-			using var s = new Session();
-			Play(s, n);
+			using var s = Play(n);
 			s.Run("key escape");
 			Assert.Equal(("pause menu", 0f, false), (Session.Panel, Time.timeScale, Background.IsHidden()));
 			s.Run("click resumes");
@@ -46,8 +44,7 @@ namespace Tests
 		[InlineData(41, false, true)]
 		public void OptionsShowOnlyTheButtonsOfTheCurrentSettings(int n, bool music, bool sound)
 		{
-			using var s = new Session(("calnenor/other/mus.ic", music), ("calnenor/other/sou.nd", sound));
-			Play(s, n);
+			using var s = Play(n, ("calnenor/other/mus.ic", music), ("calnenor/other/sou.nd", sound));
 			s.Run("key escape", "click optionss");
 			Assert.Equal("options", Session.Panel);
 			Assert.Equal((music, !music, sound, !sound), (Shown("musicons"), Shown("musicoffs"), Shown("soundons"), Shown("soundoffs")));
@@ -56,8 +53,7 @@ namespace Tests
 		[Fact]
 		public void SlowMotionRunsAtSpeedOneUntilItsCountdownEnds()
 		{
-			using var s = new Session(("calnenor/other/slowmo.tion", 1), ("calnenor/other/free.ze", 0), ("calnenor/other/cheat.er", 2));
-			Play(s, 50);
+			using var s = Play(50, ("calnenor/other/slowmo.tion", 1), ("calnenor/other/free.ze", 0), ("calnenor/other/cheat.er", 2));
 			s.Run("click quick");
 			Assert.Equal(("powerup", 0f), (Session.Panel, Time.timeScale));
 			Assert.Equal((true, false, true), (Enabled("slowmotion"), Enabled("timemachine"), Enabled("cheater")));
@@ -70,8 +66,7 @@ namespace Tests
 		[Fact]
 		public void TimeMachineHoldsTimeUntilTwoPiecesGoOrTheWaitEnds()
 		{
-			using var s = new Session(("calnenor/other/slowmo.tion", 1), ("calnenor/other/free.ze", 2), ("calnenor/other/cheat.er", 1));
-			Play(s, 50);
+			using var s = Play(50, ("calnenor/other/slowmo.tion", 1), ("calnenor/other/free.ze", 2), ("calnenor/other/cheat.er", 1));
 			s.Run("click quick", "click timemachines", "tap piece1", "wait 19");
 			Assert.InRange(Time.timeScale, 0f, 0.001f);
 			Assert.Null(Piece(1));
@@ -87,8 +82,7 @@ namespace Tests
 		[Fact]
 		public void CheatRemovesPiecesWithoutCountingThem()
 		{
-			using var s = new Session(("calnenor/other/slowmo.tion", 1), ("calnenor/other/free.ze", 1), ("calnenor/other/cheat.er", 1));
-			Play(s, 1);
+			using var s = Play(1, ("calnenor/other/slowmo.tion", 1), ("calnenor/other/free.ze", 1), ("calnenor/other/cheat.er", 1));
 			s.Run("tap piece1", "wait 0.1");
 			Assert.Equal("1", Session.Control<UIButton>("destroybox").Text);
 			s.Run("click powerupsss", "click cheaters", "tap piece2", "wait 0.1");
@@ -103,13 +97,22 @@ namespace Tests
 		[InlineData(91)]
 		public void ThirdPowerUpInALevelIsRefused(int n)
 		{
-			using var s = new Session(("calnenor/other/slowmo.tion", 3), ("calnenor/other/free.ze", 3), ("calnenor/other/cheat.er", 3));
-			Play(s, n);
+			using var s = Play(n, ("calnenor/other/slowmo.tion", 3), ("calnenor/other/free.ze", 3), ("calnenor/other/cheat.er", 3));
 			s.Run("click quick", "click cheaters", "click quick", "click cheaters", "click quick");
 			Assert.Equal((null, 5f, 1), (Session.Panel, Time.timeScale, numbers.cheatnum));
 			s.Run("key escape");
 			Assert.Equal("pause menu", Session.Panel);
 			Assert.False(Enabled("powerup"));
+		}
+
+		// The pause menu's power-up button is disabled after two power-ups, and a disabled button sends nothing.
+		[Fact]
+		public void PauseMenuPowerUpButtonRefusesAThirdPowerUp()
+		{
+			using var s = Play(1, ("calnenor/other/slowmo.tion", 3), ("calnenor/other/free.ze", 3), ("calnenor/other/cheat.er", 3));
+			s.Run("click powerupsss", "click cheaters", "click powerupsss", "click cheaters", "key escape");
+			Assert.Equal("button powerup is disabled" + System.Environment.NewLine, s.Run("click powerups"));
+			Assert.Equal(("pause menu", 1), (Session.Panel, numbers.cheatnum));
 		}
 
 		// Levels 3, 24, 39, 75, 98, 103 and 110 saved the counts under a wrong key, and level 62 did
@@ -126,9 +129,8 @@ namespace Tests
 		[InlineData(110)]
 		public void SpentPowerUpsStaySpentAfterARestart(int n)
 		{
-			using var s = new Session(("calnenor/other/slowmo.tion", 2), ("calnenor/other/free.ze", 2), ("calnenor/other/cheat.er", 2));
 			string quick = Name(n, "quick", "powerupsss");
-			Play(s, n);
+			using var s = Play(n, ("calnenor/other/slowmo.tion", 2), ("calnenor/other/free.ze", 2), ("calnenor/other/cheat.er", 2));
 			s.Run("click " + quick, "click slowmotions", "click " + quick, "click timemachines", "click playagain",
 				"click " + quick, "click cheaters");
 			using var again = s.Restart();
@@ -140,8 +142,7 @@ namespace Tests
 		[Fact]
 		public void Level75NextLevelOpensLevel76OnItsGoalPanel()
 		{
-			using var s = new Session(("calnenor/numstag.5", 11));
-			Play(s, 75);
+			using var s = Play(75, ("calnenor/numstag.5", 11));
 			s.Run("land 60", "wait 5");
 			Assert.Equal("win menu", Session.Panel);
 			s.Run("click nextlevel");
@@ -149,10 +150,13 @@ namespace Tests
 			Assert.False(Background.IsHidden());
 		}
 
-		// Enters level n from its stage's level select, dismisses the goal panel and waits until taps count.
-		private static void Play(Session s, int n)
+		// On a save that opens level n and holds `saved`, enters level n from its stage's level select, dismisses
+		// the goal panel and waits until taps count.
+		private static Session Play(int n, params (string, object)[] saved)
 		{
-			s.Run("click world1", "click stage1", "click level" + n, "click " + Name(n, "oks", "ConfirmGoal", "AcknowledgeGoal", "OnOkPressed"), "wait 1");
+			var s = new Session(Session.Open(n, saved));
+			s.Run("click world1", "click stage" + ((n + 14) / 15), "click level" + n, "click " + Name(n, "oks", "ConfirmGoal", "AcknowledgeGoal", "OnOkPressed"), "wait 1");
+			return s;
 		}
 
 		// The first of these handlers that level n's menu has.

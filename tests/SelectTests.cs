@@ -112,7 +112,7 @@ namespace Tests
 		{
 			foreach (bool sound in new[] { true, false })
 			{
-				using var s = new Session(("calnenor/other/stage2.warn", true), ("calnenor/other/sou.nd", sound));
+				using var s = new Session(Session.Open(15 * stage, ("calnenor/other/stage2.warn", true), ("calnenor/other/sou.nd", sound)));
 				s.Run("click world1");
 				Time.timeScale = 1;
 				string pressed = s.Run("click stage" + stage);
@@ -200,7 +200,7 @@ namespace Tests
 					if ((n + shift) % 4 > 1)
 						saved.Add(("calnenor/rank/rank" + (n + shift) % 4 + ".lvl" + n, true));
 				}
-				using var s = new Session(saved.ToArray());
+				using var s = new Session(Session.Open(15 * stage, saved.ToArray()));
 				s.Run("click world1", "click stage" + stage);
 				for (int n = 15 * stage - 14; n <= 15 * stage; n++)
 					for (int j = 0; j <= 3; j++)
@@ -215,7 +215,7 @@ namespace Tests
 		{
 			foreach (bool sound in new[] { true, false })
 			{
-				using var s = new Session(("calnenor/other/stage2.warn", true), ("calnenor/other/sou.nd", sound));
+				using var s = new Session(Session.Open(level, ("calnenor/other/stage2.warn", true), ("calnenor/other/sou.nd", sound)));
 				s.Run("click world1", "click stage" + ((level + 14) / 15));
 				Time.timeScale = 1;
 				string pressed = s.Run("click level" + level);

@@ -54,6 +54,18 @@ namespace Tests
 			Boot = Capture(w => game.Boot(w));
 		}
 
+		/// <summary>`saved`, with the keys that open level n: its stage (level 15 finished, or 12 levels of the stage
+		/// before, without the stage-2 notice) and, in stage 1, the level.</summary>
+		public static (string key, object value)[] Open(int n, params (string key, object value)[] saved)
+		{
+			var open = new List<(string, object)>(saved);
+			int stage = (n + 14) / 15;
+			if (stage == 1 && n > 1) open.Add(("calnenor/level" + n + ".unlock", true));
+			if (stage == 2) open.AddRange(new (string, object)[] { ("calnenor/level15.finish", true), ("calnenor/other/stage2.warn", true) });
+			if (stage > 2) open.Add(("calnenor/numstag." + (stage - 1), 12));
+			return open.ToArray();
+		}
+
 		public static T Component<T>() where T : UnityEngine.Component
 		{
 			foreach (GameObject go in Player.Objects)
