@@ -457,12 +457,7 @@ namespace UnityEngine
 		public static void Load(int index)
 		{
 			pendingLoad = null;
-			foreach (GameObject go in Objects)
-				Drop(go);
-			Objects.Clear();
-			toStart.Clear();
-			toDestroy.Clear();
-			StopAll(co => true);
+			DropScene();
 			LoadedLevel = index;
 			Log?.Invoke("scene " + index);
 			BuildScene?.Invoke(index);
@@ -530,14 +525,7 @@ namespace UnityEngine
 		public static void Send(GameObject target, string message, params object[] args)
 		{
 			foreach (Component c in target.GetComponents())
-			{
-				MethodInfo m = FindMethod(c.GetType(), message, args.Length);
-				if (m == null)
-					continue;
-				object result = Invoke(m, c, m.GetParameters().Length == 0 ? null : args);
-				if (result is IEnumerator && c is MonoBehaviour)
-					Run((MonoBehaviour)c, (IEnumerator)result);
-			}
+				Call(c, message, args);
 		}
 
 		public static void Broadcast(string message, params object[] args)
@@ -549,12 +537,7 @@ namespace UnityEngine
 
 		public static void Reset()
 		{
-			foreach (GameObject go in Objects)
-				Drop(go);
-			Objects.Clear();
-			toStart.Clear();
-			toDestroy.Clear();
-			StopAll(co => true);
+			DropScene();
 			pendingLoad = null;
 			Quit = false;
 			Input.buttons.Clear();
@@ -634,12 +617,14 @@ namespace UnityEngine
 			Log?.Invoke("error: " + e.GetType().Name + ": " + e.Message);
 		}
 
-		private static void Call(Component c, string message)
+		// The message to one component, with `args` where its method takes them; one that returns an
+		// IEnumerator runs as a coroutine.
+		private static void Call(Component c, string message, params object[] args)
 		{
-			MethodInfo m = FindMethod(c.GetType(), message, 0);
+			MethodInfo m = FindMethod(c.GetType(), message, args.Length);
 			if (m == null)
 				return;
-			object result = Invoke(m, c, null);
+			object result = Invoke(m, c, m.GetParameters().Length == 0 ? null : args);
 			if (result is IEnumerator && c is MonoBehaviour)
 				Run((MonoBehaviour)c, (IEnumerator)result);
 		}
@@ -673,6 +658,17 @@ namespace UnityEngine
 				co.waitingOn = (Coroutine)current;
 			else if (current is IEnumerator)
 				co.waitingOn = Run(co.owner, (IEnumerator)current);
+		}
+
+		// The scene's objects, their pending Start and Destroy and every coroutine go.
+		private static void DropScene()
+		{
+			foreach (GameObject go in Objects)
+				Drop(go);
+			Objects.Clear();
+			toStart.Clear();
+			toDestroy.Clear();
+			StopAll(co => true);
 		}
 
 		private static void Drop(GameObject go)

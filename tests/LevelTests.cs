@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -131,14 +130,7 @@ namespace Tests
 		private static string Play(Session s, int n)
 		{
 			Player.Load(122 + (n - 1) / 15);
-			return s.Run("click level" + n, "click " + Ok(n));
-		}
-
-		private static string Ok(int n)
-		{
-			Type menu = typeof(loadgame).Assembly.GetType("Controlingamemenu" + n);
-			return new[] { "oks", "ConfirmGoal", "AcknowledgeGoal", "OnOkPressed" }
-				.First(m => menu.GetMethod(m, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) != null);
+			return s.Run("click level" + n, "click " + Session.GoalOk(n));
 		}
 
 		// Wins level n with that many pieces removed on a save holding `saved`; returns the score paid and the

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -129,7 +128,7 @@ namespace Tests
 		[InlineData(110)]
 		public void SpentPowerUpsStaySpentAfterARestart(int n)
 		{
-			string quick = Name(n, "quick", "powerupsss");
+			string quick = Session.MenuHandler(n, "quick", "powerupsss");
 			using var s = Play(n, ("calnenor/other/slowmo.tion", 2), ("calnenor/other/free.ze", 2), ("calnenor/other/cheat.er", 2));
 			s.Run("click " + quick, "click slowmotions", "click " + quick, "click timemachines", "click playagain",
 				"click " + quick, "click cheaters");
@@ -155,15 +154,8 @@ namespace Tests
 		private static Session Play(int n, params (string, object)[] saved)
 		{
 			var s = new Session(Session.Open(n, saved));
-			s.Run("click world1", "click stage" + ((n + 14) / 15), "click level" + n, "click " + Name(n, "oks", "ConfirmGoal", "AcknowledgeGoal", "OnOkPressed"), "wait 1");
+			s.Run("click world1", "click stage" + ((n + 14) / 15), "click level" + n, "click " + Session.GoalOk(n), "wait 1");
 			return s;
-		}
-
-		// The first of these handlers that level n's menu has.
-		private static string Name(int n, params string[] names)
-		{
-			System.Type menu = Host.Scenes.Find("Controlingamemenu" + n);
-			return names.First(m => menu.GetMethod(m, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) != null);
 		}
 
 		private static AutoSpriteBase Background => Session.Control<AutoSpriteBase>("ingamemenubackground");

@@ -66,6 +66,16 @@ namespace Tests
 			return open.ToArray();
 		}
 
+		/// <summary>The first of these handlers that level n's menu has.</summary>
+		public static string MenuHandler(int n, params string[] names)
+		{
+			Type menu = Host.Scenes.Find("Controlingamemenu" + n);
+			return Array.Find(names, m => menu.GetMethod(m, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) != null);
+		}
+
+		/// <summary>Level n's handler that dismisses its goal panel.</summary>
+		public static string GoalOk(int n) => MenuHandler(n, "oks", "ConfirmGoal", "AcknowledgeGoal", "OnOkPressed");
+
 		public static T Component<T>() where T : UnityEngine.Component
 		{
 			foreach (GameObject go in Player.Objects)
