@@ -187,7 +187,15 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(string methodName)
 		{
 			MethodInfo m = Player.FindMethod(GetType(), methodName, 0);
-			return StartCoroutine((IEnumerator)Player.Invoke(m, this, null));
+			Coroutine co = StartCoroutine((IEnumerator)Player.Invoke(m, this, null));
+			co.name = methodName;
+			return co;
+		}
+
+		// Stops every coroutine of this script started by that name.
+		public void StopCoroutine(string methodName)
+		{
+			Player.StopAll(co => co.owner == this && co.name == methodName);
 		}
 
 		public Coroutine StartCoroutine(IEnumerator routine)
@@ -219,6 +227,7 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
+		internal string name;         // the method name it was started by, if any
 		internal bool done;
 		internal long frame;          // the frame of the last yield: resume no sooner than the next
 		internal double until;        // game time a WaitForSeconds waits for
@@ -679,7 +688,7 @@ namespace UnityEngine
 			StopAll(co => co.owner.gameObject == go);
 		}
 
-		private static void StopAll(Predicate<Coroutine> match)
+		internal static void StopAll(Predicate<Coroutine> match)
 		{
 			foreach (Coroutine co in coroutines.FindAll(match))
 				co.done = true;
