@@ -30,6 +30,7 @@ public class Controlingamemenu10  : MonoBehaviour  {
 	public	 bool   slo2done	= false	;
 	public	 bool   slo3done	= false	;
 	public	 bool   slo4done	= false	;
+	private	 bool   slowrunning	= false	;
 	/// <summary>
 	/// Power-ups taken in this level. powerupsss opens the panel only while this is below 2, and
 	/// every exit path sets it back to 0.
@@ -532,30 +533,15 @@ public class Controlingamemenu10  : MonoBehaviour  {
 	}
 
 	/// <summary>
-	/// Both flags are checked every frame, and each check starts a new coroutine instance. The slow
-	/// chain moves to its next stage only after the current stage sets its done flag at the end of
-	/// its wait. The chain stops only when slows5 clears slow and the done flags.
+	/// Both flags are checked every frame. The slow chain is started once and moves to its next
+	/// stage only after the current stage sets its done flag, while the timing check starts a new
+	/// coroutine instance each frame. The chain stops only when slows5 clears slow and the done flags.
 	/// </summary>
 	public virtual void Update () {
-		if (slow)
+		if (slow && !slowrunning)
 		{
-			StartCoroutine("slowss");
-			if (slo1done)
-			{
-				StartCoroutine("slows2");
-				if (slo2done)
-				{
-					StartCoroutine("slows3");
-					if (slo3done)
-					{
-						StartCoroutine("slows4");
-							if (slo4done)
-							{
-								StartCoroutine("slows5");
-							}
-					}
-				}
-			}
+			slowrunning=true;
+			StartCoroutine(slowchain());
 		}
 		if(timing)
 		{
@@ -563,6 +549,19 @@ public class Controlingamemenu10  : MonoBehaviour  {
 			// until the first one finishes.
 			StartCoroutine("timings");
 		}
+	}
+
+	private IEnumerator slowchain() {
+		StartCoroutine("slowss");
+		while(!slo1done) yield return null;
+		StartCoroutine("slows2");
+		while(!slo2done) yield return null;
+		StartCoroutine("slows3");
+		while(!slo3done) yield return null;
+		StartCoroutine("slows4");
+		while(!slo4done) yield return null;
+		yield return StartCoroutine("slows5");
+		slowrunning=false;
 	}
 
 	/// <summary>
