@@ -947,10 +947,12 @@ if(!gamesoundmanager.soundon){
 	}
 	
 	/// <summary>
-	/// Opens the power-up panel without touching the enable flags, which stay as last set by quick
-	/// or powerups.
+	/// Opens the power-up panel, first enabling only the buttons whose stock is above zero.
 	/// </summary>
 	public void powerupss () {
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if(gamesoundmanager.soundon){
 		panel.BringIn("powerup");
 		audio.PlayOneShot(click);
