@@ -36,6 +36,8 @@ public class Controlingamemenu101 : MonoBehaviour
     public bool slo3done;
 
     public bool slo4done;
+
+    private int slostage;
     /// <summary>
     /// This counts power-ups spent in the current attempt. quick allows at most 2, and every exit
     /// from the level resets it.
@@ -1394,32 +1396,52 @@ public class Controlingamemenu101 : MonoBehaviour
         if (slow == true)
         {
 
-            StartCoroutine("slowss");
+            if (slostage < 1)
+            {
+                slostage = 1;
+                StartCoroutine("slowss");
+            }
 
             if (slo1done == true)
             {
 
-                StartCoroutine("slows2");
+                if (slostage < 2)
+                {
+                    slostage = 2;
+                    StartCoroutine("slows2");
+                }
 
                 if (slo2done == true)
                 {
 
-                    StartCoroutine("slows3");
+                    if (slostage < 3)
+                    {
+                        slostage = 3;
+                        StartCoroutine("slows3");
+                    }
 
                     if (slo3done == true)
                     {
 
-                        StartCoroutine("slows4");
+                        if (slostage < 4)
+                        {
+                            slostage = 4;
+                            StartCoroutine("slows4");
+                        }
 
-                        if (slo4done == true)
-
+                        if (slo4done == true && slostage < 5)
+                        {
+                            slostage = 5;
                             StartCoroutine("slows5");
+                        }
 
                     }
 
                 }
             }
         }
+        else
+            slostage = 0;
 
         // The time-freeze countdown runs from here until timings clears this flag.
         if (timing == true)
