@@ -35,6 +35,7 @@ public class Controlingamemenu103 : MonoBehaviour
    public  bool slo2done;
    public  bool slo3done;
    public  bool slo4done;
+   private int slowround;
    public static  bool rockon;
    public  static bool displaythegoal;
    public UIPanelManager panel;
@@ -694,13 +695,15 @@ public class Controlingamemenu103 : MonoBehaviour
 
     public IEnumerator slowss()
     {
+        int round=slowround;
         edestroybox.Hide(false);
         odestroybox.Hide(true);
         if(!Reload103.land)
         {
             SlowIndicator5.Hide(false);
             yield return new WaitForSeconds(1);
-            slo1done=true;
+            if(round==slowround)
+                slo1done=true;
         }
         // After a landing, each stage hides every indicator but still waits and sets its flag, so
         // the chain can run through to slows5 and reset.
@@ -712,18 +715,21 @@ public class Controlingamemenu103 : MonoBehaviour
             SlowIndicator2.Hide(true);
             SlowIndicator1.Hide(true);
             yield return new WaitForSeconds(1);
-            slo1done=true;
+            if(round==slowround)
+                slo1done=true;
         }
 
     }
     public IEnumerator slows2()
     {
+        int round=slowround;
         if(!Reload103.land)
         {
             SlowIndicator5.Hide(true);
             SlowIndicator4.Hide(false);
             yield return new WaitForSeconds(1);
-            slo2done=true;
+            if(round==slowround)
+                slo2done=true;
         }
         if(Reload103.land)
         {
@@ -733,18 +739,21 @@ public class Controlingamemenu103 : MonoBehaviour
             SlowIndicator2.Hide(true);
             SlowIndicator1.Hide(true);
             yield return new WaitForSeconds(1);
-            slo2done=true;
+            if(round==slowround)
+                slo2done=true;
         }
     }
 
     public IEnumerator slows3()
     {
+        int round=slowround;
         if(!Reload103.land)
         {
             SlowIndicator4.Hide(true);
             SlowIndicator3.Hide(false);
             yield return new WaitForSeconds(1);
-            slo3done=true;
+            if(round==slowround)
+                slo3done=true;
         }
         if(Reload103.land)
         {
@@ -754,17 +763,20 @@ public class Controlingamemenu103 : MonoBehaviour
             SlowIndicator2.Hide(true);
             SlowIndicator1.Hide(true);
             yield return new WaitForSeconds(1);
-            slo3done=true;
+            if(round==slowround)
+                slo3done=true;
         }
     }
     public IEnumerator slows4()
     {
+        int round=slowround;
         if(!Reload103.land)
         {
             SlowIndicator3.Hide(true);
             SlowIndicator2.Hide(false);
             yield return new WaitForSeconds(1);
-            slo4done=true;
+            if(round==slowround)
+                slo4done=true;
         }
         if(Reload103.land)
         {
@@ -774,12 +786,14 @@ public class Controlingamemenu103 : MonoBehaviour
             SlowIndicator2.Hide(true);
             SlowIndicator1.Hide(true);
             yield return new WaitForSeconds(1);
-            slo4done=true;
+            if(round==slowround)
+                slo4done=true;
         }
     }
 
     public IEnumerator slows5()
     {
+        int round=slowround;
         if(!Reload103.land)
         {
             SlowIndicator5.Hide(true);
@@ -788,6 +802,9 @@ public class Controlingamemenu103 : MonoBehaviour
             SlowIndicator2.Hide(true);
             SlowIndicator1.Hide(false);
             yield return new WaitForSeconds(1);
+            if(round!=slowround)
+                yield break;
+            round=++slowround;
             SlowIndicator1.Hide(true);
             odestroybox.Hide(false);
             edestroybox.Hide(true);
@@ -807,6 +824,8 @@ public class Controlingamemenu103 : MonoBehaviour
                 edestroybox.Hide(false);
                 odestroybox.Hide(true);
                 yield return new WaitForSeconds (0.1f);
+                if(round!=slowround)
+                    yield break;
                 SlowIndicator5.Hide(true);
                 SlowIndicator4.Hide(true);
                 SlowIndicator3.Hide(true);
@@ -827,6 +846,9 @@ public class Controlingamemenu103 : MonoBehaviour
         if(Reload103.land)
         {
             yield return new WaitForSeconds (1);
+            if(round!=slowround)
+                yield break;
+            round=++slowround;
             SlowIndicator5.Hide(true);
             SlowIndicator4.Hide(true);
             SlowIndicator3.Hide(true);
