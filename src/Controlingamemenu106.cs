@@ -760,6 +760,7 @@ using System.Collections;
 					slo4done=false;
 					Destroys106.pauseable=true;
 					Time.timeScale=5f;
+					stopslowsteps();
 					// land is checked again after the 1 s wait because it may have become true
 					// during the wait.
 					if((Reload106.land==true)){
@@ -799,6 +800,7 @@ using System.Collections;
 					slo4done=false;
 					Destroys106.pauseable=true;
 					Time.timeScale=5f;
+					stopslowsteps();
 			}
 
 	}
@@ -826,6 +828,14 @@ using System.Collections;
 					Controlingamemenu106.timing=false;
 			}
 
+	}
+
+	private void stopslowsteps (){
+			StopCoroutine("slowss");
+			StopCoroutine("slows2");
+			StopCoroutine("slows3");
+			StopCoroutine("slows4");
+			StopCoroutine("slows5");
 	}
 
 	/// <summary>
