@@ -31,6 +31,7 @@ public class Controlingamemenu107 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	/// <summary>
 	/// Power-ups used in this attempt. quick allows the power-up panel only while this is below 2,
 	/// and every scene change sets it back to 0.
@@ -655,31 +656,32 @@ public class Controlingamemenu107 : MonoBehaviour
 
 	/// <summary>
 	/// The countdown is a chain. Each stage starts only once the previous stage has set its done
-	/// flag, and each flag is set one scaled second after its stage runs. StartCoroutine by name
-	/// starts a new instance on every frame the condition holds.
+	/// flag, and each flag is set one scaled second after its stage runs. Each stage is started
+	/// once per slow motion.
 	/// </summary>
 	public virtual void Update()
 	{
 		if (slow == true)
 		{
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done == true)
 			{
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done == true)
 				{
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done == true)
 					{
-						StartCoroutine("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done == true)
 						{
-							StartCoroutine("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
+		else { slowstep = 0; }
 		// Runs every frame until timings clears timing.
 		if (timing == true)
 		{
