@@ -602,6 +602,15 @@ public void slowmotions()
 	numbers.slownum=numbers.slownum-1;
 	used=used+1;
 }
+StopCoroutine("slowss");
+StopCoroutine("slows2");
+StopCoroutine("slows3");
+StopCoroutine("slows4");
+StopCoroutine("slows5");
+slo1done=false;
+slo2done=false;
+slo3done=false;
+slo4done=false;
 // The save runs after either sound branch, so the decremented count is stored whichever path ran.
 EasySave.saveInt(numbers.slownum,"calnenor/other/slowmo.tion");
 
