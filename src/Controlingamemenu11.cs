@@ -546,27 +546,29 @@ public class Controlingamemenu11 : UnityEngine.MonoBehaviour {
         EasySave.saveInt(numbers.cheatnum, "calnenor/other/cheat.er");
     }
     /// <summary>
-    /// While `slow` is set, a new slowss coroutine is started every frame. Each later step starts
-    /// only once the previous step's done flag is true, so the indicator moves from 5 to 1 about
+    /// While `slow` is set, each step is started once: slowss first, and each later step only
+    /// once the previous step's done flag is true, so the indicator moves from 5 to 1 about
     /// one second apart.
     /// </summary>
     virtual public void Update() {
         if (Controlingamemenu11.slow) {
-            this.StartCoroutine("slowss");
+            if (this.slowstep == 0) { this.slowstep = 1; this.StartCoroutine("slowss"); }
             // The done flags are set only after each step's one-second wait. At timeScale 1 that
             // wait is one real second.
             if (this.slo1done) {
-                this.StartCoroutine("slows2");
+                if (this.slowstep == 1) { this.slowstep = 2; this.StartCoroutine("slows2"); }
                 if (this.slo2done) {
-                    this.StartCoroutine("slows3");
+                    if (this.slowstep == 2) { this.slowstep = 3; this.StartCoroutine("slows3"); }
                     if (this.slo3done) {
-                        this.StartCoroutine("slows4");
+                        if (this.slowstep == 3) { this.slowstep = 4; this.StartCoroutine("slows4"); }
                         if (this.slo4done) {
-                            this.StartCoroutine("slows5");
+                            if (this.slowstep == 4) { this.slowstep = 5; this.StartCoroutine("slows5"); }
                         }
                     }
                 }
             }
+        } else {
+            this.slowstep = 0;
         }
         // While `timing` is set, a timings coroutine is started every frame. The first one to
         // finish clears the flag.
@@ -885,6 +887,7 @@ public class Controlingamemenu11 : UnityEngine.MonoBehaviour {
     public bool slo2done;
     public bool slo3done;
     public bool slo4done;
+    private int slowstep;
     /// <summary>
     /// Count of power-ups spent in the current attempt. quick opens only while it is below 2.
     /// </summary>
