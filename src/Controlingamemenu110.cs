@@ -42,6 +42,8 @@ public class Controlingamemenu110 : MonoBehaviour
     public bool slo2done;
     public bool slo3done;
     public bool slo4done;
+    // Highest countdown stage already started for the current slow-motion use.
+    private int slostage;
 
     /// <summary>
     /// Power-ups used in the current level. quick refuses to open the power-up panel once this
@@ -723,24 +725,24 @@ public class Controlingamemenu110 : MonoBehaviour
 
 
     /// <summary>
-    /// Runs every frame. Coroutines are started by name on each frame the flags hold, so several
-    /// copies of a stage can be running at once until its done flag changes the path.
+    /// Runs every frame. Each countdown stage is started by name once per slow-motion use, and
+    /// slostage records which stages have already been started.
     /// </summary>
     public virtual void Update () {
         
         if(slow){
-            StartCoroutine("slowss");
+            if(slostage<1){ slostage=1; StartCoroutine("slowss"); }
  
             // Each stage starts only after the previous stage's done flag is set, which gives the
             // indicator countdown 5, 4, 3, 2, 1.
             if(slo1done){
-                StartCoroutine("slows2");
+                if(slostage<2){ slostage=2; StartCoroutine("slows2"); }
                 if(slo2done){
-                    StartCoroutine("slows3");
+                    if(slostage<3){ slostage=3; StartCoroutine("slows3"); }
                     if(slo3done){
-                        StartCoroutine("slows4");
+                        if(slostage<4){ slostage=4; StartCoroutine("slows4"); }
                         if(slo4done){
-                            StartCoroutine("slows5");
+                            if(slostage<5){ slostage=5; StartCoroutine("slows5"); }
                         }
                     }
                 }
@@ -872,6 +874,7 @@ public class Controlingamemenu110 : MonoBehaviour
 
                                     // The stage flags are cleared so that a later slow-motion use
                                     // starts again at stage 1.
+                                    slostage=0;
                                     slo1done=false;
                                     slo2done=false;
                                     slo3done=false;
@@ -919,6 +922,7 @@ public class Controlingamemenu110 : MonoBehaviour
                                    edestroybox.Hide(false);
                                    odestroybox.Hide(true);
                                     slow=false;
+                                    slostage=0;
 
                                     slo1done=false;
                                     slo2done=false;
