@@ -762,6 +762,11 @@ public class Controlingamemenu111 : MonoBehaviour
 			SlowIndicator1.Hide(true);
 			odestroybox.Hide(false);
 			edestroybox.Hide(true);
+			StopCoroutine("slowss");
+			StopCoroutine("slows2");
+			StopCoroutine("slows3");
+			StopCoroutine("slows4");
+			StopCoroutine("slows5");
 			slow = false;
 			slo1done = false;
 			slo2done = false;
@@ -800,6 +805,11 @@ public class Controlingamemenu111 : MonoBehaviour
 			SlowIndicator1.Hide(true);
 			edestroybox.Hide(false);
 			odestroybox.Hide(true);
+			StopCoroutine("slowss");
+			StopCoroutine("slows2");
+			StopCoroutine("slows3");
+			StopCoroutine("slows4");
+			StopCoroutine("slows5");
 			slow = false;
 			slo1done = false;
 			slo2done = false;
