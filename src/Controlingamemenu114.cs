@@ -171,6 +171,15 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
         if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
         UnityEngine.Time.timeScale = 1f;
         Destroythings114.destroyable = true;
+        StopCoroutine("slowss");
+        StopCoroutine("slows2");
+        StopCoroutine("slows3");
+        StopCoroutine("slows4");
+        StopCoroutine("slows5");
+        slo1done = false;
+        slo2done = false;
+        slo3done = false;
+        slo4done = false;
         slow = true;
         Destroythings114.powering = false;
         // Pausing stays blocked until slows5 sets pauseable back to true.
