@@ -1157,6 +1157,16 @@ virtual public void quick()
 			
 		}
 		
+		stopslowstages();
+    }
+
+    private void stopslowstages()
+    {
+        StopCoroutine("slowss");
+        StopCoroutine("slows2");
+        StopCoroutine("slows3");
+        StopCoroutine("slows4");
+        StopCoroutine("slows5");
     }
 
 /// <summary>
