@@ -39,6 +39,7 @@ public class Controlingamemenu116 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowStage;
 	/// <summary>
 	/// Power-ups spent in this run of the level; quick only opens the power-up panel while this is
 	/// below 2, so at most two are used per run. Reset to 0 on every scene change.
@@ -783,38 +784,40 @@ public class Controlingamemenu116 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// StartCoroutine is called every frame while slow or timing is true, so several copies of each
-	/// coroutine run at once. Each stage's done flag only moves the chain forward; setting it true
-	/// again does no harm. The first coroutine to finish slows5 clears them all.
+	/// While slow is true each countdown step is started once, when the step before it is done.
+	/// StartCoroutine for timings is called every frame while timing is true, so several copies of
+	/// it run at once. Each stage's done flag only moves the chain forward; slows5 clears them all.
 	/// </summary>
 	public virtual void Update () {
 
 		if(slow == true) 
 		{
 
-			StartCoroutine("slowss");
+			if(slowStage < 1) { slowStage = 1; StartCoroutine("slowss"); }
 
 			if(slo1done == true) 
 			{
 				
-				StartCoroutine("slows2");
+				if(slowStage < 2) { slowStage = 2; StartCoroutine("slows2"); }
 			
 				if(slo2done == true) 
 				{
 						
-					StartCoroutine("slows3");
+					if(slowStage < 3) { slowStage = 3; StartCoroutine("slows3"); }
 					if(slo3done == true) 
 					{
 						
-						StartCoroutine("slows4");
+						if(slowStage < 4) { slowStage = 4; StartCoroutine("slows4"); }
 						if(slo4done == true) 
 						{
-							StartCoroutine("slows5");
+							if(slowStage < 5) { slowStage = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
+
+		if(slow == false) slowStage = 0;
 
 		// Runs every frame until a timings coroutine clears timing, starting more copies while the
 		// freeze lasts.
