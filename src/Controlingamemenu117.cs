@@ -40,6 +40,8 @@ public class Controlingamemenu117 : MonoBehaviour
     public bool slo2done = false;
     public bool slo3done = false;
     public bool slo4done = false;
+    // Last countdown step started by Update in the current slow motion. 0 means none yet.
+    private int slostep = 0;
     /// <summary>
     /// Counts power-ups spent in this run of the level. quick only opens the power-up panel while
     /// it is below 2. The level-exit methods reset it to 0.
@@ -617,6 +619,7 @@ public class Controlingamemenu117 : MonoBehaviour
 
             used += 1;
         }
+        slostep = 0;
         // Saved after the decrement, so a spent charge persists even if the level is left.
         EasySave.saveInt(numbers.slownum, "calnenor/other/slowmo.tion");
     }
@@ -697,9 +700,8 @@ public class Controlingamemenu117 : MonoBehaviour
 
 
     /// <summary>
-    /// Runs every frame. While slow is set, it starts a new slowss every frame, plus each later
-    /// step once its predecessor's flag is true. Many overlapping copies of a step can run at once.
-    /// Their Hide calls and flag writes repeat the same values, so the outcome is the same.
+    /// Runs every frame. While slow is set, it starts slowss once, then each later step once
+    /// when its predecessor's flag is true.
     /// </summary>
     public virtual void  Update ()
     {
@@ -708,20 +710,39 @@ public class Controlingamemenu117 : MonoBehaviour
             // Chain of steps: slowss shows indicator 5, slows2 shows 4, slows3 shows 3, slows4
             // shows 2, and slows5 shows 1 then ends slow motion. Each waits one second, so the
             // whole countdown lasts about five seconds.
-            StartCoroutine("slowss");
+            if (slostep == 0)
+            {
+                slostep = 1;
+                StartCoroutine("slowss");
+            }
             if (slo1done)
             {
-                StartCoroutine("slows2");
+                if (slostep == 1)
+                {
+                    slostep = 2;
+                    StartCoroutine("slows2");
+                }
                 if (slo2done)
                 {
 
 
-                    StartCoroutine("slows3");
+                    if (slostep == 2)
+                    {
+                        slostep = 3;
+                        StartCoroutine("slows3");
+                    }
                     if (slo3done)
                     {
-                        StartCoroutine("slows4");
-                        if (slo4done)
+                        if (slostep == 3)
+                        {
+                            slostep = 4;
+                            StartCoroutine("slows4");
+                        }
+                        if (slo4done && slostep == 4)
+                        {
+                            slostep = 5;
                             StartCoroutine("slows5");
+                        }
                     }
                 }
 
