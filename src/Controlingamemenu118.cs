@@ -26,6 +26,7 @@ public class Controlingamemenu118 : MonoBehaviour
 	public bool slo2done = false;
 	public bool slo3done = false;
 	public bool slo4done = false;
+	private int slowStarted = 0;
 	public static int used = 0;
 	public UIButton ingamemenubackground;
 	public static bool rockon = false;
@@ -634,30 +635,31 @@ public class Controlingamemenu118 : MonoBehaviour
 		EasySave.saveInt(numbers.cheatnum, "calnenor/other/cheat.er");
 	}
 	/// <summary>
-	/// While slow is set, Update starts slowss on every frame. Each later step starts only once the
-	/// previous one has set its done flag after its one-second wait. Steps therefore keep being
-	/// started each frame until slows5 clears slow.
+	/// While slow is set, Update starts slowss once. Each later step starts only once the
+	/// previous one has set its done flag after its one-second wait. Each step is started once
+	/// per slow motion.
 	/// </summary>
 	public void Update()
 	{
 		if(slow == true)
 		{
-				StartCoroutine("slowss");
+				if(slowStarted < 1) { slowStarted = 1; StartCoroutine("slowss"); }
 				if(slo1done == true)
 				{
-						StartCoroutine("slows2");
+						if(slowStarted < 2) { slowStarted = 2; StartCoroutine("slows2"); }
 					if(slo2done == true)
 					{
-						StartCoroutine("slows3");
+						if(slowStarted < 3) { slowStarted = 3; StartCoroutine("slows3"); }
 						if(slo3done == true)
 						{
-							StartCoroutine("slows4");
+							if(slowStarted < 4) { slowStarted = 4; StartCoroutine("slows4"); }
 							if(slo4done == true)
-							StartCoroutine("slows5");
+							if(slowStarted < 5) { slowStarted = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 		}
+		else slowStarted = 0;
 		// timings is started every frame while timing is true. Whichever instance finishes first
 		// clears the flag and restores the time scale of 5.
 		if(timing == true)
@@ -970,11 +972,14 @@ public class Controlingamemenu118 : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Unlike powerups, this only brings in the panel and leaves the button states and game flags
-	/// untouched.
+	/// Unlike powerups, this leaves the game flags untouched; each button is enabled only while its
+	/// count is above zero.
 	/// </summary>
 	public void powerupss()
 	{
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if(gamesoundmanager.soundon)
 		{
 		panel.BringIn("powerup");
