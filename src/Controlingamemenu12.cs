@@ -1007,7 +1007,13 @@ if(Reload12.land == true)
 
 }
 
-
+// Update() started each stage on every frame, so copies are still waiting. Stopping them keeps
+// their flags from carrying into the next slow-motion use.
+StopCoroutine("slowss");
+StopCoroutine("slows2");
+StopCoroutine("slows3");
+StopCoroutine("slows4");
+StopCoroutine("slows5");
 
 }
 
@@ -1228,8 +1234,8 @@ public void optionss()
 }
 
 /// <summary>
-/// Reopens the power-up panel but does not recompute which buttons are enabled, unlike powerups()
-/// and quick().
+/// Reopens the power-up panel and enables each button only when its own count is above zero, as
+/// powerups() and quick() do.
 /// </summary>
 public void powerupss()
 {
@@ -1244,6 +1250,9 @@ public void powerupss()
 {
       panel.BringIn("powerup");
 }
+      cheater.controlIsEnabled = numbers.cheatnum > 0;
+      slowmotion.controlIsEnabled = numbers.slownum > 0;
+      timemachine.controlIsEnabled = numbers.timenum > 0;
 
 
 }
