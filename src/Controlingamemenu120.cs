@@ -47,6 +47,8 @@ public bool slo3done = false;
 
 public bool slo4done = false;
 
+private int slostep = 0;
+
 public static int used = 0;
 
 public UIButton ingamemenubackground;
@@ -633,26 +635,26 @@ public void Update()
 	{
 	if(slow)
 		{
-		// StartCoroutine by name runs again every frame while slow is set, so many copies of each
-		// step overlap. Each step only sets its done flag after one second, which chains the
+		// slostep records how many steps have been started, so each step runs only once per
+		// slow motion. Each step only sets its done flag after one second, which chains the
 		// five-step countdown (5, 4, 3, 2, 1 indicators) about one second apart.
-		StartCoroutine("slowss");
+		if(slostep==0){slostep = 1;StartCoroutine("slowss");}
 		
 		if(slo1done)
 			{
-			StartCoroutine("slows2");
+			if(slostep==1){slostep = 2;StartCoroutine("slows2");}
 			
 			if(slo2done)
 				{
-				StartCoroutine("slows3");
+				if(slostep==2){slostep = 3;StartCoroutine("slows3");}
 				
 				if(slo3done)
 					{
-					StartCoroutine("slows4");
+					if(slostep==3){slostep = 4;StartCoroutine("slows4");}
 					
 					if(slo4done)
 						{
-						StartCoroutine("slows5");
+						if(slostep==4){slostep = 5;StartCoroutine("slows5");}
 						}
 					}
 					
@@ -763,6 +765,7 @@ public IEnumerator slows5()
 		odestroybox.Hide(false);
 		edestroybox.Hide(true);
 		slow = false;
+		slostep = 0;
 		slo1done = false;
 		slo2done = false;
 		slo3done = false;
@@ -792,6 +795,7 @@ public IEnumerator slows5()
 	// always cleared.
 	if(Reload120.land==true)
 		{yield return new WaitForSeconds(1);
+		slostep = 0;
 		SlowIndicator5.Hide(true);
 		SlowIndicator4.Hide(true);
 		SlowIndicator3.Hide(true);
