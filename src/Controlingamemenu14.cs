@@ -644,23 +644,47 @@ public class Controlingamemenu14 : MonoBehaviour
 	{
 		if (slow)
 		{
-			StartCoroutine("slowss");
+			if (slowstage < 1)
+			{
+				slowstage = 1;
+				StartCoroutine("slowss");
+			}
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowstage < 2)
+				{
+					slowstage = 2;
+					StartCoroutine("slows2");
+				}
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowstage < 3)
+					{
+						slowstage = 3;
+						StartCoroutine("slows3");
+					}
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
+						if (slowstage < 4)
+						{
+							slowstage = 4;
+							StartCoroutine("slows4");
+						}
 						if (slo4done)
 						{
-							StartCoroutine("slows5");
+							if (slowstage < 5)
+							{
+								slowstage = 5;
+								StartCoroutine("slows5");
+							}
 						}
 					}
 				}
 			}
+		}
+		else
+		{
+			slowstage = 0;
 		}
 		// Starts timings every frame while timing is set; timings clears timing when it ends.
 		if (timing)
@@ -1041,6 +1065,7 @@ public class Controlingamemenu14 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstage;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
