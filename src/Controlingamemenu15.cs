@@ -814,6 +814,7 @@ public class Controlingamemenu15 : MonoBehaviour
             odestroybox.Hide(false);
             edestroybox.Hide(true);
             Controlingamemenu15.slow = false;
+            StopSlowStages();
             slo1done = false;
             slo2done = false;
             slo3done = false;
@@ -854,6 +855,7 @@ public class Controlingamemenu15 : MonoBehaviour
             edestroybox.Hide(false);
             odestroybox.Hide(true);
             Controlingamemenu15.slow = false;
+            StopSlowStages();
             slo1done = false;
             slo2done = false;
             slo3done = false;
@@ -861,6 +863,14 @@ public class Controlingamemenu15 : MonoBehaviour
             Destroys15.pauseable = true;
             Time.timeScale = 5f;
         }
+    }
+    private void StopSlowStages()
+    {
+        this.StopCoroutine("slowss");
+        this.StopCoroutine("slows2");
+        this.StopCoroutine("slows3");
+        this.StopCoroutine("slows4");
+        this.StopCoroutine("slows5");
     }
     public virtual IEnumerator timings()
     {
