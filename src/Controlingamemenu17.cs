@@ -778,6 +778,11 @@ public class Controlingamemenu17 : MonoBehaviour
         SlowIndicator1.Hide(true);
         odestroybox.Hide(false);
         edestroybox.Hide(true);
+        StopCoroutine("slowss");
+        StopCoroutine("slows2");
+        StopCoroutine("slows3");
+        StopCoroutine("slows4");
+        StopCoroutine("slows5");
         slow = false;
         slo1done = false;
         slo2done = false;
@@ -816,6 +821,11 @@ public class Controlingamemenu17 : MonoBehaviour
         SlowIndicator1.Hide(true);
         edestroybox.Hide(false);
         odestroybox.Hide(true);
+        StopCoroutine("slowss");
+        StopCoroutine("slows2");
+        StopCoroutine("slows3");
+        StopCoroutine("slows4");
+        StopCoroutine("slows5");
         slow = false;
         slo1done = false;
         slo2done = false;
