@@ -1008,11 +1008,14 @@ public class Controlingamemenu19 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Only brings in the panel; unlike powerups it does not set the button states or the power-up
-	/// flags.
+	/// Brings in the panel, enabling each button only while its count is above zero; unlike powerups
+	/// it does not set the power-up flags.
 	/// </summary>
 	public virtual void powerupss()
 	{
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon == true)
 		{
 			panel.BringIn("powerup");
