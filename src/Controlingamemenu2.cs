@@ -688,7 +688,9 @@ public class Controlingamemenu2 : MonoBehaviour {
 	/// </summary>
 	IEnumerator ShowPrimaryGoalsDelayed(){
 			yield return new WaitForSeconds (15f);
-			panel.BringIn("primary goals");
+			if (displaythegoal == true) {
+				panel.BringIn("primary goals");
+			}
 	}
 	/// <summary>
 	/// Closes the goal panel and starts play. rockon is set to true and doit is cleared, the
@@ -786,6 +788,9 @@ public class Controlingamemenu2 : MonoBehaviour {
 		}
 	}
 	public virtual void powerupss(){
+		cheater.controlIsEnabled=numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled=numbers.slownum > 0;
+		timemachine.controlIsEnabled=numbers.timenum > 0;
 		if (gamesoundmanager.soundon == true) {
 			panel.BringIn("powerup");
 			audio.PlayOneShot(click);
