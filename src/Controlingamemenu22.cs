@@ -714,6 +714,7 @@ if (!Reload22.land){
 SlowIndicator1.Hide(true);
     odestroybox.Hide(false);
   edestroybox.Hide(true);
+  StopCoroutine("slowss"); StopCoroutine("slows2"); StopCoroutine("slows3"); StopCoroutine("slows4"); StopCoroutine("slows5");
   slow=false;
   slo1done=false;
   slo2done=false;
@@ -751,6 +752,7 @@ if (Reload22.land){
   SlowIndicator1.Hide(true);
    edestroybox.Hide(false);
   odestroybox.Hide(true);
+  StopCoroutine("slowss"); StopCoroutine("slows2"); StopCoroutine("slows3"); StopCoroutine("slows4"); StopCoroutine("slows5");
   slow=false;
   slo1done=false;
   slo2done=false;
