@@ -36,6 +36,7 @@ public bool slo1done;
 public bool slo2done;
 public bool slo3done;
 public bool slo4done;
+private int slowstep;
 /// <summary>
 /// Power-ups used in the current level. It is static, so it survives scene loads. Every exit path
 /// (level select, menu, replay, next level) sets it back to 0. quick refuses to open the power-up
@@ -689,26 +690,29 @@ EasySave.saveInt(numbers.cheatnum, "calnenor/other/cheat.er");
 
 
 /// <summary>
-/// Update starts a coroutine every frame while its flag is set. StartCoroutine by name does not
-/// stop an earlier copy, so several copies of a stage can overlap until its done flag is set.
+/// While slow is set, Update starts each countdown stage once, after the stage before it has set
+/// its done flag. timings is started every frame while timing is set; StartCoroutine by name does
+/// not stop an earlier copy, so several copies of it can overlap.
 /// </summary>
 public virtual void Update()
 {
 	
 if(slow == true){
-		StartCoroutine("slowss");
+		if(slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 		if(slo1done){
-			StartCoroutine("slows2");
+			if(slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 		if(slo2done){
-			StartCoroutine("slows3");
+			if(slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 		if(slo3done){
-			StartCoroutine("slows4");
+			if(slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 		if(slo4done)
-			StartCoroutine("slows5");
+			if(slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 		}
 		}
 		}
 }
+else
+		slowstep = 0;
 	
 if(timing){
 		StartCoroutine("timings");
