@@ -26,6 +26,7 @@ public bool slo1done;
 public bool slo2done;
 public bool slo3done;
 public bool slo4done;
+private int slostage;
 /// <summary>
 /// Count of power-ups taken this attempt; quick() only opens the power-up panel while it is below
 /// 2, and every scene exit resets it to 0.
@@ -692,27 +693,30 @@ EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 }
 
 /// <summary>
-/// Runs every frame while slow is set and starts each stage coroutine again every frame, so many
-/// copies overlap. Each stage is gated on the previous stage's done flag, so the countdown shown
-/// goes 5 to 1 at about one second per stage.
+/// Runs every frame while slow is set and starts each stage coroutine once per slow motion. Each
+/// stage is gated on the previous stage's done flag, so the countdown shown goes 5 to 1 at about
+/// one second per stage.
 /// </summary>
 public void Update (){
 if(slow==true){
-StartCoroutine("slowss");
+if(slostage<1){slostage=1; StartCoroutine("slowss");}
 if(slo1done){
-StartCoroutine("slows2");
+if(slostage<2){slostage=2; StartCoroutine("slows2");}
 if(slo2done){
-StartCoroutine("slows3");
+if(slostage<3){slostage=3; StartCoroutine("slows3");}
 if(slo3done){
-StartCoroutine("slows4");
+if(slostage<4){slostage=4; StartCoroutine("slows4");}
 if(slo4done){
-StartCoroutine("slows5");}
+if(slostage<5){slostage=5; StartCoroutine("slows5");}}
 }
 }
 }
+}
+else{
+slostage=0;
 }
 
-// Also restarted every frame while timing is set; the first copy to finish clears timing.
+// Restarted every frame while timing is set; the first copy to finish clears timing.
 if(timing==true){
 StartCoroutine("timings");
 }
