@@ -30,6 +30,7 @@ public class Controlingamemenu25 : MonoBehaviour
     public bool slo2done;
     public bool slo3done;
     public bool slo4done;
+    private int slowstep;
     /// <summary>
     /// Number of power-ups spent in the current attempt. The scene-changing methods reset it to 0,
     /// and quick refuses to open once it reaches 2.
@@ -635,7 +636,7 @@ public class Controlingamemenu25 : MonoBehaviour
         EasySave.saveInt(numbers.cheatnum, "calnenor/other/cheat.er");
     }
     /// <summary>
-    /// StartCoroutine by name starts a new instance on every frame that the flags allow. Each stage
+    /// While slow is set, each stage is started by name once, when the flags allow. Each stage
     /// sets the next sloNdone flag after its wait, so the countdown moves on one stage about every
     /// second of scaled time.
     /// </summary>
@@ -643,24 +644,26 @@ public class Controlingamemenu25 : MonoBehaviour
     {
         if (slow)
         {
-            StartCoroutine("slowss");
+            if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
             if (slo1done)
             {
-                StartCoroutine("slows2");
+                if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
                 if (slo2done)
                 {
-                    StartCoroutine("slows3");
+                    if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
                     if (slo3done)
                     {
-                        StartCoroutine("slows4");
+                        if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
                         // The last stage clears slow and all sloNdone flags. That ends the stage
                         // cascade in Update.
                         if (slo4done)
-                            StartCoroutine("slows5");
+                            if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
                     }
                 }
             }
         }
+        else
+            slowstep = 0;
         // timings clears timing once it finishes; until then, each frame starts another instance.
         if (timing)
             StartCoroutine("timings");
