@@ -42,6 +42,7 @@ public class Controlingamemenu27 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slostage;
 	/// <summary>
 	/// Power-ups spent this level. quick only opens the power-up panel while this is below 2. Every
 	/// scene-changing handler sets it back to 0.
@@ -611,15 +612,15 @@ public class Controlingamemenu27 : MonoBehaviour {
 	public virtual void Update (){
 		
 		if(slow == true){
-			StartCoroutine("slowss");
+			if(slostage == 0){ slostage = 1; StartCoroutine("slowss"); }
 			if(slo1done == true){
-				StartCoroutine("slows2");
+				if(slostage == 1){ slostage = 2; StartCoroutine("slows2"); }
 				if(slo2done == true){
-					StartCoroutine("slows3");
+					if(slostage == 2){ slostage = 3; StartCoroutine("slows3"); }
 					if(slo3done == true){
-						StartCoroutine("slows4");
+						if(slostage == 3){ slostage = 4; StartCoroutine("slows4"); }
 						if(slo4done == true){
-							StartCoroutine("slows5");		
+							if(slostage == 4){ slostage = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
@@ -729,6 +730,7 @@ public class Controlingamemenu27 : MonoBehaviour {
 			odestroybox.Hide (false);
 			edestroybox.Hide (true);
 			slow = false;
+			slostage = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;
@@ -746,6 +748,7 @@ public class Controlingamemenu27 : MonoBehaviour {
 				SlowIndicator2.Hide(true);
 				SlowIndicator1.Hide(true);
 				slow = false;
+				slostage = 0;
 				slo1done = false;
 				slo2done = false;
 				slo3done = false;
@@ -766,6 +769,7 @@ public class Controlingamemenu27 : MonoBehaviour {
 			edestroybox.Hide (false);
 			odestroybox.Hide (true);
 			slow = false;
+			slostage = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;
