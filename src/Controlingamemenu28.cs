@@ -732,6 +732,11 @@ public class Controlingamemenu28 : MonoBehaviour {
             slo4done = false;
             Destroys28.pauseable = true;
             Time.timeScale = 5;
+            StopCoroutine("slowss");
+            StopCoroutine("slows2");
+            StopCoroutine("slows3");
+            StopCoroutine("slows4");
+            StopCoroutine("slows5");
             if (Reload28.land) {
                 edestroybox.Hide(false);
                 odestroybox.Hide(true);
@@ -768,6 +773,11 @@ public class Controlingamemenu28 : MonoBehaviour {
             slo4done = false;
             Destroys28.pauseable = true;
             Time.timeScale = 5;
+            StopCoroutine("slowss");
+            StopCoroutine("slows2");
+            StopCoroutine("slows3");
+            StopCoroutine("slows4");
+            StopCoroutine("slows5");
         }
     }
 
