@@ -597,24 +597,27 @@ used+=1;;
 }
 EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 }
+private int slostage= 0;
+
 public virtual void Update (){if(((bool)slow))
 {
-StartCoroutine("slowss");;
+if(slostage<1){slostage=1;StartCoroutine("slowss");}
 if(((bool)slo1done))
 {
-StartCoroutine("slows2");;
+if(slostage<2){slostage=2;StartCoroutine("slows2");}
 if(((bool)slo2done))
 {
-StartCoroutine("slows3");;
+if(slostage<3){slostage=3;StartCoroutine("slows3");}
 if(((bool)slo3done))
 {
-StartCoroutine("slows4");;
-if(((bool)slo4done))
-StartCoroutine("slows5");;
+if(slostage<4){slostage=4;StartCoroutine("slows4");}
+if(((bool)slo4done)&&slostage<5)
+{slostage=5;StartCoroutine("slows5");}
 }
 }
 }
 }
+else slostage=0;
 if(((bool)timing))
 StartCoroutine("timings");;
 }
