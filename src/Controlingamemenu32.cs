@@ -31,6 +31,7 @@ public class Controlingamemenu32 : MonoBehaviour
     public static bool rockon;
     public static bool displaythegoal;
     public UIPanelManager panel;
+    private int slostage;
 
     /// <summary>
     /// Opens the power-up panel only while fewer than two power-ups have been used this level. The
@@ -689,26 +690,47 @@ public class Controlingamemenu32 : MonoBehaviour
         {
             // Coroutines are started by name, so renaming slowss, slows2 to slows5 or timings
             // without changing these strings stops the chain.
-            StartCoroutine("slowss");
+            if (slostage == 0)
+            {
+                slostage = 1;
+                StartCoroutine("slowss");
+            }
 
             if (slo1done)
             {
-                StartCoroutine("slows2");
+                if (slostage == 1)
+                {
+                    slostage = 2;
+                    StartCoroutine("slows2");
+                }
 
                 if (slo2done)
                 {
-                    StartCoroutine("slows3");
+                    if (slostage == 2)
+                    {
+                        slostage = 3;
+                        StartCoroutine("slows3");
+                    }
 
                     if (slo3done)
                     {
-                        StartCoroutine("slows4");
+                        if (slostage == 3)
+                        {
+                            slostage = 4;
+                            StartCoroutine("slows4");
+                        }
 
-                        if (slo4done)
+                        if (slo4done && slostage == 4)
+                        {
+                            slostage = 5;
                             StartCoroutine("slows5");
+                        }
                     }
                 }
             }
         }
+        else
+            slostage = 0;
 
         // The freeze ends through timings, which restores the normal time scale and clears timing.
         if (timing)
