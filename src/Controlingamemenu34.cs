@@ -59,6 +59,10 @@ public class Controlingamemenu34 : MonoBehaviour
 
     public UIPanelManager panel;
 
+    private int slowStarted;
+
+    private bool timingStarted;
+
     public virtual void quick()
     {
         // used counts power-ups spent in this attempt, so the power-up panel opens only for the
@@ -661,34 +665,47 @@ public class Controlingamemenu34 : MonoBehaviour
         // would take about 0.2 real seconds.
         if (Controlingamemenu34.slow)
         {
-            // Update runs every frame, so this chain is started again on each frame while slow is
-            // set. Each step's coroutine sets its own sloNdone flag one second after it begins,
+            // Each step of this chain is started once while slow is set. Each step's coroutine
+            // sets its own sloNdone flag one second after it begins,
             // which lets the next nested step start on a later frame. The countdown therefore
             // moves through the step images about one second apart until slows5 clears slow and
             // all four flags.
-            StartCoroutine("slowss");
+            if (this.slowStarted == 0) { this.slowStarted = 1; StartCoroutine("slowss"); }
             if (this.slo1done)
             {
-                StartCoroutine("slows2");
+                if (this.slowStarted == 1) { this.slowStarted = 2; StartCoroutine("slows2"); }
                 if (this.slo2done)
                 {
-                    StartCoroutine("slows3");
+                    if (this.slowStarted == 2) { this.slowStarted = 3; StartCoroutine("slows3"); }
                     if (this.slo3done)
                     {
-                        StartCoroutine("slows4");
+                        if (this.slowStarted == 3) { this.slowStarted = 4; StartCoroutine("slows4"); }
                         if (this.slo4done)
                         {
-                            StartCoroutine("slows5");
+                            if (this.slowStarted == 4) { this.slowStarted = 5; StartCoroutine("slows5"); }
                         }
                     }
                 }
             }
         }
+        else
+        {
+            this.slowStarted = 0;
+        }
         if (Controlingamemenu34.timing)
         {
-            // This starts a new timings coroutine on every frame while timing is set. The first
-            // one to finish clears timing and puts the speed back to 5.
-            StartCoroutine("timings");
+            // One timings coroutine runs while timing is set. It is restarted when destroyenough
+            // reaches 2, so it clears timing and puts the speed back to 5.
+            if (!this.timingStarted || int.Parse(Destroythings34.destroyenough.ToString()) == 2)
+            {
+                StopCoroutine("timings");
+                this.timingStarted = true;
+                StartCoroutine("timings");
+            }
+        }
+        else
+        {
+            this.timingStarted = false;
         }
     }
 
