@@ -31,6 +31,7 @@ public class Controlingamemenu35 : MonoBehaviour
     public bool slo2done;
     public bool slo3done;
     public bool slo4done;
+    private int slowStarted;
     public static int used;
     public UIButton ingamemenubackground;
     public static bool rockon;
@@ -555,6 +556,7 @@ public class Controlingamemenu35 : MonoBehaviour
     /// </summary>
     public virtual void slowmotions()
     {
+        slowStarted = 0;
         if (gamesoundmanager.soundon)
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
@@ -655,26 +657,25 @@ public class Controlingamemenu35 : MonoBehaviour
     }
 
     /// <summary>
-    /// Update calls StartCoroutine every frame while slow or timing is set, so each frame starts
-    /// another copy of the current stage. The next stage starts only once some copy has set its
-    /// done flag, about one second of scaled time later.
+    /// While slow is set, Update starts each countdown stage once. The next stage starts only once
+    /// the previous one has set its done flag, about one second of scaled time later.
     /// </summary>
     public virtual void Update()
     {
         if (slow)
         {
-            StartCoroutine("slowss");
+            StartSlowStage(1, "slowss");
             if (slo1done)
             {
-                StartCoroutine("slows2");
+                StartSlowStage(2, "slows2");
                 if (slo2done)
                 {
-                    StartCoroutine("slows3");
+                    StartSlowStage(3, "slows3");
                     if (slo3done)
                     {
-                        StartCoroutine("slows4");
+                        StartSlowStage(4, "slows4");
                         if (slo4done)
-                            StartCoroutine("slows5");
+                            StartSlowStage(5, "slows5");
                     }
                 }
             }
@@ -683,6 +684,15 @@ public class Controlingamemenu35 : MonoBehaviour
         // the flag.
         if (timing)
             StartCoroutine("timings");
+    }
+
+    private void StartSlowStage(int stage, string name)
+    {
+        if (slowStarted < stage)
+        {
+            slowStarted = stage;
+            StartCoroutine(name);
+        }
     }
 
     /// <summary>
