@@ -39,6 +39,7 @@ public class Controlingamemenu37 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	/// <summary>
 	/// Power-ups used in this attempt. quick refuses to open the power-up panel once this reaches
 	/// 2. Each exit path sets it back to 0.
@@ -656,22 +657,22 @@ public virtual void cheaters (){
 
 
 /// <summary>
-/// StartCoroutine by name runs every frame while these flags hold, so several copies of each stage
-/// overlap. Each slo*done flag only decides when the next stage may also start. The whole chain
-/// stops once slows5 clears slow.
+/// While slow is set, each stage is started once (slowstep records the last one started); each
+/// slo*done flag decides when the next stage may start. The whole chain stops once slows5 clears
+/// slow.
 /// </summary>
 public virtual void Update (){
 
 		if (slow) {
-	StartCoroutine( "slowss");
+	if (slowstep == 0) { slowstep = 1; StartCoroutine( "slowss"); }
 			if (slo1done) {
-				StartCoroutine ("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine ("slows2"); }
 					if(slo2done){
-					StartCoroutine ("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine ("slows3"); }
 						if(slo3done){
-						StartCoroutine ("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine ("slows4"); }
 							if(slo4done)
-							StartCoroutine ("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine ("slows5"); }
 
 						}
 
@@ -681,6 +682,7 @@ public virtual void Update (){
 
 			}
 		}
+		else slowstep = 0;
 
 
 if (timing){
