@@ -27,6 +27,7 @@ public class Controlingamemenu4 : MonoBehaviour
 	public bool slo2done = false;
 	public bool slo3done = false;
 	public bool slo4done = false;
+	private int slowStage = 0;
 	public static int used = 0;
 	public UIButton ingamemenubackground;
 	public static bool rockon = false;
@@ -544,22 +545,23 @@ public class Controlingamemenu4 : MonoBehaviour
 	{
 		if (slow)
 		{
-			StartCoroutine("slowss");
+			if (slowStage < 1) { slowStage = 1; StartCoroutine("slowss"); }
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowStage < 2) { slowStage = 2; StartCoroutine("slows2"); }
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowStage < 3) { slowStage = 3; StartCoroutine("slows3"); }
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
-						if (slo4done)
-							StartCoroutine("slows5");
+						if (slowStage < 4) { slowStage = 4; StartCoroutine("slows4"); }
+						if (slo4done && slowStage < 5) { slowStage = 5; StartCoroutine("slows5"); }
 					}
 				}
 			}
 		}
+		else
+			slowStage = 0;
 		if (timing)
 			StartCoroutine("timings");
 	}
