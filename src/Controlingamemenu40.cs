@@ -39,6 +39,8 @@ public class Controlingamemenu40 : MonoBehaviour {
 	public bool slo2done=false;
 	public bool slo3done=false;
 	public bool slo4done=false;
+	// How many countdown steps have been started in the current slow motion run.
+	private int slowstep=0;
 	/// <summary>
 	/// Counts the power-ups used in this run of the level. quick only opens the power-up panel
 	/// while this is below 2. Every navigation path resets it to 0.
@@ -684,25 +686,28 @@ public class Controlingamemenu40 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Runs every frame. While slow is true, each step coroutine is started again on every frame
-	/// until the step before it sets its done flag, so the chain moves forward roughly one step per
-	/// second of scaled time.
+	/// Runs every frame. While slow is true, each step coroutine is started once, after the step
+	/// before it sets its done flag, so the chain moves forward roughly one step per second of
+	/// scaled time.
 	/// </summary>
 	public void Update(){
 		if(slow==true){
-			StartCoroutine("slowss");
+			if(slowstep<1){ slowstep=1; StartCoroutine("slowss"); }
 			if(slo1done==true){
-				StartCoroutine("slows2");
+				if(slowstep<2){ slowstep=2; StartCoroutine("slows2"); }
 				if(slo2done==true){
-					StartCoroutine("slows3");
+					if(slowstep<3){ slowstep=3; StartCoroutine("slows3"); }
 					if(slo3done==true){
-						StartCoroutine("slows4");
+						if(slowstep<4){ slowstep=4; StartCoroutine("slows4"); }
 						if(slo4done==true){
-							StartCoroutine("slows5");
+							if(slowstep<5){ slowstep=5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}}
+		else{
+			slowstep=0;
+		}
 		
 		// timings is started again every frame while timing stays true.
 		if(timing==true){
