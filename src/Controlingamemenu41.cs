@@ -34,6 +34,7 @@ public class Controlingamemenu41 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private bool slo1run, slo2run, slo3run, slo4run, slo5run, timerun;
 	
 	public static int used;
 	
@@ -726,30 +727,34 @@ public class Controlingamemenu41 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Runs every frame while slow is set, so each stage's coroutine is started again on every
-	/// frame. Each later stage starts only once the stage before it has set its done flag, which
+	/// Runs every frame while slow is set, and starts each stage's coroutine once per run.
+	/// Each later stage starts only once the stage before it has set its done flag, which
 	/// chains the five countdown steps.
 	/// </summary>
 	public virtual void  Update (){
 		if(slow){
-		StartCoroutine("slowss");
+		if(!slo1run){ slo1run=true; StartCoroutine("slowss"); }
 		if(slo1done){
-		StartCoroutine("slows2");
+		if(!slo2run){ slo2run=true; StartCoroutine("slows2"); }
 		if(slo2done){
-		StartCoroutine("slows3");
+		if(!slo3run){ slo3run=true; StartCoroutine("slows3"); }
 		
 		if(slo3done){
-		StartCoroutine("slows4");
+		if(!slo4run){ slo4run=true; StartCoroutine("slows4"); }
 
 		if(slo4done){
-		StartCoroutine("slows5");
+		if(!slo5run){ slo5run=true; StartCoroutine("slows5"); }
 		}}}}}
+		else{ slo1run=false; slo2run=false; slo3run=false; slo4run=false; slo5run=false; }
 		
 		
-		// While timing is set, timings is started on every frame until it clears the flag.
+		// While timing is set, timings is started once, and started again at once when
+		// destroyenough reaches 2, until it clears the flag.
 		if(timing){
-		StartCoroutine("timings");
+		if(!timerun){ timerun=true; StartCoroutine("timings"); }
+		else if(Destroythings41.destroyenough==2){ StopCoroutine("timings"); StartCoroutine("timings"); }
 		}
+		else timerun=false;
 	}
 	
 	/// <summary>
