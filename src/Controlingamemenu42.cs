@@ -29,6 +29,7 @@ public bool slo1done;//switch
 public bool slo2done;//switch
 public bool slo3done;//switch
 public bool slo4done;//switch
+private int slostage;//highest slow motion stage started
 public UIButton ingamemenubackground;
 public static bool rockon;//switch
 public static bool displaythegoal;//switch
@@ -604,31 +605,32 @@ used += 1;
 EasySave.saveInt(numbers.cheatnum, "calnenor/other/cheat.er");//save the new amount
 }
 /// <summary>
-/// While slow is true, this starts slowss every frame. Each later step starts once the previous
+/// While slow is true, this starts slowss once. Each later step starts once the previous
 /// step's done flag is set, so the five indicator stages follow one another.
 /// </summary>
 public virtual void Update()
 {
 if (slow)//if you hit slow motion
 {
-StartCoroutine(slowss());//this coroutine changes the slow motion animation so that it shows how much time you have to use it, slow will become false once its timed out, and it will also return time to 5
+if (slostage < 1) { slostage = 1; StartCoroutine(slowss()); }//this coroutine changes the slow motion animation so that it shows how much time you have to use it, slow will become false once its timed out, and it will also return time to 5
 if (slo1done)//if the slow motion coroutine is done
 {
-StartCoroutine(slows2());//redundant, but it does the same thing for each remaining second
+if (slostage < 2) { slostage = 2; StartCoroutine(slows2()); }//redundant, but it does the same thing for each remaining second
 if (slo2done)//if the second coroutine is done
 {
-StartCoroutine(slows3());//etc
+if (slostage < 3) { slostage = 3; StartCoroutine(slows3()); }//etc
 if (slo3done)
 {
-StartCoroutine(slows4());
+if (slostage < 4) { slostage = 4; StartCoroutine(slows4()); }
 if (slo4done)
 {
-StartCoroutine(slows5());//until all coroutines are done
+if (slostage < 5) { slostage = 5; StartCoroutine(slows5()); }//until all coroutines are done
 }
 }
 }
 }
 }
+else slostage = 0;
 // Starts timings() every frame while timing is true. The first instance to finish clears the flag.
 if (timing)//if you hit time machine
 {
