@@ -29,6 +29,7 @@ public class Controlingamemenu45 : MonoBehaviour {
 	public bool slo2done = false;
 	public bool slo3done = false;
 	public bool slo4done = false;
+	private int slostage = 0;
 	/// <summary>
 	/// Capped by the `used &lt; 2` check in quick(). For example, after slow motion and a freeze,
 	/// `used` is 2 and quick() does nothing.
@@ -614,14 +615,27 @@ public class Controlingamemenu45 : MonoBehaviour {
 	/// </summary>
 	public void Update () {
 		if (slow == true) {
-			StartCoroutine ("slowss");
+			if (slostage == 0) {
+				slostage = 1;
+				StartCoroutine ("slowss");
+			}
 			if (slo1done == true) {
-				StartCoroutine ("slows2");
+				if (slostage == 1) {
+					slostage = 2;
+					StartCoroutine ("slows2");
+				}
 				if (slo2done == true) {
-					StartCoroutine ("slows3");
+					if (slostage == 2) {
+						slostage = 3;
+						StartCoroutine ("slows3");
+					}
 					if (slo3done == true) {
-						StartCoroutine ("slows4");
-						if (slo4done == true) {
+						if (slostage == 3) {
+							slostage = 4;
+							StartCoroutine ("slows4");
+						}
+						if (slo4done == true && slostage == 4) {
+							slostage = 5;
 							StartCoroutine ("slows5");
 						}
 					}
@@ -735,6 +749,7 @@ public class Controlingamemenu45 : MonoBehaviour {
 			slo2done = false;
 			slo3done = false;
 			slo4done = false;
+			slostage = 0;
 			Destroys45.pauseable = true;
 			Time.timeScale = 5;
 			if (Reload45.land == true) {
@@ -769,6 +784,7 @@ public class Controlingamemenu45 : MonoBehaviour {
 			slo2done = false;
 			slo3done = false;
 			slo4done = false;
+			slostage = 0;
 			Destroys45.pauseable = true;
 			Time.timeScale = 5;
 		}
