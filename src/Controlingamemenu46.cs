@@ -29,6 +29,8 @@ public class Controlingamemenu46 : MonoBehaviour {
 	public static bool rockon;
 	public static bool displaythegoal;
 	public UIPanelManager panel;
+	private int slowstage;
+	private bool timingstarted;
 	
 	
 	/// <summary>
@@ -811,29 +813,48 @@ public class Controlingamemenu46 : MonoBehaviour {
 	public void Update () {
 		
 		if (slow) {
-			StartCoroutine ("slowss");
+			if (slowstage == 0) {
+				slowstage = 1;
+				StartCoroutine ("slowss");
+			}
 			
 			
 			if (slo1done) {
-				StartCoroutine ("slows2");
+				if (slowstage == 1) {
+					slowstage = 2;
+					StartCoroutine ("slows2");
+				}
 				
 				if (slo2done) {
 					
-					StartCoroutine ("slows3");
+					if (slowstage == 2) {
+						slowstage = 3;
+						StartCoroutine ("slows3");
+					}
 					
 					if (slo3done) {
-						StartCoroutine ("slows4");
+						if (slowstage == 3) {
+							slowstage = 4;
+							StartCoroutine ("slows4");
+						}
 					
 
-						if (slo4done) 
+						if (slo4done && slowstage == 4) {
+							slowstage = 5;
 							StartCoroutine ("slows5");
+						}
 						
 					}		
 				}
 			}
 		}
-		if (timing)
-			StartCoroutine("timings");
+		if (timing) {
+			if (!timingstarted || Destroythings46.destroyenough == 2) {
+				StopCoroutine ("timings");
+				timingstarted = true;
+				StartCoroutine ("timings");
+			}
+		}
 	}
 	
 	
@@ -953,6 +974,7 @@ public class Controlingamemenu46 : MonoBehaviour {
 			odestroybox.Hide (false);
 			edestroybox.Hide (true);
 			slow = false;
+			slowstage = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;
@@ -969,6 +991,7 @@ public class Controlingamemenu46 : MonoBehaviour {
 				SlowIcon2.Hide (true);
 				SlowIcon1.Hide (true);
 				slow = false;
+				slowstage = 0;
 				slo1done = false;
 				slo2done = false;
 				slo3done = false;
@@ -992,6 +1015,7 @@ public class Controlingamemenu46 : MonoBehaviour {
 			edestroybox.Hide (false);
 			odestroybox.Hide (true);
 			slow = false;
+			slowstage = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;
@@ -1012,8 +1036,9 @@ public class Controlingamemenu46 : MonoBehaviour {
 			Destroythings46.destroyenough = 0;
 			Destroys46.pauseable = true;
 			timing = false;
+			timingstarted = false;
 		}
-		if (Destroythings46.destroyenough != 2) {
+		else {
 			// Time freeze sets the scale to 0.00001, so this 0.0002 s scaled wait lasts about
 			// 0.0002 / 0.00001 = 20 real seconds before normal speed 5 returns. A destroyenough
 			// value of 2 skips the wait and ends the freeze at once.
@@ -1022,6 +1047,7 @@ public class Controlingamemenu46 : MonoBehaviour {
 			Destroythings46.destroyenough = 0;
 			Destroys46.pauseable = true;
 			timing = false;
+			timingstarted = false;
 		}
 	}
 	
