@@ -516,10 +516,13 @@ public class Controlingamemenu47 : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// This only switches the panel. It leaves the button enabled states and the play flags as they
-	/// were, unlike powerups.
+	/// This switches the panel, enabling each button only while its count is above zero. It leaves
+	/// the play flags as they were, unlike powerups.
 	/// </summary>
 	public void powerupss() {
+		cheater.controlIsEnabled=numbers.cheatnum>0;
+		slowmotion.controlIsEnabled=numbers.slownum>0;
+		timemachine.controlIsEnabled=numbers.timenum>0;
 		// Switch the current menu panel to the power-up preview panel from the pause menu.
 		if (gamesoundmanager.soundon) {panel.BringIn("powerup");audio.PlayOneShot(click);}
 		if (!gamesoundmanager.soundon) panel.BringIn("powerup");
