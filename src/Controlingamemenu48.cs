@@ -29,6 +29,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	public bool slo2done=false;
 	public bool slo3done=false;
 	public bool slo4done=false;
+	private int slowstage=0;
 	public static int used=0;
 	public UIButton ingamemenubackground;
 	public static bool rockon=false;
@@ -580,6 +581,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	}
 	// The count is saved after the decrement and outside both branches, so it is stored whether
 	// sound is on or off.
+	slowstage=0;
 	EasySave.saveInt(numbers.slownum, "calnenor/other/slowmo.tion");
 	}
 	
@@ -655,17 +657,16 @@ public class Controlingamemenu48 : MonoBehaviour {
 	{
 	if(slow)
 	{
-	// Because this sits in Update, the first stage is started again every frame while `slow` is
-	// true, and not just once.
-	StartCoroutine("slowss");
+	// Although this sits in Update, slowstage makes each stage start only once per slow motion.
+	if(slowstage==0){slowstage=1; StartCoroutine("slowss");}
 	if(slo1done){
-	StartCoroutine("slows2");
+	if(slowstage==1){slowstage=2; StartCoroutine("slows2");}
 		if(slo2done){
-		StartCoroutine("slows3");
+		if(slowstage==2){slowstage=3; StartCoroutine("slows3");}
 		if(slo3done){
-		StartCoroutine("slows4");
-		if(slo4done)
-		StartCoroutine("slows5");
+		if(slowstage==3){slowstage=4; StartCoroutine("slows4");}
+		if(slo4done && slowstage==4)
+		{slowstage=5; StartCoroutine("slows5");}
 		}
 		}
 	}
