@@ -827,13 +827,14 @@ public class Controlingamemenu5 : MonoBehaviour
     }
 
     /// <summary>
-    /// After 15 seconds the primary goals panel replaces the help panel. That panel comes in even
-    /// if the player has already dismissed the menu.
+    /// After 15 seconds the primary goals panel replaces the help panel. That panel is skipped if
+    /// the player has already confirmed the goal.
     /// </summary>
     public virtual IEnumerator ShowPrimaryGoalsDelayed()
     {
         yield return new WaitForSeconds(15);
-        panel.BringIn("primary goals");
+        if (displaythegoal)
+            panel.BringIn("primary goals");
     }
 
     /// <summary>
@@ -959,6 +960,9 @@ public class Controlingamemenu5 : MonoBehaviour
 
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = 0 < numbers.cheatnum;
+        slowmotion.controlIsEnabled = 0 < numbers.slownum;
+        timemachine.controlIsEnabled = 0 < numbers.timenum;
         if (gamesoundmanager.soundon)
         {
             panel.BringIn("powerup");
