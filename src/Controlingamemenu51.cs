@@ -26,6 +26,7 @@ public class Controlingamemenu51 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstage;
 	public static int used;
 	public UIButton ingamemenubackground; 
 	public static bool rockon;
@@ -691,9 +692,9 @@ public class Controlingamemenu51 : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Coroutines are started by name from here every frame while slow or timing is set. Each later
-	/// countdown stage starts only after the previous stage has set its done flag, about one second
-	/// later.
+	/// Coroutines are started by name from here: timings every frame while timing is set, each
+	/// countdown stage once while slow is set. Each later countdown stage starts only after the
+	/// previous stage has set its done flag, about one second later.
 	/// </summary>
 	virtual public void  Update ()
 	{
@@ -701,22 +702,23 @@ public class Controlingamemenu51 : MonoBehaviour
 		{
 			// The stages show the indicators from 5 down to 1, one step per scaled second. slows5
 			// clears slow and all done flags, and that ends the chain.
-			StartCoroutine("slowss");
+			if (slowstage < 1) { StartCoroutine("slowss"); slowstage = 1; }
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowstage < 2) { StartCoroutine("slows2"); slowstage = 2; }
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowstage < 3) { StartCoroutine("slows3"); slowstage = 3; }
 				
 					if (slo3done)
 					{
-						StartCoroutine("slows4"); 
-						if (slo4done) StartCoroutine("slows5");
+						if (slowstage < 4) { StartCoroutine("slows4"); slowstage = 4; }
+						if (slo4done && slowstage < 5) { StartCoroutine("slows5"); slowstage = 5; }
 					}
 				}
 			}
 		}
+		else slowstage = 0;
 		if (timing)
 		{
 			StartCoroutine("timings");
