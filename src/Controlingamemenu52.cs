@@ -46,6 +46,7 @@ public class Controlingamemenu52 : MonoBehaviour {
 	public bool 					slo2done;
 	public bool 					slo3done;
 	public bool 					slo4done;
+	private int 					slowstep;
 	/// <summary>
 	/// Power-ups taken in the current run. quick() opens the power-up window only while this is
 	/// below 2, so at most two are used before the counter is reset to 0 on restart or exit.
@@ -599,28 +600,28 @@ public class Controlingamemenu52 : MonoBehaviour {
 		EasySave.saveInt (numbers.cheatnum,"calnenor/other/cheat.er"); //save
 	}
 	/// <summary>
-	/// StartCoroutine is called again every frame while a flag is set, so several copies of the
-	/// same step can overlap. Each step only sets flags and hides or shows images, so repeats give
-	/// the same end state.
+	/// While slow is set, each step is started once (slowstep records the last one started);
+	/// timings is started again every frame while timing is set.
 	/// </summary>
 	public void Update () {
 		// The nesting makes each step start only after the previous step's done flag is set,
 		// giving roughly one second per step.
 		if (slow) { //if slow motion clicked
-			StartCoroutine ("slowss"); //start slowing
+			if (slowstep == 0) { slowstep = 1; StartCoroutine ("slowss"); } //start slowing
 			if (slo1done) { //first slow done
-				StartCoroutine ("slows2"); //start second slowing
+				if (slowstep == 1) { slowstep = 2; StartCoroutine ("slows2"); } //start second slowing
 				if (slo2done) { //second slowing done
-					StartCoroutine ("slows3"); //start third slowing
+					if (slowstep == 2) { slowstep = 3; StartCoroutine ("slows3"); } //start third slowing
 					if (slo3done) { //if third slow done
-						StartCoroutine ("slows4"); //start fourth slow
+						if (slowstep == 3) { slowstep = 4; StartCoroutine ("slows4"); } //start fourth slow
 						if (slo4done) {//fourth slow done
-							StartCoroutine ("slows5"); //start fifth slewing
+							if (slowstep == 4) { slowstep = 5; StartCoroutine ("slows5"); } //start fifth slewing
 						}
 					}
 				}
 			}
 		}
+		else { slowstep = 0; }
 		if (timing) { //if time machine used
 			StartCoroutine ("timings"); //start timing
 		}
