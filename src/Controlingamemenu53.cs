@@ -59,6 +59,8 @@ public class Controlingamemenu53 : MonoBehaviour
 
 	public UIPanelManager panel;
 
+	private int slostarted;
+
 	public Controlingamemenu53()
 	{
 	}
@@ -682,23 +684,47 @@ public class Controlingamemenu53 : MonoBehaviour
 		// seconds.
 		if (slow)
 		{
-			StartCoroutine("slowss");
+			if (slostarted < 1)
+			{
+				slostarted = 1;
+				StartCoroutine("slowss");
+			}
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slostarted < 2)
+				{
+					slostarted = 2;
+					StartCoroutine("slows2");
+				}
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slostarted < 3)
+					{
+						slostarted = 3;
+						StartCoroutine("slows3");
+					}
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
+						if (slostarted < 4)
+						{
+							slostarted = 4;
+							StartCoroutine("slows4");
+						}
 						if (slo4done)
 						{
-							StartCoroutine("slows5");
+							if (slostarted < 5)
+							{
+								slostarted = 5;
+								StartCoroutine("slows5");
+							}
 						}
 					}
 				}
 			}
+		}
+		else
+		{
+			slostarted = 0;
 		}
 		// timings restores speed 5 and clears timing, which stops this from starting again on
 		// later frames.
