@@ -52,6 +52,8 @@ public class Controlingamemenu54 : MonoBehaviour
 	
 	public bool slo4done;
 	
+	private int slostarted;
+	
 	public static int used;
 	
 	public UIButton ingamemenubackground;
@@ -627,14 +629,14 @@ public class Controlingamemenu54 : MonoBehaviour
 		// stage starts, lets the next coroutine begin, so the countdown shows steps 5, 4, 3, 2 and
 		// 1 in turn.
 		if (slow) {
-			StartCoroutine ("slowss");
+			if (slostarted < 1) { slostarted = 1; StartCoroutine ("slowss"); }
 			if (slo1done) {
-				StartCoroutine ("slows2");
+				if (slostarted < 2) { slostarted = 2; StartCoroutine ("slows2"); }
 				if (slo2done) {
-					StartCoroutine ("slows3");
+					if (slostarted < 3) { slostarted = 3; StartCoroutine ("slows3"); }
 					if (slo3done) {
-						StartCoroutine ("slows4");
-						if (slo4done) StartCoroutine ("slows5");
+						if (slostarted < 4) { slostarted = 4; StartCoroutine ("slows4"); }
+						if (slo4done && slostarted < 5) { slostarted = 5; StartCoroutine ("slows5"); }
 					}
 				}
 			}
@@ -741,6 +743,7 @@ public class Controlingamemenu54 : MonoBehaviour
 			odestroybox.Hide (false);
 			edestroybox.Hide (true);
 			slow = false;
+			slostarted = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;
@@ -757,6 +760,7 @@ public class Controlingamemenu54 : MonoBehaviour
 				SlowStep2.Hide (true);
 				SlowStep1.Hide (true);
 				slow = false;
+				slostarted = 0;
 				slo1done = false;
 				slo2done = false;
 				slo3done = false;
@@ -777,6 +781,7 @@ public class Controlingamemenu54 : MonoBehaviour
 			edestroybox.Hide (false);
 			odestroybox.Hide (true);
 			slow = false;
+			slostarted = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;
