@@ -70,6 +70,8 @@ public class Controlingamemenu55 : MonoBehaviour
 
     public bool slo4done;
 
+    private int slowstage;
+
     /// <summary>
     /// Number of power-ups used in this attempt. quick opens the power-up panel only while this is
     /// below 2, and every exit path resets it to 0.
@@ -728,18 +730,18 @@ public class Controlingamemenu55 : MonoBehaviour
     {
         if (slow)
         {
-            StartCoroutine("slowss");
+            StartSlowStage(1, "slowss");
             if (slo1done)
             {
-                StartCoroutine("slows2");
+                StartSlowStage(2, "slows2");
                 if (slo2done)
                 {
-                    StartCoroutine("slows3");
+                    StartSlowStage(3, "slows3");
                     if (slo3done)
                     {
-                        StartCoroutine("slows4");
+                        StartSlowStage(4, "slows4");
                         if (slo4done)
-                            StartCoroutine("slows5");
+                            StartSlowStage(5, "slows5");
                     }
                 }
             }
@@ -748,6 +750,15 @@ public class Controlingamemenu55 : MonoBehaviour
         // wait.
         if (timing)
             StartCoroutine("timings");
+    }
+
+    private void StartSlowStage(int stage, string name)
+    {
+        if (slowstage < stage)
+        {
+            slowstage = stage;
+            StartCoroutine(name);
+        }
     }
 
     /// <summary>
@@ -871,6 +882,7 @@ public class Controlingamemenu55 : MonoBehaviour
             slo2done = false;
             slo3done = false;
             slo4done = false;
+            slowstage = 0;
             Destroys55.pauseable = true;
             // timeScale must go back to 5 here. Otherwise play would stay at the slow motion speed
             // of 1 after the countdown.
@@ -912,6 +924,7 @@ public class Controlingamemenu55 : MonoBehaviour
             slo2done = false;
             slo3done = false;
             slo4done = false;
+            slowstage = 0;
             Destroys55.pauseable = true;
             Time.timeScale = 5;
         }
