@@ -27,6 +27,7 @@ public bool slo1done = false;
 public bool slo2done = false;
 public bool slo3done = false;
 public bool slo4done = false;
+private int slostarted = 0;
 public static int used = 0;
 
 public UIButton ingamemenubackground;
@@ -683,8 +684,8 @@ public virtual void cheaters()
 
     
 /// <summary>
-/// Runs every frame while a power-up is active. Coroutines are started by name, so a fresh copy of
-/// the current countdown step starts each frame. The slo flags gate the chain so each later step
+/// Runs every frame while a power-up is active. Coroutines are started by name, and each slow motion
+/// countdown step is started once per use. The slo flags gate the chain so each later step
 /// starts only after the step before it has finished one full wait.
 /// </summary>
 public virtual void Update()
@@ -692,21 +693,22 @@ public virtual void Update()
 
     if(slow)
         {
-        // The first step keeps being restarted even after slo1done is set. The later steps still
-        // advance because they only read the flags.
-        StartCoroutine("slowss");
+        // slostarted records the last step started, so no step is started twice in one use.
+        if(slostarted < 1){ slostarted = 1; StartCoroutine("slowss"); }
         if(slo1done == true){
-        StartCoroutine("slows2");
+        if(slostarted < 2){ slostarted = 2; StartCoroutine("slows2"); }
         if(slo2done == true){
-        StartCoroutine("slows3");
+        if(slostarted < 3){ slostarted = 3; StartCoroutine("slows3"); }
         if(slo3done == true){
-        StartCoroutine("slows4");
-        if(slo4done == true)
-        StartCoroutine("slows5");
+        if(slostarted < 4){ slostarted = 4; StartCoroutine("slows4"); }
+        if(slo4done == true && slostarted < 5)
+        { slostarted = 5; StartCoroutine("slows5"); }
         }
         }
         }
         }
+    else
+        slostarted = 0;
     // The freeze ends through timings, which restores normal speed and clears timing.
     if(timing)
         StartCoroutine("timings");
