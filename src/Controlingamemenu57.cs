@@ -992,11 +992,14 @@ public class Controlingamemenu57 : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Opens the power-up panel without touching the button states or the power-up flags, so the
-	/// buttons keep whatever state quick or powerups last set.
+	/// Opens the power-up panel without touching the power-up flags. Each button is enabled only
+	/// while its count is above zero.
 	/// </summary>
 	public virtual void powerupss()
 	{
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.BringIn("powerup");
