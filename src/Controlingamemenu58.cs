@@ -22,7 +22,8 @@ public class Controlingamemenu58 : MonoBehaviour
 	public UIButton timemachine;
 
 	/// <summary>
-	/// Set while the slow-motion countdown runs. It is cleared only by slows5().
+	/// Set while the slow-motion countdown runs. It is cleared by slows5(), and by Start() when the
+	/// level loads.
 	/// </summary>
 	public static bool slow;
 
@@ -54,6 +55,8 @@ public class Controlingamemenu58 : MonoBehaviour
 	public bool slo3done;
 
 	public bool slo4done;
+
+	private int slowstage;
 
 	/// <summary>
 	/// Number of power-ups used in this play of the level. quick() allows more only while it is
@@ -680,7 +683,7 @@ public class Controlingamemenu58 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs every frame while a power-up flag is set. Each countdown stage is started again until
+	/// Runs every frame while a power-up flag is set. Each countdown stage is started once, after
 	/// the stage before it sets its done flag, so the five indicators step down one after another
 	/// and not all at once.
 	/// </summary>
@@ -688,23 +691,47 @@ public class Controlingamemenu58 : MonoBehaviour
 	{
 		if (Controlingamemenu58.slow)
 		{
-			StartCoroutine("slowss");
+			if (slowstage < 1)
+			{
+				slowstage = 1;
+				StartCoroutine("slowss");
+			}
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowstage < 2)
+				{
+					slowstage = 2;
+					StartCoroutine("slows2");
+				}
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowstage < 3)
+					{
+						slowstage = 3;
+						StartCoroutine("slows3");
+					}
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
+						if (slowstage < 4)
+						{
+							slowstage = 4;
+							StartCoroutine("slows4");
+						}
 						if (slo4done)
 						{
-							StartCoroutine("slows5");
+							if (slowstage < 5)
+							{
+								slowstage = 5;
+								StartCoroutine("slows5");
+							}
 						}
 					}
 				}
 			}
+		}
+		else
+		{
+			slowstage = 0;
 		}
 		// The freeze ends inside timings(). That coroutine clears timing itself, either right away
 		// or after its short wait.
