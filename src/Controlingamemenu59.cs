@@ -27,6 +27,7 @@ public class Controlingamemenu59: MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	 public static bool rockon;
@@ -606,29 +607,30 @@ public virtual void slowmotions () {
 		  EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
    }
   /// <summary>
-  /// Update starts these coroutines by name every frame while slow or timing is set, so several
-  /// copies of each can run at once; each stage flag only becomes true about one second after its
-  /// stage first starts.
+  /// Update starts each countdown stage once while slow is set (slowstep records the last one
+  /// started), and timings every frame while timing is set; each stage flag only becomes true about
+  /// one second after its stage starts.
   /// </summary>
   public virtual void Update () {
 	if(slow)
 	{
-	 StartCoroutine("slowss");
+	 if(slowstep==0) { slowstep=1; StartCoroutine("slowss"); }
 		if(slo1done)
 		{
-		StartCoroutine("slows2");
+		if(slowstep==1) { slowstep=2; StartCoroutine("slows2"); }
 			if(slo2done)
 			{
-			StartCoroutine("slows3");
+			if(slowstep==2) { slowstep=3; StartCoroutine("slows3"); }
 				if(slo3done)
 				{
-				StartCoroutine("slows4");
+				if(slowstep==3) { slowstep=4; StartCoroutine("slows4"); }
 					if(slo4done)
-				StartCoroutine("slows5");
+				if(slowstep==4) { slowstep=5; StartCoroutine("slows5"); }
 				}
 			}
 		}
 	}
+	else slowstep=0;
 	if(timing)
 	{
 	 StartCoroutine("timings");
