@@ -37,6 +37,8 @@ public static bool cheating;
     public bool slo2done = false;
     public bool slo3done = false;
     public bool slo4done = false;
+
+    private int slowstage = 0;
 	
 	/// <summary>
 	/// Power-ups taken in this level. quick() refuses to open the power-up panel once this reaches
@@ -919,23 +921,27 @@ public void Update()
 {
 if(slow == true)
 	{
-		StartCoroutine("slowss");
+		if(slowstage < 1) { slowstage = 1; StartCoroutine("slowss"); }
 	if(slo1done == true)
 	{
-		StartCoroutine("slows2");
+		if(slowstage < 2) { slowstage = 2; StartCoroutine("slows2"); }
 		if(slo2done == true)
 		{
-			StartCoroutine("slows3");
+			if(slowstage < 3) { slowstage = 3; StartCoroutine("slows3"); }
 			if(slo3done == true)
 			{
-				StartCoroutine("slows4");
+				if(slowstage < 4) { slowstage = 4; StartCoroutine("slows4"); }
 				if(slo4done == true)
 				{
-					StartCoroutine("slows5");
+					if(slowstage < 5) { slowstage = 5; StartCoroutine("slows5"); }
 				}
 			}
 		}
 	}
+	}
+else
+	{
+		slowstage = 0;
 	}
 
 if(timing == true)
