@@ -28,6 +28,7 @@ public class Controlingamemenu62 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -635,7 +636,7 @@ public class Controlingamemenu62 : MonoBehaviour
 		EasySave.saveInt(numbers.cheatnum, "calnenor/other/cheat.er");
 	}
 	/// <summary>
-	/// Update starts a fresh slowss instance on every frame while slow is set. Each later step
+	/// Update starts each slow-motion step once while slow is set. Each later step
 	/// starts only once the previous step's flag is true, so the icons count down from
 	/// SlowStepIcon5 to SlowStepIcon1, about one second apiece at timeScale 1.
 	/// </summary>
@@ -643,18 +644,21 @@ public class Controlingamemenu62 : MonoBehaviour
 	{
 		if (slow)
 		{
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
-						if (slo4done)
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
+						if (slo4done && slowstep == 4)
+						{
+							slowstep = 5;
 							StartCoroutine("slows5");
+						}
 					}
 				}
 			}
@@ -772,6 +776,7 @@ public class Controlingamemenu62 : MonoBehaviour
 			slo2done = false;
 			slo3done = false;
 			slo4done = false;
+			slowstep = 0;
 			Destroys62 .pauseable = true;
 			Time.timeScale = 5f;
 			// Reload62.land can turn true during the one-second wait above. If it does, the icons
@@ -812,6 +817,7 @@ public class Controlingamemenu62 : MonoBehaviour
 			slo2done = false;
 			slo3done = false;
 			slo4done = false;
+			slowstep = 0;
 			Destroys62 .pauseable = true;
 			Time.timeScale = 5f;
 		}
