@@ -640,6 +640,8 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void slowmotions()
     {
+        // Copies of slows5 still waiting from the last slow motion would end this one at once.
+        this.StopCoroutine("slows5");
         bool flag = gamesoundmanager.soundon;
         if (flag)
         {
@@ -916,6 +918,10 @@ public class Controlingamemenu65 : MonoBehaviour
             Controlingamemenu65.slow = false;
             Time.timeScale = 5f;
             Destroys65.pauseable = true;
+            this.StopCoroutine("slowss");
+            this.StopCoroutine("slows2");
+            this.StopCoroutine("slows3");
+            this.StopCoroutine("slows4");
             this.slo1done = false;
             this.slo2done = false;
             this.slo3done = false;
@@ -957,6 +963,10 @@ public class Controlingamemenu65 : MonoBehaviour
             Controlingamemenu65.slow = false;
             Time.timeScale = 5f;
             Destroys65.pauseable = true;
+            this.StopCoroutine("slowss");
+            this.StopCoroutine("slows2");
+            this.StopCoroutine("slows3");
+            this.StopCoroutine("slows4");
             this.slo1done = false;
             this.slo2done = false;
             this.slo3done = false;
