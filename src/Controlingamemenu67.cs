@@ -793,30 +793,33 @@ public class Controlingamemenu67: MonoBehaviour   {
 	 
 	
 	/// <summary>
-	/// While slow is true this runs every frame. Each stage's coroutine is started again every
-	/// frame until its done flag is set, and the nested checks make the five icon stages advance in
-	/// order.
+	/// While slow is true this runs every frame. Each stage's coroutine is started once, and the
+	/// nested checks make the five icon stages advance in order.
 	/// </summary>
 	public virtual void Update (){
 		if(slow == true)
 		{
-			StartCoroutine ("slowss");
+			if(slowstage < 1) { slowstage = 1; StartCoroutine ("slowss"); }
 			if(slo1done == true)
 			{
-				StartCoroutine ("slows2");
+				if(slowstage < 2) { slowstage = 2; StartCoroutine ("slows2"); }
 				if(slo2done == true)
 				{
-					StartCoroutine ("slows3");
+					if(slowstage < 3) { slowstage = 3; StartCoroutine ("slows3"); }
 					if(slo3done == true)
 					{
-						StartCoroutine ("slows4");
+						if(slowstage < 4) { slowstage = 4; StartCoroutine ("slows4"); }
 						if(slo4done == true)
 						{
-							StartCoroutine ("slows5");
+							if(slowstage < 5) { slowstage = 5; StartCoroutine ("slows5"); }
 						}
 					}
 				}
 			}
+		}
+		else
+		{
+			slowstage = 0;
 		}
 		if(timing == true)
 		{
@@ -856,6 +859,9 @@ public class Controlingamemenu67: MonoBehaviour   {
 	 
 	
 	public bool slo4done;
+	 
+	
+	private int slowstage;
 	 
 	
 	/// <summary>
