@@ -983,10 +983,14 @@ public class Controlingamemenu68 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Opens the power-up panel without changing which buttons are enabled or any game flags.
+	/// Opens the power-up panel, enabling each button only while its count is above zero, without
+	/// changing any game flags.
 	/// </summary>
 	public virtual void powerupss()
 	{
+		this.cheater.controlIsEnabled = (numbers.cheatnum > 0);
+		this.slowmotion.controlIsEnabled = (numbers.slownum > 0);
+		this.timemachine.controlIsEnabled = (numbers.timenum > 0);
 		if (gamesoundmanager.soundon)
 		{
 			this.panel.BringIn("powerup");
