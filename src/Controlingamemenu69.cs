@@ -32,9 +32,10 @@ public bool slo2done = false;
 public bool slo3done = false;
 public bool slo4done = false;
 public static int used = 0;
+private int slowstarted = 0;
 
 	/// <summary>
-	/// Update restarts the meter coroutines on every frame while slow is set. Each stage starts
+	/// Update starts each meter coroutine once while slow is set. Each stage starts
 	/// only after the previous one has set its done flag, so the meter walks SlowMeter5 down to
 	/// SlowMeter1 at roughly one second per stage.
 	/// </summary>
@@ -42,24 +43,25 @@ public static int used = 0;
 	// The nesting is the ordering rule: slows2 runs only once slo1done is true, slows3 only once
 	// slo2done is true, and so on. Flattening these checks would light every stage at once.
 	if(slow == true){
-		StartCoroutine("slowss");
+		if(slowstarted < 1){ slowstarted = 1; StartCoroutine("slowss"); }
 		
 		if(slo1done == true){
-			StartCoroutine("slows2");
+			if(slowstarted < 2){ slowstarted = 2; StartCoroutine("slows2"); }
 	
 		if(slo2done == true){
-			StartCoroutine("slows3");
+			if(slowstarted < 3){ slowstarted = 3; StartCoroutine("slows3"); }
 	
 		if(slo3done == true){
-			StartCoroutine("slows4");
+			if(slowstarted < 4){ slowstarted = 4; StartCoroutine("slows4"); }
 	
 		if(slo4done == true){
-			StartCoroutine("slows5");
+			if(slowstarted < 5){ slowstarted = 5; StartCoroutine("slows5"); }
 			}
 			}
 			}
 			}
 			}
+	if(slow == false){ slowstarted = 0; }
 	// timing is raised by timemachines and cleared by the timings coroutine, which restores normal
 	// speed.
 	if(timing == true){
