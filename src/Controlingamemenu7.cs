@@ -623,6 +623,11 @@ public class Controlingamemenu7 : MonoBehaviour {
 			slo2done = false;
 			slo3done = false;
 			slo4done = false;
+			StopCoroutine("slowss");
+			StopCoroutine("slows2");
+			StopCoroutine("slows3");
+			StopCoroutine("slows4");
+			StopCoroutine("slows5");
 			Destroys7.pauseable = true;
 			// Puts back the level's normal speed and clears every stage flag. Without this the
 			// next slow-motion would skip straight to the last icon.
@@ -663,6 +668,11 @@ public class Controlingamemenu7 : MonoBehaviour {
 			slo2done = false;
 			slo3done = false;
 			slo4done = false;
+			StopCoroutine("slowss");
+			StopCoroutine("slows2");
+			StopCoroutine("slows3");
+			StopCoroutine("slows4");
+			StopCoroutine("slows5");
 			Destroys7.pauseable = true;
 			Time.timeScale = 5f;
 		}
