@@ -27,6 +27,7 @@ public class Controlingamemenu70 : MonoBehaviour
 	public bool slo3done = false;
 	public bool slo4done = false;
 	public static int used = 0;
+	private int slowStarted = 0;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
 	public static bool displaythegoal;
@@ -661,19 +662,19 @@ public class Controlingamemenu70 : MonoBehaviour
 
 	        if (slow == true)
 	        {     
-		        StartCoroutine("slowss");
+		        if (slowStarted < 1) { slowStarted = 1; StartCoroutine("slowss"); }
 		        if (slo1done == true)
 		        {
-		        	StartCoroutine("slows2");
+		        	if (slowStarted < 2) { slowStarted = 2; StartCoroutine("slows2"); }
 		        	if (slo2done == true)
 		        	{
-		        	    StartCoroutine("slows3");
+		        	    if (slowStarted < 3) { slowStarted = 3; StartCoroutine("slows3"); }
 		        	    if (slo3done == true)
 		        	    {
-		        	        StartCoroutine("slows4");
+		        	        if (slowStarted < 4) { slowStarted = 4; StartCoroutine("slows4"); }
 		        	        if (slo4done == true)
 		        	        {
-	                	        StartCoroutine("slows5");
+	                	        if (slowStarted < 5) { slowStarted = 5; StartCoroutine("slows5"); }
 	                	    }
 		                 }
 		             }
@@ -799,6 +800,7 @@ public class Controlingamemenu70 : MonoBehaviour
             slo2done = false;
             slo3done = false;
             slo4done = false;
+            slowStarted = 0;
             Destroys70.pauseable = true;
 	        Time.timeScale = 5f;
             if (Reload70.land == true)
@@ -837,6 +839,7 @@ public class Controlingamemenu70 : MonoBehaviour
             slo2done = false;
             slo3done = false;
             slo4done = false;
+            slowStarted = 0;
             Destroys70.pauseable = true;
 	        Time.timeScale = 5f;
         }
