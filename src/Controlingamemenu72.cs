@@ -27,6 +27,7 @@ public class Controlingamemenu72 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slostarted = 0;
 	public static int used = 0;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -762,19 +763,19 @@ public class Controlingamemenu72 : MonoBehaviour
 		// name starts a new instance on every call.
 		if(Controlingamemenu72.slow == true)
 				{
-					this.StartCoroutine("slowss");
+					if(this.slostarted < 1) { this.slostarted = 1; this.StartCoroutine("slowss"); }
 					if(this.slo1done == true)
 							{
-								this.StartCoroutine("slows2");
+								if(this.slostarted < 2) { this.slostarted = 2; this.StartCoroutine("slows2"); }
 								if(this.slo2done == true)
 										{
-											this.StartCoroutine("slows3");
+											if(this.slostarted < 3) { this.slostarted = 3; this.StartCoroutine("slows3"); }
 											if(this.slo3done == true)
 													{
-														this.StartCoroutine("slows4");
+														if(this.slostarted < 4) { this.slostarted = 4; this.StartCoroutine("slows4"); }
 														if(this.slo4done == true)
 																{
-																	this.StartCoroutine("slows5");
+																	if(this.slostarted < 5) { this.slostarted = 5; this.StartCoroutine("slows5"); }
 																}
 													}
 										}
@@ -905,6 +906,7 @@ public class Controlingamemenu72 : MonoBehaviour
 						((AutoSpriteControlBase)this.SlowIndicator1).Hide(true);
 						((AutoSpriteControlBase)this.odestroybox).Hide(false);
 						((AutoSpriteControlBase)this.edestroybox).Hide(true);
+						this.slostarted = 0;
 						Controlingamemenu72.slow = false;
 						this.slo1done = false;
 						this.slo2done = false;
@@ -943,6 +945,7 @@ public class Controlingamemenu72 : MonoBehaviour
 						((AutoSpriteControlBase)this.SlowIndicator1).Hide(true);
 						((AutoSpriteControlBase)this.edestroybox).Hide(false);
 						((AutoSpriteControlBase)this.odestroybox).Hide(true);
+						this.slostarted = 0;
 						Controlingamemenu72.slow = false;
 						this.slo1done = false;
 						this.slo2done = false;
