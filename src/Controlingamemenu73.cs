@@ -496,6 +496,8 @@ public class Controlingamemenu73 : MonoBehaviour {
 		}
 	}
 	public virtual void slowmotions() {
+		// Copies of slows5 still waiting from the last slow motion would end this one at once.
+		StopCoroutine ("slows5");
 		if (gamesoundmanager.soundon == true) {
 			panel.Dismiss (UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide (true);
@@ -716,6 +718,10 @@ public class Controlingamemenu73 : MonoBehaviour {
 			slo2done = false;
 			slo3done = false;
 			slo4done = false;
+			StopCoroutine ("slowss");
+			StopCoroutine ("slows2");
+			StopCoroutine ("slows3");
+			StopCoroutine ("slows4");
 			Destroys73.pauseable = true;
 			Time.timeScale = 5f;
 			if (Reload73.land == true) {
@@ -753,6 +759,10 @@ public class Controlingamemenu73 : MonoBehaviour {
 			slo2done = false;
 			slo3done = false;
 			slo4done = false;
+			StopCoroutine ("slowss");
+			StopCoroutine ("slows2");
+			StopCoroutine ("slows3");
+			StopCoroutine ("slows4");
 			Destroys73.pauseable = true;
 			Time.timeScale = 5f;
 		}
