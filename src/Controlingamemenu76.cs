@@ -27,6 +27,7 @@ public class Controlingamemenu76 : MonoBehaviour {
 	public bool slo3done =false;
 	public bool slo4done =false;
 	public static int used=0;
+	private int slowstarted=0;
 	public UIButton ingamemenubackground;
 	public static bool rockon = false;
 	public static bool displaythegoal = false;
@@ -616,31 +617,33 @@ public class Controlingamemenu76 : MonoBehaviour {
 		EasySave.saveInt(numbers.cheatnum, "calnenor/other/cheat.er");
 	}
 	/// <summary>
-	/// Runs every frame while slow is true, so each countdown coroutine is started again on every
-	/// frame, not once. A step flag such as slo1done is only set after that step's one-second wait,
-	/// and only then does the next step begin to be started as well.
+	/// Runs every frame while slow is true, and starts each countdown coroutine once per use. A
+	/// step flag such as slo1done is only set after that step's one-second wait, and only then is
+	/// the next step started.
 	/// </summary>
 	public virtual void Update () {
 		if(slow==true)
 		{
-			StartCoroutine("slowss");
+			if(slowstarted<1){slowstarted=1; StartCoroutine("slowss");}
 			if(slo1done==true)
 			{
-				StartCoroutine("slows2");
+				if(slowstarted<2){slowstarted=2; StartCoroutine("slows2");}
 				if(slo2done==true)
 				{
-					StartCoroutine("slows3");
+					if(slowstarted<3){slowstarted=3; StartCoroutine("slows3");}
 					if(slo3done==true)
 					{
-						StartCoroutine("slows4");
+						if(slowstarted<4){slowstarted=4; StartCoroutine("slows4");}
 						if(slo4done == true)
 						{
-							StartCoroutine("slows5");
+							if(slowstarted<5){slowstarted=5; StartCoroutine("slows5");}
 						}
 					}
 				}
 			}
 		}
+		else
+			slowstarted=0;
 		if(timing==true)
 		{
 			StartCoroutine("timings");
