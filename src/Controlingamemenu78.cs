@@ -51,6 +51,8 @@ public class Controlingamemenu78 : MonoBehaviour
 
 	public bool slo4done;
 
+	private int slostage;
+
 	public static int used;
 
 	public UIButton ingamemenubackground;
@@ -618,23 +620,27 @@ public class Controlingamemenu78 : MonoBehaviour
 	{
 		if (slow)
 		{
-			StartCoroutine("slowss");
+			if (slostage < 1) { slostage = 1; StartCoroutine("slowss"); }
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slostage < 2) { slostage = 2; StartCoroutine("slows2"); }
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slostage < 3) { slostage = 3; StartCoroutine("slows3"); }
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
+						if (slostage < 4) { slostage = 4; StartCoroutine("slows4"); }
 						if (slo4done)
 						{
-							StartCoroutine("slows5");
+							if (slostage < 5) { slostage = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
+		}
+		else
+		{
+			slostage = 0;
 		}
 		if (timing)
 		{
