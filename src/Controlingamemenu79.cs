@@ -590,6 +590,8 @@ public class Controlingamemenu79 : MonoBehaviour
 	/// </summary>
 	public virtual void slowmotions()
 	{
+		// Copies of slows5 still waiting from the last slow motion would end this one at once.
+		StopCoroutine("slows5");
 		checked
 		{
 			if (gamesoundmanager.soundon)
@@ -844,6 +846,10 @@ public class Controlingamemenu79 : MonoBehaviour
 				SlowStep1.Hide(true);
 				odestroybox.Hide(false);
 				edestroybox.Hide(true);
+				StopCoroutine("slowss");
+				StopCoroutine("slows2");
+				StopCoroutine("slows3");
+				StopCoroutine("slows4");
 				slow = false;
 				slo1done = false;
 				slo2done = false;
@@ -885,6 +891,10 @@ public class Controlingamemenu79 : MonoBehaviour
 				SlowStep1.Hide(true);
 				edestroybox.Hide(false);
 				odestroybox.Hide(true);
+				StopCoroutine("slowss");
+				StopCoroutine("slows2");
+				StopCoroutine("slows3");
+				StopCoroutine("slows4");
 				slow = false;
 				slo1done = false;
 				slo2done = false;
