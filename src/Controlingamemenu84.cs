@@ -33,6 +33,7 @@ public class Controlingamemenu84 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slostarted;
 	/// <summary>
 	/// Number of power-ups spent in the current attempt. quick refuses to open when it is 2 or
 	/// more.
@@ -695,25 +696,29 @@ public class Controlingamemenu84 : MonoBehaviour
 	/// </summary>
 	public void Update()
 	{
+	    if (!slow)
+	    {
+	    slostarted = 0;
+	    }
 	    if (slow)
 	    {
-        	 StartCoroutine("slowss");
+        	 if (slostarted < 1) { StartCoroutine("slowss"); slostarted = 1; }
 		
 		if (slo1done)
 		{
-        	StartCoroutine("slows2");
+        	if (slostarted < 2) { StartCoroutine("slows2"); slostarted = 2; }
 		
 		   	if (slo2done)
        	   	{
-              StartCoroutine("slows3");
+              if (slostarted < 3) { StartCoroutine("slows3"); slostarted = 3; }
 			
 		    	   if (slo3done)
 			   	   {
-                StartCoroutine("slows4");
+                if (slostarted < 4) { StartCoroutine("slows4"); slostarted = 4; }
 				
 				   	if (slo4done)
                 	{
-                    StartCoroutine("slows5");
+                    if (slostarted < 5) { StartCoroutine("slows5"); slostarted = 5; }
 					}
 
 					}
