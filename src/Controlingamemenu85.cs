@@ -37,6 +37,7 @@ public class Controlingamemenu85 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int sloStarted=0;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon=false;
@@ -600,19 +601,22 @@ public class Controlingamemenu85 : MonoBehaviour {
 		/// </summary>
 		public virtual void  Update (){
 			if(slow){
-				StartCoroutine("slowss");
+				if(sloStarted<1){ sloStarted=1; StartCoroutine("slowss"); }
 				if(slo1done){
-					StartCoroutine("slows2");
+					if(sloStarted<2){ sloStarted=2; StartCoroutine("slows2"); }
 					if(slo2done){
-						StartCoroutine("slows3");
+						if(sloStarted<3){ sloStarted=3; StartCoroutine("slows3"); }
 						if(slo3done){
-							StartCoroutine("slows4");
+							if(sloStarted<4){ sloStarted=4; StartCoroutine("slows4"); }
 							if(slo4done){
-								StartCoroutine("slows5");
+								if(sloStarted<5){ sloStarted=5; StartCoroutine("slows5"); }
 							}
 						}
 					}
 				}
+			}
+			else{
+				sloStarted=0;
 			}
 			// While timing is set, each frame starts timings, which restores the time scale and
 			// clears timing.
