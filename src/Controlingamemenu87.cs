@@ -29,6 +29,7 @@ public class Controlingamemenu87 : MonoBehaviour
     public bool slo2done;
     public bool slo3done;
     public bool slo4done;
+    private int slowstage;
     public static int used;
     public UIButton ingamemenubackground;
     public static bool rockon;
@@ -694,22 +695,27 @@ public class Controlingamemenu87 : MonoBehaviour
     {
         if (Controlingamemenu87.slow == true)
         {
-            StartCoroutine("slowss");
+            if (slowstage < 1) { StartCoroutine("slowss"); slowstage = 1; }
             if (slo1done == true)
             {
-                StartCoroutine("slows2");
+                if (slowstage < 2) { StartCoroutine("slows2"); slowstage = 2; }
                 if (slo2done == true)
                 {
-                    StartCoroutine("slows3");
+                    if (slowstage < 3) { StartCoroutine("slows3"); slowstage = 3; }
                     if (slo3done == true)
                     {
-                        StartCoroutine("slows4");
-                        if (slo4done == true)
+                        if (slowstage < 4) { StartCoroutine("slows4"); slowstage = 4; }
+                        if (slo4done == true && slowstage < 5)
+                        {
                             StartCoroutine("slows5");
+                            slowstage = 5;
+                        }
                     }
                 }
             }
         }
+        else
+            slowstage = 0;
 
         if (Controlingamemenu87.timing == true)
             StartCoroutine("timings");
