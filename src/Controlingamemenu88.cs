@@ -598,6 +598,20 @@ public class Controlingamemenu88 : MonoBehaviour
       numbers.slownum = numbers.slownum - 1;
       used = used + 1;
     }
+    StopCoroutine("slowss");
+    StopCoroutine("slows2");
+    StopCoroutine("slows3");
+    StopCoroutine("slows4");
+    StopCoroutine("slows5");
+    // Slow motion ends a freeze still running: left set, timing makes Update start timings again,
+    // which at speed 1 ends at once and puts speed 5 back.
+    StopCoroutine("timings");
+    timing = false;
+    Destroythings88.destroyenough = 0;
+    slo1done = false;
+    slo2done = false;
+    slo3done = false;
+    slo4done = false;
     // Saved after both branches, so the new count is stored whether or not sound is on.
     EasySave.saveInt(numbers.slownum, "calnenor/other/slowmo.tion");
   }
