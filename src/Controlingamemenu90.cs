@@ -666,6 +666,16 @@ Destroys90.pauseable = false;
 /// </summary>
 public virtual void slowmotions() {
 
+StopCoroutine("slowss");
+StopCoroutine("slows2");
+StopCoroutine("slows3");
+StopCoroutine("slows4");
+StopCoroutine("slows5");
+slo1done = false;
+slo2done = false;
+slo3done = false;
+slo4done = false;
+
 if(gamesoundmanager.soundon){
 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);
