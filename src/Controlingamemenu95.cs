@@ -45,6 +45,16 @@ public class Controlingamemenu95 : MonoBehaviour
     /// </summary>
     public static bool displaythegoal;
     public UIPanelManager panel;
+    private int sloStarted;
+
+    private void startSlowStage(int stage, string routine)
+    {
+        if (sloStarted < stage)
+        {
+            sloStarted = stage;
+            StartCoroutine(routine);
+        }
+    }
 
     /// <summary>
     /// Opens the power-up panel and pauses play, but only while fewer than two power-ups have been
@@ -730,22 +740,24 @@ public class Controlingamemenu95 : MonoBehaviour
     {
         if (slow)
         {
-            StartCoroutine("slowss");
+            startSlowStage(1, "slowss");
             if (slo1done)
             {
-                StartCoroutine("slows2");
+                startSlowStage(2, "slows2");
                 if (slo2done)
                 {
-                    StartCoroutine("slows3");
+                    startSlowStage(3, "slows3");
                     if (slo3done)
                     {
-                        StartCoroutine("slows4");
+                        startSlowStage(4, "slows4");
                         if (slo4done)
-                            StartCoroutine("slows5");
+                            startSlowStage(5, "slows5");
                     }
                 }
             }
         }
+        else
+            sloStarted = 0;
 
         // timings() ends freeze by setting timing false, which stops this from firing.
         if (timing)
