@@ -725,6 +725,11 @@ if(Reload97.land == false){
 								slo2done = false;
 								slo3done = false;
 								slo4done = false;
+								StopCoroutine("slowss");
+								StopCoroutine("slows2");
+								StopCoroutine("slows3");
+								StopCoroutine("slows4");
+								StopCoroutine("slows5");
 													Destroys97.pauseable = true;
 													Time.timeScale = 5 ;
 												// This check follows the one-second wait, so it sees
@@ -762,6 +767,11 @@ if(Reload97.land == true){
 	slo2done = false;
 	slo3done = false;
 	slo4done = false;
+	StopCoroutine("slowss");
+	StopCoroutine("slows2");
+	StopCoroutine("slows3");
+	StopCoroutine("slows4");
+	StopCoroutine("slows5");
 		Destroys97.pauseable = true;
 		Time.timeScale = 5 ;
 													}
