@@ -26,6 +26,7 @@ public class Controlingamemenu98 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slostage;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -574,21 +575,21 @@ public class Controlingamemenu98 : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Runs every frame, so while slow is set the meter coroutines are started again on each frame.
+	/// Runs every frame, and while slow is set each meter coroutine is started once per slow-motion.
 	/// Each later stage is started only after the stage before it has set its done flag. That
 	/// one-second handoff drives the meter down from segment 5 to segment 1.
 	/// </summary>
 	public void Update(){
 		if(slow==true){
-		StartCoroutine("slowss");
+		if(slostage < 1){ slostage = 1; StartCoroutine("slowss"); }
 		if(slo1done == true){
-		StartCoroutine("slows2");
+		if(slostage < 2){ slostage = 2; StartCoroutine("slows2"); }
 		if(slo2done == true){
-		StartCoroutine("slows3");
+		if(slostage < 3){ slostage = 3; StartCoroutine("slows3"); }
 		if(slo3done == true){
-		StartCoroutine("slows4");
+		if(slostage < 4){ slostage = 4; StartCoroutine("slows4"); }
 		if(slo4done == true){
-		StartCoroutine("slows5");
+		if(slostage < 5){ slostage = 5; StartCoroutine("slows5"); }
 		}
 		}
 		}
@@ -697,6 +698,7 @@ public IEnumerator slows2(){
 		odestroybox.Hide(false);
 			edestroybox.Hide(true);
 			slow = false;
+			slostage = 0;
 		slo1done = false;
 		slo2done = false;
 		slo3done = false;
@@ -715,6 +717,7 @@ public IEnumerator slows2(){
 		SlowMeterSegment2.Hide(true);
 		SlowMeterSegment1.Hide(true);
 			slow = false;
+			slostage = 0;
 		slo1done = false;
 		slo2done = false;
 		slo3done = false;
@@ -735,6 +738,7 @@ public IEnumerator slows2(){
 			edestroybox.Hide(false);
 			odestroybox.Hide(true);
 			slow = false;
+			slostage = 0;
 		slo1done = false;
 		slo2done = false;
 		slo3done = false;
