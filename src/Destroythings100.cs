@@ -39,10 +39,10 @@ public class Destroythings100 : MonoBehaviour
 			}
 			}
         }
-        // This is the silent copy of the branch above, and its check omits ispressed.
+        // This is the silent copy of the branch above.
         if(!Controlingamemenu100.cheating && !Controlingamemenu100.timing && !powering && destroyable && !gamesoundmanager.soundon)
         {
-        	if(Input.GetButtonDown("Fire1"))
+        	if(!ispressed && Input.GetButtonDown("Fire1"))
         	{
             RaycastHit hit3 = new RaycastHit();
 				
