@@ -51,8 +51,8 @@ public class Destroythings14 : MonoBehaviour
 		}	
 		
 			
-		// Same as the branch above without sound; this branch skips the ispressed check.
-		if(Controlingamemenu14.cheating == false && Controlingamemenu14.timing ==false && powering == false && destroyable == true  && gamesoundmanager.soundon == false 
+		// Same as the branch above without sound.
+		if(Controlingamemenu14.cheating == false && Controlingamemenu14.timing ==false && powering == false && destroyable == true  && gamesoundmanager.soundon == false && ispressed == false 
 		  && Input.GetButtonDown ("Fire1"))
 		{
 				RaycastHit  hit = new RaycastHit ();
