@@ -15,8 +15,7 @@ public class Destroythings3 : MonoBehaviour
 	public static bool doit = true;
 
 	/// <summary>
-	/// When true, clicks are ignored, except in the untimed branch with sound off, which does not
-	/// test it.
+	/// When true, clicks are ignored.
 	/// </summary>
 	public static bool ispressed;
 
@@ -75,7 +74,7 @@ public class Destroythings3 : MonoBehaviour
 					}
 				}
 			}
-			if (destroyable && !gamesoundmanager.soundon && Input.GetButtonDown("Fire1"))
+			if (destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
 			{
 				RaycastHit raycastHit2 = default(RaycastHit);
 				if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit2) && raycastHit2.transform.gameObject.tag == "1")
