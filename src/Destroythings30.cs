@@ -14,7 +14,7 @@ public class Destroythings30 : MonoBehaviour
 	public static bool doit = true;
 
 	/// <summary>
-	/// A set value blocks clicks, except in the untimed sound-off branch, which does not test it.
+	/// A set value blocks clicks in every branch.
 	/// </summary>
 	public static bool ispressed;
 
@@ -71,7 +71,7 @@ public class Destroythings30 : MonoBehaviour
 					}
 				}
 			}
-			if (destroyable && !gamesoundmanager.soundon && Input.GetButtonDown("Fire1"))
+			if (destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
 			{
 				RaycastHit raycastHit2 = default(RaycastHit);
 				if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit2) && raycastHit2.transform.gameObject.tag == "1")
