@@ -52,7 +52,7 @@ public class Destroythings41 : MonoBehaviour {
 					destroynum = destroynum + 1;
 				}
 		}
-		if (!Controlingamemenu41.cheating && !Controlingamemenu41.timing && !powering && destroyable && !gamesoundmanager.soundon && Input.GetButtonDown("Fire1")) 
+		if (!Controlingamemenu41.cheating && !Controlingamemenu41.timing && !powering && destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1")) 
 		{ 
 			RaycastHit hit; 
 			if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit))
