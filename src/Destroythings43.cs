@@ -56,7 +56,7 @@ public class Destroythings43 : MonoBehaviour {
 					destroynum = destroynum + 1;
 				}
 		}
-		if (!Controlingamemenu43.cheating && !Controlingamemenu43.timing && !powering && destroyable && !gamesoundmanager.soundon && Input.GetButtonDown("Fire1")) 
+		if (!Controlingamemenu43.cheating && !Controlingamemenu43.timing && !powering && destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1")) 
 		{ 
 			RaycastHit hit; 
 			if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit))
