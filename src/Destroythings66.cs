@@ -42,8 +42,8 @@ public class Destroythings66 : MonoBehaviour
 				destroynum += 1;
 			}
 		}
-		// With sound off, this branch does not check ispressed.
-		if(Controlingamemenu66.cheating == false && Controlingamemenu66.timing == false && powering == false && destroyable == true && gamesoundmanager.soundon == false && Input.GetButtonDown("Fire1"))
+		// With sound off, this branch also checks ispressed.
+		if(Controlingamemenu66.cheating == false && Controlingamemenu66.timing == false && powering == false && destroyable == true && gamesoundmanager.soundon == false && ispressed == false && Input.GetButtonDown("Fire1"))
 		{
 			RaycastHit hitx;
 			if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hitx) && hitx.transform.gameObject.tag == "1")
