@@ -46,7 +46,7 @@ public class Reload1 : MonoBehaviour
 	
 /// <summary>
 /// Runs as a coroutine, so each collision starts its own sequence. The again flag keeps the
-/// countdown from running twice, but it is only set after the first 1-second wait.
+/// countdown from running twice, and it is set before the first 1-second wait.
 /// </summary>
 IEnumerator OnCollisionEnter (Collision col) {
 
@@ -73,6 +73,7 @@ arrow1.Hide(true);
 // There are five steps: 1 s, then 4 s for each of four steps, then 1 s, so 18 s of game time in
 // total before height is checked.
 if (again == false) {
+again = true;
 land = true;
 sprite.DoAnim("land");
 
