@@ -55,6 +55,7 @@ Destroythings10.destroyable = false;
 if(col.gameObject.tag == "base" ){
 
 if (again == false) {
+again = true;
 land = true;
 sprite.DoAnim("land");
 
