@@ -53,10 +53,10 @@ public class Reload4 : MonoBehaviour
 			this.ingamemenubackground.Hide(false);
 			this.panel.BringIn("lost menu");
 		}
-		// The again flag is set only after the first one second wait, so a second base contact
-		// inside that second starts a second countdown.
+		// The again flag is set as soon as the base is touched, so only one countdown runs.
 		if (col.gameObject.tag == "base" && again == false)
 		{
+			this.again = true;
 			Reload4.land = true;
 			this.sprite.DoAnim("land");
             // The steps are one second, four times four seconds, then one second, 18 seconds in
