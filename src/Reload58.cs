@@ -62,6 +62,7 @@ public class Reload58 : MonoBehaviour
 		if(col.gameObject.tag=="base" && !again)
 		{
 			land = true;
+			again = true;
 			sprite.DoAnim("land");
 			yield return new WaitForSeconds(1);
 			edestroycount.Hide(false);
