@@ -87,10 +87,11 @@ public class Reload6 : MonoBehaviour
 		}
 		if (col.gameObject.tag == "base")
 		{
-			// The again flag is set only after the first one-second wait. A second contact with
-			// the base during that second can start another countdown alongside this one.
+			// The again flag is set as soon as the first landing contact is handled, so a second
+			// contact with the base cannot start another countdown alongside this one.
 			if (!again)
 			{
+				again = true;
 				land = true;
 				((AutoSpriteBase)sprite).DoAnim("land");
 				yield return (object)new WaitForSeconds((float)1);
