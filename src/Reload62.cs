@@ -70,6 +70,7 @@ public class Reload62 : MonoBehaviour
 
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             yield return new WaitForSeconds(1f);
@@ -80,8 +81,7 @@ public class Reload62 : MonoBehaviour
             countup3.Hide(true);
             countup2.Hide(true);
             countup1.Hide(true);
-            // Until this flag is set after the first wait, another "base" hit can start a second
-            // countdown.
+            // This flag is already set on the first "base" hit, so no second countdown can start.
             again = true;
             yield return new WaitForSeconds(4f);
             countup5.Hide(true);
