@@ -71,6 +71,7 @@ public class Reload63 : MonoBehaviour
         if (col.gameObject.tag == "base" && !again)
         {
             land = true;
+            again = true;
             sprite.DoAnim("land");
             yield return new WaitForSeconds(1f);
             edestroycount.Hide(false);
@@ -80,8 +81,8 @@ public class Reload63 : MonoBehaviour
             countup3.Hide(true);
             countup2.Hide(true);
             countup1.Hide(true);
-            // A second "base" hit during the first second starts another countdown, because this
-            // flag is not yet set.
+            // This flag is already set on landing, so a second "base" hit does not start another
+            // countdown.
             again = true;
             yield return new WaitForSeconds(4f);
             countup5.Hide(true);
