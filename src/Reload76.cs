@@ -43,10 +43,11 @@ public class Reload76 : UnityEngine.MonoBehaviour
             ingamemenubackground.Hide(false);
             panel.BringIn("lost menu");
         }
-        // Setting again makes the countdown run once. It is set only after the first one-second
-        // wait.
+        // Setting again makes the countdown run once. It is set as soon as the base is first
+        // touched.
         if(col.gameObject.tag=="base"&&!again)
         {
+            again=true;
             land=true;
             sprite.DoAnim("land");
             // The whole sequence takes 1 + 4×4 + 1 = 18 seconds of game time before the result is
