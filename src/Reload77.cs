@@ -43,10 +43,11 @@ public class Reload77 : UnityEngine.MonoBehaviour
             ingamemenubackground.Hide(false);
             panel.BringIn("lost menu");
         }
-        // Setting again makes the countdown run once. It is set only after the first one-second
+        // Setting again makes the countdown run once. It is set before the first one-second
         // wait.
         if(col.gameObject.tag=="base"&&!again)
         {
+            again=true;
             land=true;
             sprite.DoAnim("land");
             // The whole sequence takes 1 + 4×4 + 1 = 18 seconds of game time before the result is
