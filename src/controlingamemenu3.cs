@@ -25,6 +25,7 @@ public class Controlingamemenu3 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slostarted;
 	public static int used = 0;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -545,26 +546,28 @@ public class Controlingamemenu3 : MonoBehaviour
 	public void Update ()
 	{
 
-		// Update runs every frame and starts these coroutines by name again and again, so several
-		// copies of each can run at once. The countdown moves on only as each slo*done flag turns
+		// Update runs every frame, so slostarted makes sure each countdown step is started only
+		// once per slow motion. The countdown moves on only as each slo*done flag turns
 		// true; every step waits one second of scaled time before setting its flag.
 		if (slow == true) {
-						StartCoroutine ("slowss");
+						if (slostarted < 1) { slostarted = 1; StartCoroutine ("slowss"); }
 			if (slo1done == true)
 				{
-				StartCoroutine ("slows2");
+				if (slostarted < 2) { slostarted = 2; StartCoroutine ("slows2"); }
 					if (slo2done == true)
 					{
-					StartCoroutine ("slows3");
+					if (slostarted < 3) { slostarted = 3; StartCoroutine ("slows3"); }
 					if (slo3done == true)
 						{
-						StartCoroutine ("slows4");
-						if (slo4done == true)
-							StartCoroutine ("slows5");
+						if (slostarted < 4) { slostarted = 4; StartCoroutine ("slows4"); }
+						if (slo4done == true && slostarted < 5)
+							{ slostarted = 5; StartCoroutine ("slows5"); }
 							}
 						}
 				}
 				}
+		else
+			slostarted = 0;
 	if (timing == true)
 		StartCoroutine ("timings");
 	}
