@@ -41,7 +41,7 @@ public class Destroythings89 : MonoBehaviour {
   			}
    	
    	if (!Controlingamemenu89.cheating == true && Controlingamemenu89.timing == false && powering==false && destroyable==true) 
-  	{if (!gamesoundmanager.soundon==true && Input.GetButtonDown ("Fire1")){
+  	{if (!gamesoundmanager.soundon==true && ispressed==false && Input.GetButtonDown ("Fire1")){
 	RaycastHit rch;
         if (Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out rch))
         {	
