@@ -41,7 +41,7 @@ public class Destroythings90 : MonoBehaviour {
   			}
    	
    	if (!Controlingamemenu90.cheating == true && Controlingamemenu90.timing == false && powering==false && destroyable==true) 
-  	{if (!gamesoundmanager.soundon==true && Input.GetButtonDown ("Fire1")){
+  	{if (!gamesoundmanager.soundon==true && ispressed==false && Input.GetButtonDown ("Fire1")){
 	RaycastHit rch;
         if (Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out rch))
         {	
