@@ -29,7 +29,7 @@ public class quitgame : MonoBehaviour
     public virtual void Update ()
     {
         if (allow)
-            if (UnityEngine.Input.GetKeyDown("escape") || UnityEngine.Input.GetKey(KeyCode.Escape))
+            if (UnityEngine.Input.GetKeyDown("escape") || UnityEngine.Input.GetKeyDown(KeyCode.Escape))
                 UnityEngine.Application.Quit();
     }
 }
