@@ -78,10 +78,11 @@ public class Reload74 : MonoBehaviour
                         panel.BringIn( "lost menu" );
                 }
 
-                // again is set only after the first 1 s wait, so a second "base" contact before
-                // then starts a parallel countdown.
+                // again is set on the first "base" contact, so later contacts start no second
+                // countdown.
                 if ( (col.gameObject.tag == "base") && !((bool)again) )
                 {
+                        again = true;
                         land = true;
                         sprite.DoAnim( "land" );
                         yield return new WaitForSeconds( 1f );
