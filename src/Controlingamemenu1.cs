@@ -65,6 +65,8 @@ public class Controlingamemenu1 : MonoBehaviour
 
 	public bool slo4done;
 
+	private int slowstep;
+
 	/// <summary>
 	/// Power-ups taken in the current level. powerupsss opens the power-up panel only while this is
 	/// below 2, and each scene change resets it to 0.
@@ -602,35 +604,38 @@ public class Controlingamemenu1 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// While slow is true, this starts another slowss every frame. Each later stage starts only
-	/// once the previous stage's done flag is set, so the icons step forward about once per second,
-	/// and repeated starts of the same stage just repeat its display.
+	/// While slow is true, this starts each stage once: slowss first, and each later stage only
+	/// once the previous stage's done flag is set, so the icons step forward about once per second.
 	/// </summary>
 	public virtual void Update()
 	{
 		if (slow)
 		{
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done)
 						{
-							StartCoroutine("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
+		else
+		{
+			slowstep = 0;
+		}
 		if (timing)
 		{
-			// timings is also restarted every frame until one instance clears timing.
+			// timings is restarted every frame until one instance clears timing.
 			StartCoroutine("timings");
 		}
 	}

@@ -27,6 +27,7 @@ public class Controlingamemenu13 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -647,9 +648,9 @@ public class Controlingamemenu13 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs every frame. While slow is set, each frame starts a fresh copy of the stage coroutines
-	/// by name. Stage N+1 is started only once stage N has set its sloNdone flag. The chain
-	/// advances roughly one stage per second: 5, 4, 3, 2, 1.
+	/// Runs every frame. While slow is set, it starts each stage coroutine once, by name. Stage N+1
+	/// is started only once stage N has set its sloNdone flag. The chain advances roughly one stage
+	/// per second: 5, 4, 3, 2, 1.
 	/// </summary>
 	public virtual void Update()
 	{
@@ -657,23 +658,27 @@ public class Controlingamemenu13 : MonoBehaviour
 		// slow-motion use counts down from the start.
 		if (slow)
 		{
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (this.slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (this.slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (this.slo3done)
 					{
-						StartCoroutine("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if (this.slo4done)
 						{
-							StartCoroutine("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
+		}
+		else
+		{
+			slowstep = 0;
 		}
 		// timing is set by timemachines and cleared by timings. Until it is cleared, a new timings
 		// coroutine is started each frame.

@@ -59,6 +59,8 @@ public class Controlingamemenu16 : UnityEngine.MonoBehaviour
 
     public bool slo4done;
 
+    private int slowstep;
+
     /// <summary>
     /// used is the number of power-ups spent in the current attempt. quick allows its panel only
     /// while used is below 2.
@@ -690,31 +692,35 @@ public class Controlingamemenu16 : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// Update starts these coroutines every frame while the flag holds, so each stage begins again
-    /// each frame. The slo*done flags gate how far the chain goes: a stage starts only after the
-    /// one before it has set its flag. The chain stops only when slow is cleared.
+    /// While the flag holds, Update starts each stage of the chain once. The slo*done flags gate
+    /// how far the chain goes: a stage starts only after the one before it has set its flag. The
+    /// chain stops only when slow is cleared.
     /// </summary>
     public virtual void Update()
     {
         if (Controlingamemenu16.slow == true)
         {
-            this.StartCoroutine("slowss");
+            if (this.slowstep == 0) { this.slowstep = 1; this.StartCoroutine("slowss"); }
             if (this.slo1done == true)
             {
-                this.StartCoroutine("slows2");
+                if (this.slowstep == 1) { this.slowstep = 2; this.StartCoroutine("slows2"); }
                 if (this.slo2done == true)
                 {
-                    this.StartCoroutine("slows3");
+                    if (this.slowstep == 2) { this.slowstep = 3; this.StartCoroutine("slows3"); }
                     if (this.slo3done == true)
                     {
-                        this.StartCoroutine("slows4");
+                        if (this.slowstep == 3) { this.slowstep = 4; this.StartCoroutine("slows4"); }
                         if (this.slo4done == true)
                         {
-                            this.StartCoroutine("slows5");
+                            if (this.slowstep == 4) { this.slowstep = 5; this.StartCoroutine("slows5"); }
                         }
                     }
                 }
             }
+        }
+        else
+        {
+            this.slowstep = 0;
         }
         // This starts a new timings coroutine every frame until one of them clears timing, so
         // several may be waiting at once.

@@ -32,6 +32,7 @@ public bool slo1done;
 public bool slo2done;
 public bool slo3done;
 public bool slo4done;
+private int slowstep;
 public static int used;
 public UIButton ingamemenubackground;
 public static bool rockon;
@@ -744,7 +745,7 @@ EasySave.saveInt(numbers.cheatnum, "calnenor/other/cheat.er");
 }
 
 /// <summary>
-/// Update starts the slow-motion countdown stages every frame while slow is set; each stage is
+/// Update starts each slow-motion countdown stage once while slow is set; each stage is
 /// started only after the previous one has set its done flag, so icons 5 down to 1 show about one
 /// second apart.
 /// </summary>
@@ -752,24 +753,25 @@ public void Update ()
 {
 if (slow)
 {
-// StartCoroutine by name runs again every frame, so several copies of each stage can be running at
-// the same time; every copy only sets the same flags, so the countdown still advances.
-StartCoroutine("slowss");
+// slowstep records the last stage started, so each stage starts once per slow motion.
+if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 if (slo1done)
 {
-StartCoroutine("slows2");
+if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 if (slo2done)
 {
-StartCoroutine("slows3");
+if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 if (slo3done)
 {
-StartCoroutine("slows4");
+if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 if (slo4done)
-StartCoroutine("slows5");
+if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 }
 }
 }
 }
+else
+slowstep = 0;
 
 
 // The freeze coroutine is started every frame until it clears timing.

@@ -44,6 +44,8 @@ public class Controlingamemenu19 : MonoBehaviour {
 	public bool slo3done;
 
 	public bool slo4done;
+
+	private int slowstep;
 	
 	public static int used;
 	
@@ -657,28 +659,31 @@ public class Controlingamemenu19 : MonoBehaviour {
 	
 	public virtual void Update()
 	{
-		// Each frame restarts the current step's coroutine while its flag is unset, so several
-		// copies of a step can run at once; the steps advance only as the slo flags flip to true,
-		// giving the five one-second indicator stages.
+		// Each step's coroutine is started once; the steps advance only as the slo flags flip to
+		// true, giving the five one-second indicator stages.
 		if (Controlingamemenu19.slow == true)
 		{
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done == true)
 			{
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done == true)
 				{
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done == true)
 					{
-						StartCoroutine("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done == true)
 						{
-							StartCoroutine("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
+		}
+		else
+		{
+			slowstep = 0;
 		}
 		if (Controlingamemenu19.timing == true)
 		{

@@ -28,6 +28,7 @@ public class Controlingamemenu2 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -486,25 +487,27 @@ public class Controlingamemenu2 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Update calls StartCoroutine again on every frame while slow or timing is set, so several
-	/// copies of each coroutine run at once. The countdown only moves forward because each stage
-	/// waits for the done flag that the stage before it sets.
+	/// While slow is set, Update starts each countdown stage once, and a stage only after the done
+	/// flag that the stage before it sets. While timing is set, it calls StartCoroutine again on
+	/// every frame, so several copies of timings run at once.
 	/// </summary>
 	public virtual void Update (){
 		if (slow == true) {
-			StartCoroutine ("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine ("slowss"); }
 			if (slo1done == true) {
-				StartCoroutine ("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine ("slows2"); }
 				if (slo2done == true) {
-					StartCoroutine ("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine ("slows3"); }
 					if (slo3done == true) {
-						StartCoroutine ("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine ("slows4"); }
 						if (slo4done == true) {
-							StartCoroutine ("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine ("slows5"); }
 						}
 					}
 				}
 			}
+		} else {
+			slowstep = 0;
 		}
 		if (timing == true) {
 			StartCoroutine ("timings");

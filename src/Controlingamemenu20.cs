@@ -26,6 +26,7 @@ public partial class Controlingamemenu20 : MonoBehaviour
     public bool slo2done;
     public bool slo3done;
     public bool slo4done;
+    private int slowstep;
     /// <summary>
     /// Boosts spent since the level last loaded; quick() only opens the boost panel while this is
     /// below 2.

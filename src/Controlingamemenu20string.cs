@@ -607,9 +607,9 @@ public partial class Controlingamemenu20 : MonoBehaviour
     }
 
     /// <summary>
-    /// Starts a coroutine every frame while a flag holds, so several copies of each step can run at
-    /// once; each step only sets its done flag, and the next step starts on the first frame after
-    /// that flag turns true.
+    /// While slow holds, starts each countdown step once; each step only sets its done flag, and the
+    /// next step starts on the first frame after that flag turns true. While timing holds, timings
+    /// is started every frame, so several copies of it can run at once.
     /// </summary>
     public virtual void Update()
     {
@@ -617,22 +617,24 @@ public partial class Controlingamemenu20 : MonoBehaviour
         {
             // Step one shows icon 5 and sets slo1done after one second; the later steps follow in
             // a chain of 2, 3, 4 and 5, so a full run lasts about five seconds of scaled time.
-            StartCoroutine("slowss");
+            if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
             if (slo1done == true)
             {
-                StartCoroutine("slows2");
+                if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
                 if (slo2done == true)
                 {
-                    StartCoroutine("slows3");
+                    if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
                     if (slo3done == true)
                     {
-                        StartCoroutine("slows4");
+                        if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
                         if (slo4done == true)
-                            StartCoroutine("slows5");
+                            if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
                     }
                 }
             }
         }
+        else
+            slowstep = 0;
         // The freeze ends through timings(), which resets the time scale and clears this flag.
         if (timing == true)
             StartCoroutine("timings");

@@ -48,6 +48,7 @@ public class Controlingamemenu21 : MonoBehaviour
     public bool slo2done;
     public bool slo3done;
     public bool slo4done;
+    private int slowstep;
     /// <summary>
     /// Power-ups used in this level. quick allows a use only while this is below 2. Every scene
     /// change resets it to 0.
@@ -694,22 +695,24 @@ public class Controlingamemenu21 : MonoBehaviour
     {
         if (slow == true)
         {
-            StartCoroutine("slowss");
+            if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
             if (slo1done == true)
             {
-                StartCoroutine("slows2");
+                if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
                 if (slo2done == true)
                 {
-                    StartCoroutine("slows3");
+                    if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
                     if (slo3done == true)
                     {
-                        StartCoroutine("slows4");
+                        if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
                         if (slo4done == true)
-                            StartCoroutine("slows5");
+                            if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
                     }
                 }
             }
         }
+        else
+            slowstep = 0;
         if (timing == true)
             StartCoroutine("timings");
     }

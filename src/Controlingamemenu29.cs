@@ -44,6 +44,7 @@ public class Controlingamemenu29 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	/// <summary>
 	/// Power-ups spent since this level was entered. Each use adds 1, quick opens only while it is
 	/// below 2, and every scene exit sets it back to 0.
@@ -657,31 +658,33 @@ public class Controlingamemenu29 : MonoBehaviour
 	//===============================================================Update
 	public virtual void Update()
 	{
-		// This runs every frame while slow is set. Starting a coroutine by name starts a new copy
-		// each time, so each step begins again every frame until the flag from the step before it
-		// turns true. The countdown then moves from SlowStep5 to SlowStep1, one step per second.
+		// This runs every frame while slow is set and starts each step once, when the flag from
+		// the step before it turns true. The countdown moves from SlowStep5 to SlowStep1, one step
+		// per second.
 		// At timeScale 1, a 1-second wait is about 1 real second, so it lasts about 5 seconds in
 		// all.
 		if(Controlingamemenu29.slow)
 		{
-			StartCoroutine("slowss");
+			if(slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if(slo1done)
 			{
-				StartCoroutine("slows2");
+				if(slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if(slo2done)
 				{
-					StartCoroutine("slows3");
+					if(slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if(slo3done)
 					{
-						StartCoroutine("slows4");
+						if(slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if(slo4done)
-							StartCoroutine("slows5");
+							if(slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 					}
 				}
 			}		
 		}
+		else
+			slowstep = 0;
 
-		// Like the slow chain, timings is started again on every frame that timing stays true.
+		// Unlike the slow chain, timings is started again on every frame that timing stays true.
 		if(Controlingamemenu29.timing)
 		{
 			StartCoroutine("timings");

@@ -26,6 +26,7 @@ public class Controlingamemenu30 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -638,32 +639,35 @@ public class Controlingamemenu30 : MonoBehaviour
 
 	public void Update()
 	{
-		// Update restarts every coroutine in the chain on each frame while its flag holds, so
-		// several copies of one step can run at once; the flags slo1done to slo4done only gate
-		// when the next step joins, each turning true about one second after its step first
-		// starts.
+		// Update starts each coroutine in the chain once while slow holds; the flags slo1done to
+		// slo4done gate when the next step joins, each turning true about one second after its
+		// step starts.
 		if (slow)
 		{
 			// Slow motion runs as a five-step countdown, one icon per step from SlowIcon5 down to
 			// SlowIcon1, at roughly one second each; with Time.timeScale at 1 that is about five
 			// seconds of play before the speed returns to 5.
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done)
 						{
-							StartCoroutine("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
+		}
+		else
+		{
+			slowstep = 0;
 		}
 		if (timing)
 		{

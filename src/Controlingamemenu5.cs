@@ -57,6 +57,8 @@ public class Controlingamemenu5 : MonoBehaviour
 
     public bool slo4done;
 
+    private int slowstep;
+
     /// <summary>
     /// This is the number of power-ups used in the current level. powerupsss refuses to open the
     /// panel once it reaches 2.
@@ -602,28 +604,30 @@ public class Controlingamemenu5 : MonoBehaviour
 
     public virtual void Update()
     {
-        // Update runs every frame, so while slow is true each stage coroutine is started again on
-        // every frame. The flags slo1done to slo4done open the next stage once the one before has
-        // waited its second. That gives a five-step countdown of indicators 5, 4, 3, 2 and 1. Each
-        // wait is in scaled time, at the speed of 1 set by slowmotions.
+        // Update runs every frame; while slow is true it starts each stage coroutine once. The
+        // flags slo1done to slo4done open the next stage once the one before has waited its
+        // second. That gives a five-step countdown of indicators 5, 4, 3, 2 and 1. Each wait is in
+        // scaled time, at the speed of 1 set by slowmotions.
         if (slow)
         {
-            StartCoroutine("slowss");
+            if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
             if (slo1done)
             {
-                StartCoroutine("slows2");
+                if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
                 if (slo2done)
                 {
-                    StartCoroutine("slows3");
+                    if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
                     if (slo3done)
                     {
-                        StartCoroutine("slows4");
+                        if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
                         if (slo4done)
-                            StartCoroutine("slows5");
+                            if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
                     }
                 }
             }
         }
+        else
+            slowstep = 0;
         // Update starts a fresh timings coroutine every frame while timing stays true, so several
         // may be running at once. Each one clears timing and resets the speed, so the later ones
         // only repeat the same reset.

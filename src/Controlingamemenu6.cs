@@ -33,6 +33,7 @@ public class Controlingamemenu6 : MonoBehaviour
     public bool slo2done;
     public bool slo3done;
     public bool slo4done;
+    private int slowstep;
     /// <summary>
     /// Power-ups spent in this run of the level. powerupsss opens the picker only while this is
     /// below 2, and every level exit resets it to 0.
@@ -619,37 +620,42 @@ public class Controlingamemenu6 : MonoBehaviour
     }
     
     /// <summary>
-    /// Coroutines are started by name every frame while a flag holds, so several copies of each
-    /// step can be running at once. Every copy ends by setting the same done flag or clearing the
-    /// same state, so the outcome is the same whichever copy finishes first.
+    /// While slow holds, each countdown step is started once, after the step before it has set its
+    /// done flag. timings is started by name every frame while timing holds, so several copies can
+    /// be running at once. Every copy ends by clearing the same state, so the outcome is the same
+    /// whichever copy finishes first.
     /// </summary>
     public virtual void Update()
     {
         if (slow)
         {
-            StartCoroutine("slowss");
+            if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
             // The steps are nested. Each one starts only after the previous step has set its done
             // flag, so the countdown moves on about once per second.
             if (slo1done)
             {
-                StartCoroutine("slows2");
+                if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
                 if (slo2done)
                 {
-                    StartCoroutine("slows3");
+                    if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
                     if (slo3done)
                     {
-                        StartCoroutine("slows4");
+                        if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
                         if (slo4done)
                         {
-                            StartCoroutine("slows5");
+                            if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
                         }
                     }
                 }
             }
         }
+        else
+        {
+            slowstep = 0;
+        }
         if (timing)
         {
-            // This also starts again every frame until one copy clears timing. The first copy to
+            // This starts again every frame until one copy clears timing. The first copy to
             // finish restores normal speed.
             StartCoroutine("timings");
         }

@@ -54,6 +54,8 @@ public class Controlingamemenu8 : MonoBehaviour
 
     public bool slo4done;
 
+    private int slowstep;
+
     /// <summary>
     /// Power-ups spent since the last scene change. powerupsss stops opening once this reaches 2.
     /// </summary>
@@ -597,9 +599,9 @@ public class Controlingamemenu8 : MonoBehaviour
     }
 
     /// <summary>
-    /// StartCoroutine runs every frame while slow or timing is set, so the same coroutine can be
-    /// started many times over. Each stage only moves the countdown forward once the previous stage
-    /// has set its done flag.
+    /// While slow is set, each stage of the countdown is started once, and only once the previous
+    /// stage has set its done flag. While timing is set, StartCoroutine runs every frame, so timings
+    /// can be started many times over.
     /// </summary>
     public virtual void Update()
     {
@@ -608,23 +610,27 @@ public class Controlingamemenu8 : MonoBehaviour
             // Countdown chain: slowss shows step 5, then slows2 to slows4 show steps 4 to 2, and
             // slows5 shows step 1 and ends slow motion. Each stage waits 1 scaled second, which at
             // scale 1 is one real second.
-            StartCoroutine("slowss");
+            if ( slowstep == 0 ) { slowstep = 1; StartCoroutine("slowss"); }
             if ( slo1done )
             {
-                StartCoroutine("slows2");
+                if ( slowstep == 1 ) { slowstep = 2; StartCoroutine("slows2"); }
                 if ( slo2done )
                 {
-                    StartCoroutine("slows3");
+                    if ( slowstep == 2 ) { slowstep = 3; StartCoroutine("slows3"); }
                     if ( slo3done )
                     {
-                        StartCoroutine("slows4");
+                        if ( slowstep == 3 ) { slowstep = 4; StartCoroutine("slows4"); }
                         if ( slo4done )
                         {
-                            StartCoroutine("slows5");
+                            if ( slowstep == 4 ) { slowstep = 5; StartCoroutine("slows5"); }
                         }
                     }
                 }
             }
+        }
+        else
+        {
+            slowstep = 0;
         }
         if ( timing )
         {

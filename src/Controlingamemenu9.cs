@@ -36,6 +36,7 @@ public bool slo1done;
 public bool slo2done;
 public bool slo3done;
 public bool slo4done;
+private int slowstep;
 
 /// <summary>
 /// This counts the power-ups used in the current attempt. powerupsss allows at most two.
@@ -593,26 +594,28 @@ public void Update ()
 	// countdown stage lasts about one real second.
 	if (slow == true)
 	{
-// While slow is set, this runs every frame and asks each countdown stage to start again. A stage's
-// done flag goes true one second after it starts, and that opens the next stage, so the indicators
+// While slow is set, this runs every frame and starts each countdown stage once. A stage's done
+// flag goes true one second after it starts, and that opens the next stage, so the indicators
 // step from five down to one.
-StartCoroutine("slowss");
+if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 
 		if (slo1done == true)
 		{
-	StartCoroutine("slows2");
+	if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 			if (slo2done == true)
 			{
-	StartCoroutine("slows3");
+	if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 				if (slo3done == true)
 				{
-	StartCoroutine("slows4");
+	if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 					if (slo4done == true)
-					StartCoroutine("slows5");
+					if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 				}
 			}
 		}
 	}
+	else
+		slowstep = 0;
 	// A freeze holds the scale near zero until timings puts it back to 5.0.
 	if (timing == true)
 	StartCoroutine("timings");
