@@ -828,6 +828,7 @@ public class Controlingamemenu1 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		slow = false;
 		if (displaythegoal)
 		{
 			((AutoSpriteControlBase)ingamemenubackground).Hide(false);

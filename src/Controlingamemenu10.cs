@@ -740,6 +740,7 @@ public class Controlingamemenu10  : MonoBehaviour  {
 	/// before loading.
 	/// </summary>
 	public virtual void Start() {
+		slow = false;
 		if (displaythegoal==true)
 		{
 			ingamemenubackground.Hide(false);

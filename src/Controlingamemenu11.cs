@@ -755,6 +755,7 @@ public class Controlingamemenu11 : UnityEngine.MonoBehaviour {
     /// Each time the scene loads, the goals panel is shown when the static flag asks for it.
     /// </summary>
     virtual public void Start() {
+        slow = false;
         if (Controlingamemenu11.displaythegoal) {
             this.ingamemenubackground.Hide(false);
             this.panel.BringIn("primary goals");

@@ -1055,6 +1055,7 @@ public IEnumerator timings()
 /// </summary>
 public void Start()
 {
+       slow = false;
        if(displaythegoal == true)
 {
     ingamemenubackground.Hide(false);

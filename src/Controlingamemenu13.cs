@@ -873,6 +873,7 @@ public class Controlingamemenu13 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		slow = false;
 		if (displaythegoal)
 		{
 			this.ingamemenubackground.Hide(false);

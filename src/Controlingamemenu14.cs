@@ -882,6 +882,7 @@ public class Controlingamemenu14 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		slow = false;
 		if (Controlingamemenu14.displaythegoal)
 		{
 			ingamemenubackground.Hide(false);

@@ -902,6 +902,7 @@ public class Controlingamemenu15 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+       slow = false;
        if (Controlingamemenu15.displaythegoal == true)
         {
             ingamemenubackground.Hide(false);

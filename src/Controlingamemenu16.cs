@@ -920,6 +920,7 @@ public class Controlingamemenu16 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        slow = false;
         if (Controlingamemenu16.displaythegoal == true)
         {
             this.ingamemenubackground.Hide(false);

@@ -864,6 +864,7 @@ public class Controlingamemenu17 : MonoBehaviour
     /// set it, and oks clears it.
     /// </summary>
     public virtual void Start() {
+    slow = false;
     if (displaythegoal)
     {
         ingamemenubackground.Hide(false);

@@ -988,6 +988,7 @@ timing = false;
 /// </summary>
 public void Start()
 {
+slow = false;
 if (displaythegoal) {
 ingamemenubackground.Hide(false);
 panel.BringIn("primary goals");

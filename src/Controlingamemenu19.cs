@@ -878,6 +878,7 @@ public class Controlingamemenu19 : MonoBehaviour {
 	/// </summary>
 	public virtual void Start()
 	{
+		Controlingamemenu19.slow = false;
 		if (Controlingamemenu19.displaythegoal == true)
 		{
 			ingamemenubackground.Hide(false);

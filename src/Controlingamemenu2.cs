@@ -679,6 +679,7 @@ public class Controlingamemenu2 : MonoBehaviour {
 	/// the flag.
 	/// </summary>
 	public virtual void Start(){
+		slow = false;
 		if (displaythegoal == true) {
 			ingamemenubackground.Hide (false);
 			panel.BringIn ("help");

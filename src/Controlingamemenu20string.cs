@@ -823,6 +823,7 @@ public partial class Controlingamemenu20 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        slow = false;
         if (displaythegoal == true)
         {
             ingamemenubackground.Hide(false);

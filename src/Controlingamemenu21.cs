@@ -912,6 +912,7 @@ public class Controlingamemenu21 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        slow = false;
         if (displaythegoal)
         {
             ingamemenubackground.Hide(false);

@@ -794,6 +794,7 @@ timing=false;
 /// </summary>
 public  virtual void Start()
 {
+slow = false;
 if(displaythegoal){
 ingamemenubackground.Hide(false);
 panel.BringIn("primary goals");

@@ -901,6 +901,7 @@ public virtual IEnumerator timings(){
  /// </summary>
  public virtual void Start()
 {
+	slow = false;
 	if(displaythegoal){
 		ingamemenubackground.Hide(false);
 		panel.BringIn("primary goals");

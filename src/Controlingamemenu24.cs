@@ -887,6 +887,7 @@ timing = false;
 /// it true again.
 /// </summary>
 public void Start () {
+slow = false;
 if(displaythegoal==true){
 ingamemenubackground.Hide(false);
 panel.BringIn("primary goals");

@@ -849,6 +849,7 @@ public class Controlingamemenu25 : MonoBehaviour
     /// </summary>
     public virtual void  Start()
     {
+        slow = false;
         if (displaythegoal)
         {
             ingamemenubackground.Hide(false);

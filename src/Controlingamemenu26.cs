@@ -771,6 +771,7 @@ timing = false;
 /// </summary>
 public void Start()//Press down to see how the game checks for the action to first load up the job description2 board and menu from play
 {
+slow = false;
 if(displaythegoal == true) {
 ingamemenubackground.Hide(false);
 panel.BringIn("primary goals");

@@ -803,6 +803,7 @@ public class Controlingamemenu27 : MonoBehaviour {
 	/// Shows the goal panel on load when the previous handler left displaythegoal true.
 	/// </summary>
 	public virtual void Start (){
+		slow = false;
 		if(displaythegoal == true){
 			ingamemenubackground.Hide (false);
 			panel.BringIn ("primary goals");

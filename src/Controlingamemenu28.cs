@@ -809,6 +809,7 @@ public class Controlingamemenu28 : MonoBehaviour {
     /// leaving the level sets it again.
     /// </summary>
     public virtual void Start() {
+        slow = false;
         if (displaythegoal) {
             ingamemenubackground.Hide(false);
             panel.BringIn("primary goals");

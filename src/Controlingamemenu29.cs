@@ -879,6 +879,7 @@ public class Controlingamemenu29 : MonoBehaviour
 	//began
 	public virtual void Start()
 	{
+		slow = false;
 		// The goal panel opens on load only when entering from a path that set displaythegoal,
 		// such as level select, the main menu or the level before.
 		if(Controlingamemenu29.displaythegoal)

@@ -861,6 +861,7 @@ public class Controlingamemenu30 : MonoBehaviour
 	/// </summary>
 	public void Start()
 	{
+		slow = false;
 		if (displaythegoal)
 		{
 			ingamemenubackground.Hide(false);

@@ -747,6 +747,7 @@ public class Controlingamemenu4 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		slow = false;
 		if (displaythegoal)
 		{
 			ingamemenubackground.Hide(false);

@@ -706,6 +706,7 @@ public class Controlingamemenu7 : MonoBehaviour {
 	/// of this level start straight into play.
 	/// </summary>
 	public virtual void Start() {
+		slow = false;
 		if (Controlingamemenu7.displaythegoal == true) {
 			ingamemenubackground.Hide(false);
 			panel.BringIn("help");

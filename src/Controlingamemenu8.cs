@@ -826,6 +826,7 @@ public class Controlingamemenu8 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        slow = false;
         if ( displaythegoal == true )
         {
             ingamemenubackground.Hide(false);

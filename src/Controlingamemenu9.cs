@@ -787,6 +787,7 @@ timing = false;
 
 public void Start()
 {
+slow = false;
 
 // This is static and stays true until ConfirmGoal clears it, so the help and goal panels appear
 // only on the first entry into the level.

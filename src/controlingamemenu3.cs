@@ -752,6 +752,7 @@ public class Controlingamemenu3 : MonoBehaviour
 	/// </summary>
 	public void Start ()
 	{
+				slow = false;
 				if (displaythegoal == true)
 				{
 					ingamemenubackground.Hide (false);
