@@ -59,11 +59,10 @@ public class Destroythings1 : MonoBehaviour
 				}
 			}
         }
-        // This is the silent copy of the branch above. It has no clip, and its check omits
-        // ispressed.
+        // This is the silent copy of the branch above. It has no clip.
         if(!Controlingamemenu1.cheating && !Controlingamemenu1.timing && !powering && destroyable && !gamesoundmanager.soundon)
         {
-            if(Input.GetButtonDown("Fire1"))
+            if(!ispressed && Input.GetButtonDown("Fire1"))
             {
                 RaycastHit hit3 = new RaycastHit();
 				

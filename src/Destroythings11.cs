@@ -74,8 +74,8 @@ public void Update () {
            && destroyable
            && gamesoundmanager.soundon==false){
 
-   // This block does not check ispressed.
-   if(Input.GetButtonDown("Fire1")){
+   // This block also checks ispressed.
+   if(!ispressed && Input.GetButtonDown("Fire1")){
 
    RaycastHit hit2;
  if (Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out hit2))

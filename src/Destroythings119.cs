@@ -46,7 +46,7 @@ public class Destroythings119 : UnityEngine.MonoBehaviour    {
                     // the rest of this Update.
                     Destroy (hit.transform.gameObject);
                     destroynum+=1;}}}
-        if(!Controlingamemenu119.cheating&&!Controlingamemenu119.timing&&!powering&&destroyable&&!gamesoundmanager.soundon&&Input.GetButtonDown("Fire1")){
+        if(!Controlingamemenu119.cheating&&!Controlingamemenu119.timing&&!powering&&destroyable&&!gamesoundmanager.soundon&&!ispressed&&Input.GetButtonDown("Fire1")){
             RaycastHit go;
             if(Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out go)){
                 if(go.transform.gameObject.tag == "1"){

@@ -51,8 +51,8 @@ public class Destroythings12 : MonoBehaviour
 		}	
 		
 			
-		// Same as the branch above but without sound; this branch has no ispressed check.
-		if(Controlingamemenu12.cheating == false && Controlingamemenu12.timing ==false && powering == false && destroyable == true  && gamesoundmanager.soundon == false 
+		// Same as the branch above but without sound.
+		if(Controlingamemenu12.cheating == false && Controlingamemenu12.timing ==false && powering == false && destroyable == true  && gamesoundmanager.soundon == false && ispressed == false 
 		  && Input.GetButtonDown ("Fire1"))
 		{
 				RaycastHit  hit = new RaycastHit ();

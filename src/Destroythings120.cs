@@ -51,8 +51,8 @@ public class Destroythings120 : MonoBehaviour
 		}	
 		
 			
-		// Same as the branch above without sound; this branch does not check ispressed.
-		if(Controlingamemenu120.cheating == false && Controlingamemenu120.timing ==false && powering == false && destroyable == true  && gamesoundmanager.soundon == false 
+		// Same as the branch above without sound.
+		if(Controlingamemenu120.cheating == false && Controlingamemenu120.timing ==false && powering == false && destroyable == true  && gamesoundmanager.soundon == false && ispressed == false 
 		  && Input.GetButtonDown ("Fire1"))
 		{
 				RaycastHit  hit = new RaycastHit ();

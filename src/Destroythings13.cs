@@ -51,8 +51,8 @@ public class Destroythings13 : MonoBehaviour
 		}	
 		
 			
-		// The silent twin of the branch above; it does not check ispressed.
-		if(Controlingamemenu13.cheating == false && Controlingamemenu13.timing ==false && powering == false && destroyable == true  && gamesoundmanager.soundon == false 
+		// The silent twin of the branch above.
+		if(Controlingamemenu13.cheating == false && Controlingamemenu13.timing ==false && powering == false && destroyable == true  && gamesoundmanager.soundon == false && ispressed == false 
 		  && Input.GetButtonDown ("Fire1"))
 		{
 				RaycastHit  hit = new RaycastHit ();

@@ -51,7 +51,7 @@ public class Destroythings25 : MonoBehaviour
 void Update () {
 
 // With sound on, taps are also blocked while ispressed is set; the sound-off branch just below
-// does not check ispressed.
+// checks ispressed the same way.
 if (!Controlingamemenu25.cheating && !Controlingamemenu25.timing && powering == false && destroyable == true && gamesoundmanager.soundon == true 
 && ispressed == false && Input.GetButtonDown ("Fire1")) {
 		RaycastHit hitt99922;
@@ -67,9 +67,9 @@ if (!Controlingamemenu25.cheating && !Controlingamemenu25.timing && powering == 
 		}
 }
 
-// Same as above without the sound or the ispressed check, so taps still count while ispressed is
+// Same as above without the sound, so taps are also blocked while ispressed is
 // set if sound is off.
-if (!Controlingamemenu25.cheating && !Controlingamemenu25.timing && powering == false && destroyable == true && gamesoundmanager.soundon == false && Input.GetButtonDown ("Fire1")) {
+if (!Controlingamemenu25.cheating && !Controlingamemenu25.timing && powering == false && destroyable == true && gamesoundmanager.soundon == false && ispressed == false && Input.GetButtonDown ("Fire1")) {
 		RaycastHit hittt99922;
 		if (Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out hittt99922)) {
 			if(hittt99922.transform.gameObject.tag == "1"){

@@ -14,7 +14,7 @@ public class Destroythings31 : MonoBehaviour
 	public static bool doit = true;
 
 	/// <summary>
-	/// Blocks clicks when set. The untimed sound-off path does not check it.
+	/// Blocks clicks when set.
 	/// </summary>
 	public static bool ispressed;
 
@@ -71,7 +71,7 @@ public class Destroythings31 : MonoBehaviour
 					}
 				}
 			}
-			if (destroyable && !gamesoundmanager.soundon && Input.GetButtonDown("Fire1"))
+			if (destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
 			{
 				RaycastHit raycastHit2 = default(RaycastHit);
 				if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit2) && raycastHit2.transform.gameObject.tag == "1")

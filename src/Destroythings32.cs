@@ -14,7 +14,7 @@ public class Destroythings32 : MonoBehaviour
 	public static bool doit = true;
 
 	/// <summary>
-	/// When set, clicks are ignored, except by the untimed sound-off path.
+	/// When set, clicks are ignored.
 	/// </summary>
 	public static bool ispressed;
 
@@ -71,7 +71,7 @@ public class Destroythings32 : MonoBehaviour
 					}
 				}
 			}
-			if (destroyable && !gamesoundmanager.soundon && Input.GetButtonDown("Fire1"))
+			if (destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
 			{
 				RaycastHit raycastHit2 = default(RaycastHit);
 				if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit2) && raycastHit2.transform.gameObject.tag == "1")

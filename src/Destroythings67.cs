@@ -40,8 +40,8 @@ public class Destroythings67 : MonoBehaviour
 				destroynum += 1;
 			}
 		}
-		// With sound off, this branch does not check ispressed.
-		if(Controlingamemenu67.cheating == false && Controlingamemenu67.timing == false && powering == false && destroyable == true && gamesoundmanager.soundon == false && Input.GetButtonDown("Fire1"))
+		// With sound off, this branch also checks ispressed.
+		if(Controlingamemenu67.cheating == false && Controlingamemenu67.timing == false && powering == false && destroyable == true && gamesoundmanager.soundon == false && ispressed == false && Input.GetButtonDown("Fire1"))
 		{
 			RaycastHit hitx;
 			if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hitx) && hitx.transform.gameObject.tag == "1")

@@ -40,8 +40,8 @@ public class Destroythings68 : MonoBehaviour
 				destroynum += 1;
 			}
 		}
-		// With sound off, this branch does not check ispressed.
-		if(Controlingamemenu68.cheating == false && Controlingamemenu68.timing == false && powering == false && destroyable == true && gamesoundmanager.soundon == false && Input.GetButtonDown("Fire1"))
+		// With sound off, this branch also checks ispressed.
+		if(Controlingamemenu68.cheating == false && Controlingamemenu68.timing == false && powering == false && destroyable == true && gamesoundmanager.soundon == false && ispressed == false && Input.GetButtonDown("Fire1"))
 		{
 			RaycastHit hitx;
 			if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hitx) && hitx.transform.gameObject.tag == "1")

@@ -50,8 +50,7 @@ public class Destroythings73 : MonoBehaviour {
         	}
         }
     }
-    // Unlike the sound-on branch above, this one does not test ispressed.
-    if (!Controlingamemenu73.cheating&&!Controlingamemenu73.timing&&!powering&&destroyable&&!gamesoundmanager.soundon) {
+    if (!Controlingamemenu73.cheating&&!Controlingamemenu73.timing&&!powering&&destroyable&&!gamesoundmanager.soundon&&ispressed == false) {
 		if (Input.GetButtonDown ("Fire1")){
         
         RaycastHit hit;

@@ -50,8 +50,7 @@ public class Destroythings75 : MonoBehaviour {
         	}
         	}
         	}
-    // Unlike the sound-on branch above, this one does not test ispressed.
-    if (!Controlingamemenu75.cheating&&!Controlingamemenu75.timing&&!powering&&destroyable&&!gamesoundmanager.soundon) {
+    if (!Controlingamemenu75.cheating&&!Controlingamemenu75.timing&&!powering&&destroyable&&!gamesoundmanager.soundon&&ispressed == false) {
 		if (Input.GetButtonDown ("Fire1")){
         
         RaycastHit hit;

@@ -50,8 +50,7 @@ public class Destroythings76 : MonoBehaviour {
         	}
         	}
         	}
-    // Unlike the sound-on branch above, this one does not test ispressed.
-    if (!Controlingamemenu76.cheating&&!Controlingamemenu76.timing&&!powering&&destroyable&&!gamesoundmanager.soundon) {
+    if (!Controlingamemenu76.cheating&&!Controlingamemenu76.timing&&!powering&&destroyable&&!gamesoundmanager.soundon&&ispressed == false) {
 		if (Input.GetButtonDown ("Fire1")){
         
         RaycastHit hit;

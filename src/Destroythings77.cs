@@ -71,7 +71,7 @@ public class Destroythings77 : MonoBehaviour
                 destroynum = checked(destroynum + 1);
             }
         }
-        if (!Controlingamemenu77.cheating && !Controlingamemenu77.timing && !powering && destroyable && !gamesoundmanager.soundon && Input.GetButtonDown("Fire1"))
+        if (!Controlingamemenu77.cheating && !Controlingamemenu77.timing && !powering && destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
         {
             RaycastHit raycastHit2 = default(RaycastHit);
             if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit2) && ((Component)raycastHit2.transform).gameObject.tag == "1")

@@ -62,8 +62,7 @@ public class Destroythings85 : MonoBehaviour
 				destroynum++;
 			}
 		}
-		// Unlike the other blocks, this one does not check ispressed.
-		if (!Controlingamemenu85.cheating && !Controlingamemenu85.timing && !powering && destroyable && !gamesoundmanager.soundon && Input.GetButtonDown("Fire1"))
+		if (!Controlingamemenu85.cheating && !Controlingamemenu85.timing && !powering && destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
 		{
 			RaycastHit raycastHit2 = default(RaycastHit);
 			if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit2) && raycastHit2.transform.gameObject.tag == "1")

@@ -62,8 +62,7 @@ public class Destroythings86 : MonoBehaviour
 				destroynum++;
 			}
 		}
-		// Unlike the other blocks, this one does not check ispressed.
-		if (!Controlingamemenu86.cheating && !Controlingamemenu86.timing && !powering && destroyable && !gamesoundmanager.soundon && Input.GetButtonDown("Fire1"))
+		if (!Controlingamemenu86.cheating && !Controlingamemenu86.timing && !powering && destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
 		{
 			RaycastHit raycastHit2 = default(RaycastHit);
 			if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit2) && raycastHit2.transform.gameObject.tag == "1")

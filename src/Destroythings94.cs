@@ -61,8 +61,8 @@ public class Destroythings94 : MonoBehaviour
 			}
 		}
 			
-			// Same as the branch above but silent. This condition has no ispressed term.
-			if(Controlingamemenu94.cheating == false && Controlingamemenu94.timing == false && powering == false && destroyable == true && gamesoundmanager.soundon == false && Input.GetButtonDown ("Fire1"))
+			// Same as the branch above but silent.
+			if(Controlingamemenu94.cheating == false && Controlingamemenu94.timing == false && powering == false && destroyable == true && gamesoundmanager.soundon == false && ispressed == false && Input.GetButtonDown ("Fire1"))
 		{
 			RaycastHit hitsound= new RaycastHit();
 			if (Physics.Raycast(Camera.main.ScreenPointToRay (Input.mousePosition),out hitsound)) 

@@ -9,7 +9,7 @@ using System.Collections;
 public class Destroythings51 : MonoBehaviour {
 
 	/// <summary>
-	/// While true, every click branch except the free, silent one is skipped.
+	/// While true, every click branch is skipped.
 	/// </summary>
 	public static bool ispressed;
 	public AudioClip destroyobject;
@@ -48,9 +48,7 @@ void  Update (){
          	}
 	}
 	
-	// This is the only branch without the ispressed check, so a silent, untimed, non-cheating
-	// click still destroys while ispressed is true.
-	if ((!Controlingamemenu51.cheating)&&(!Controlingamemenu51.timing)&&(!powering)&&(destroyable)&&(!gamesoundmanager.soundon)&&(Input.GetButtonDown ("Fire1")))
+	if ((!Controlingamemenu51.cheating)&&(!Controlingamemenu51.timing)&&(!powering)&&(destroyable)&&(!gamesoundmanager.soundon)&&(!ispressed)&&(Input.GetButtonDown ("Fire1")))
 	{
          	RaycastHit objecthits= new RaycastHit();
          	//Did the ray hit an object?

@@ -9,7 +9,7 @@ using System.Collections;
 public class Destroythings52 : MonoBehaviour {
 
 	/// <summary>
-	/// While true, every click branch except the free, silent one is skipped.
+	/// While true, every click branch is skipped.
 	/// </summary>
 	public static bool ispressed;
 	public AudioClip destroyobject;
@@ -46,9 +46,7 @@ void  Update (){
          	}
 	}
 	
-	// Unlike the other branches, this one lacks the ispressed check, so it still fires while
-	// ispressed is true.
-	if ((!Controlingamemenu52.cheating)&&(!Controlingamemenu52.timing)&&(!powering)&&(destroyable)&&(!gamesoundmanager.soundon)&&(Input.GetButtonDown ("Fire1")))
+	if ((!Controlingamemenu52.cheating)&&(!Controlingamemenu52.timing)&&(!powering)&&(destroyable)&&(!gamesoundmanager.soundon)&&(!ispressed)&&(Input.GetButtonDown ("Fire1")))
 	{
          	RaycastHit objecthits= new RaycastHit();
          	//Did the ray hit an object?

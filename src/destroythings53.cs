@@ -9,7 +9,7 @@ using System.Collections;
 public class Destroythings53 : MonoBehaviour {
 
 	/// <summary>
-	/// While true, click handling is blocked in every branch except the free, silent one.
+	/// While true, click handling is blocked in every branch.
 	/// </summary>
 	public static bool ispressed;
 	public AudioClip destroyobject;
@@ -46,8 +46,7 @@ void  Update (){
          	}
 	}
 	
-	// The ispressed check is missing here alone, so silent free-mode clicks ignore it.
-	if ((!Controlingamemenu53.cheating)&&(!Controlingamemenu53.timing)&&(!powering)&&(destroyable)&&(!gamesoundmanager.soundon)&&(Input.GetButtonDown ("Fire1")))
+	if ((!Controlingamemenu53.cheating)&&(!Controlingamemenu53.timing)&&(!powering)&&(destroyable)&&(!gamesoundmanager.soundon)&&(!ispressed)&&(Input.GetButtonDown ("Fire1")))
 	{
          	RaycastHit objecthits= new RaycastHit();
          	//Did the ray hit an object?

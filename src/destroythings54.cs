@@ -9,7 +9,7 @@ using System.Collections;
 public class Destroythings54 : MonoBehaviour {
 
 	/// <summary>
-	/// When true, this blocks every click branch except the silent free-mode one.
+	/// When true, this blocks every click branch.
 	/// </summary>
 	public static bool ispressed;
 	public AudioClip destroyobject;
@@ -46,8 +46,7 @@ void  Update (){
          	}
 	}
 	
-	// Without the ispressed check, this branch can destroy even while ispressed is true.
-	if ((!Controlingamemenu54.cheating)&&(!Controlingamemenu54.timing)&&(!powering)&&(destroyable)&&(!gamesoundmanager.soundon)&&(Input.GetButtonDown ("Fire1")))
+	if ((!Controlingamemenu54.cheating)&&(!Controlingamemenu54.timing)&&(!powering)&&(destroyable)&&(!gamesoundmanager.soundon)&&(!ispressed)&&(Input.GetButtonDown ("Fire1")))
 	{
          	RaycastHit objecthits= new RaycastHit();
          	//Did the ray hit an object?

@@ -43,7 +43,7 @@ public class Destroythings88 : MonoBehaviour {
   			}
    	
    	if (!Controlingamemenu88.cheating == true && Controlingamemenu88.timing == false && powering==false && destroyable==true) 
-  	{if (!gamesoundmanager.soundon==true && Input.GetButtonDown ("Fire1")){
+  	{if (!gamesoundmanager.soundon==true && ispressed==false && Input.GetButtonDown ("Fire1")){
 	RaycastHit rch;
         if (Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out rch))
         {	
