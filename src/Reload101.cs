@@ -50,6 +50,7 @@ public class Reload101 : UnityEngine.MonoBehaviour
 		// later touches from starting another one.
 		if ( col.gameObject.tag == "base" && !again )
 		{
+			again = true;
 			land = true;
 			((AutoSpriteBase)sprite).DoAnim( "land" );
 			// Unity runs this method as a coroutine. The countdown totals 18 seconds of scaled
@@ -62,8 +63,8 @@ public class Reload101 : UnityEngine.MonoBehaviour
 			((AutoSpriteControlBase)countup3).Hide( true );
 			((AutoSpriteControlBase)countup2).Hide( true );
 			((AutoSpriteControlBase)countup1).Hide( true );
-			// Set only after the first wait, so a base touch within that first second still passes
-			// the check above.
+			// Already set at the first touch, so a base touch within that first second fails the
+			// check above.
 			again = true;
 			yield return new UnityEngine.WaitForSeconds( (float)4 );
 			((AutoSpriteControlBase)countup5).Hide( true );

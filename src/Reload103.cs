@@ -54,6 +54,7 @@ public class Reload103 : MonoBehaviour
 		// again.
 		if(col.gameObject.tag == "base" && again == false)
 		{
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			// WaitForSeconds runs on scaled time, so zeroing timeScale elsewhere during the
@@ -66,8 +67,8 @@ public class Reload103 : MonoBehaviour
 			countup3.Hide(true);
 			countup2.Hide(true);
 			countup1.Hide(true);
-			// The flag is set only after the first one-second wait, so a base contact inside that
-			// second can start a second countdown.
+			// The flag is already set at the first base contact, so a base contact inside that
+			// second starts no second countdown.
 			again = true;
 			// Each step shows exactly one countup button, from 5 down to 1, four seconds apart:
 			// about 18 seconds in all from landing to the verdict.

@@ -47,10 +47,11 @@ public class Reload105 : MonoBehaviour
 			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
-		// The again flag stops a second countdown when the hero bounces, but it is set only after
-		// the first one-second wait.
+		// The again flag stops a second countdown when the hero bounces; it is set as soon as the
+		// base is touched.
 		if(col.gameObject.tag == "base" && again == false)
 		{
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			yield return new WaitForSeconds(1);

@@ -50,10 +50,11 @@ public class Reload108 : MonoBehaviour
 			ingamemenubackground.Hide(false);
             panel.BringIn("lost menu");				
  		}
-		// The again flag is set only after the first one-second wait, so a second base contact
-		// inside that second starts another countdown.
+		// The again flag is set as soon as the base is touched, so a second base contact starts no
+		// other countdown.
 		if((col.gameObject.tag=="base")&&!again)
 		{
+		    again=true;
 		    land=true;
 			sprite.DoAnim("land");
 			// The total delay before the final height check is 1 + 4 × 4 + 1 = 18 seconds of

@@ -47,10 +47,11 @@ public class Reload109 : MonoBehaviour
 			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
-		// The again flag is set only after the first one-second wait, so a second base contact
-		// inside that second starts another countdown alongside the first.
+		// The again flag is set as soon as the base is touched, so a second base contact starts no
+		// other countdown alongside the first.
 		if(col.gameObject.tag == "base" && again == false)
 		{
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			// WaitForSeconds runs on scaled time; once timeScale is 0, any waiting copy of this

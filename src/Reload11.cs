@@ -43,10 +43,11 @@ public class Reload11 : MonoBehaviour
 			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
-		// The again flag is set only after the first one-second wait, so a second base contact
-		// during that second starts another countdown.
+		// The again flag is set as soon as the base is touched, so a second base contact starts no
+		// other countdown.
 		if(col.gameObject.tag == "base" && again == false)
 		{
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			yield return new WaitForSeconds(1);

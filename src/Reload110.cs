@@ -43,10 +43,11 @@ public class Reload110 : MonoBehaviour
 			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
-		// again is set only after the first one-second wait, so a repeat base contact inside that
-		// second starts another countdown.
+		// again is set as soon as the base is touched, so a repeat base contact starts no other
+		// countdown.
 		if(col.gameObject.tag == "base" && again == false)
 		{
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			yield return new WaitForSeconds(1);

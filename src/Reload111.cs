@@ -43,6 +43,7 @@ public class Reload111 : MonoBehaviour {
 		// Only the first base landing starts the countdown. Nothing outside the base check sets
 		// again.
 		if(col.gameObject.tag == "base" && !(again)) {
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			yield return new WaitForSeconds(1);
@@ -53,8 +54,8 @@ public class Reload111 : MonoBehaviour {
 			countup3.Hide(true);
 			countup2.Hide(true);
 			countup1.Hide(true);
-			// again is set only after the first one-second wait, so a second base hit within that
-			// second also passes the check.
+			// again is already set at the first base hit, so a second base hit fails the
+			// check.
 			again = true;
 			yield return new WaitForSeconds(4);
 			countup5.Hide(true);

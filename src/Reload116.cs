@@ -43,9 +43,10 @@ public class Reload116 : MonoBehaviour
 			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
-		// again is set only after the first one-second wait.
+		// again is set as soon as the base is touched.
 		if(col.gameObject.tag == "base" && again == false)
 		{
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			

@@ -59,6 +59,7 @@ this.panel.BringIn( "lost menu" );
 // nothing.
 if ( col.gameObject.tag == "base" && !again )
 {
+again = true;
 land = true;
 this.sprite.DoAnim( "land" );
 // WaitForSeconds uses scaled time: 1 + 4×4 + 1 = 18 seconds of game time pass before the height is

@@ -53,6 +53,7 @@ this.panel.BringIn( "lost menu" );
 }
 if ( col.gameObject.tag == "base" && !again )
 {
+again = true;
 land = true;
 this.sprite.DoAnim( "land" );
 // 1 + 4×4 + 1 = 18 seconds of scaled time pass before the final height check; a zero timeScale
@@ -65,7 +66,8 @@ this.countup4.Hide( true );
 this.countup3.Hide( true );
 this.countup2.Hide( true );
 this.countup1.Hide( true );
-// From here on, further base collisions cannot restart the countdown.
+// Already set at the first base contact, so further base collisions cannot restart the
+// countdown.
 again = true;
 yield return new WaitForSeconds( 4f );
 this.countup5.Hide( true );

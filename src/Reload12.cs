@@ -65,6 +65,7 @@ public class Reload12 : UnityEngine.MonoBehaviour
         // touches from starting another once it is set.
         if ((col.gameObject.tag=="base") && (!again))
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             // The countdown shows countup5 down to countup1, one every 4 seconds, so the verdict

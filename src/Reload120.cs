@@ -58,6 +58,7 @@ public class Reload120 : UnityEngine.MonoBehaviour
         }
         if ((col.gameObject.tag=="base") && (!again))
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             // The verdict comes 18 seconds of game time after landing: 1 + 4 × 4 + 1, with

@@ -49,10 +49,11 @@ public class Reload15 : MonoBehaviour
 			panel.BringIn("lost menu");
 		}
 		
-		// again is set only after the first one-second wait, so a second base contact inside that
-		// second starts another countdown.
+		// again is set as soon as the base is touched, so a second base contact starts no other
+		// countdown.
 		if (col.gameObject.tag == "base" && again == false)
 		{
+			again = true;
 			land = true;
 			sprite.DoAnim ("land");
 			yield return new WaitForSeconds (1);

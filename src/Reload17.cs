@@ -82,6 +82,7 @@ public class Reload17 : MonoBehaviour
         //if character lands on base
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
 
             sprite.DoAnim("land");
@@ -98,8 +99,8 @@ public class Reload17 : MonoBehaviour
             countup3.Hide(true);
             countup2.Hide(true);
             countup1.Hide(true);
-            // Set after the first wait, so a second base contact during that first second passes
-            // the !again check and starts another count running alongside this one.
+            // Already set when the landing starts, so a second base contact fails the !again check
+            // and starts no count alongside this one.
             again = true;
             yield return new WaitForSeconds(4);
 

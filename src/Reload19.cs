@@ -79,6 +79,7 @@ public class Reload19 : MonoBehaviour
         //if character lands on base
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
 
             sprite.DoAnim("land");
@@ -95,8 +96,8 @@ public class Reload19 : MonoBehaviour
             countup3.Hide(true);
             countup2.Hide(true);
             countup1.Hide(true);
-            // Set after the first wait, so a base contact within the first second can start a
-            // second count.
+            // Already set when the landing starts, so a later base contact starts no second
+            // count.
             again = true;
             yield return new WaitForSeconds(4);
 

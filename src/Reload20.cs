@@ -47,9 +47,10 @@ public class Reload20 : MonoBehaviour
             ingamemenubackground.Hide(false);
             panel.BringIn("lost menu");
         }
-        // again only becomes true after the first one-second wait, so it blocks base landings only
-        // after that point.
+        // again becomes true as soon as the base is touched, so it blocks every later base
+        // landing.
         if(col.gameObject.tag=="base" && !again){
+            again = true;
             land = true;
             sprite.DoAnim("land");
             // These waits use scaled time, so any pause with timeScale 0 stops the countdown.

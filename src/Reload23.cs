@@ -53,6 +53,7 @@ public class Reload23 : MonoBehaviour
 			// The again flag stops a later base contact from starting a second countdown once this
 			// one has begun.
 			if(again == false){
+				again = true;
 				land = true;
 				sprite.DoAnim ("land");
 				// WaitForSeconds uses scaled time, so the countdown stalls if the lost branch
@@ -67,8 +68,8 @@ public class Reload23 : MonoBehaviour
 				countup2.Hide(true);
 				countup1.Hide(true);
 				
-				// Set after the first wait. A base contact within that first second still passes
-				// the again check.
+				// Already set at the first base contact, so no later base contact passes the again
+				// check.
 				again = true;
 				
 				// Each countup button shows alone for 4 seconds, from 5 down to 1. With the 1 s

@@ -44,6 +44,7 @@ public class Reload25 : MonoBehaviour
 		
 		if (col.gameObject.tag == "base") {
 			if(again == false){
+				again = true;
 				land = true;
 				sprite.DoAnim ("land");
 				yield return new WaitForSeconds (1);

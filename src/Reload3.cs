@@ -43,9 +43,10 @@ IEnumerator OnCollisionEnter (Collision col) {
 		ingamemenubackground.Hide(false);
 	panel.BringIn("lost menu");
 	}
-	// The again flag keeps a later base contact from restarting the countdown; it is set only
-	// after the first one-second wait.
+	// The again flag keeps a later base contact from restarting the countdown; it is set as soon
+	// as the base is touched.
 	if(col.gameObject.tag=="base"&& !again){
+		again=true;
 		land=true;
 		sprite.DoAnim("land");
 		yield return new WaitForSeconds(1);

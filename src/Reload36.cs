@@ -64,6 +64,7 @@ public class Reload36 : UnityEngine.MonoBehaviour
         // start once per instance.
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             yield return new UnityEngine.WaitForSeconds(1f);
@@ -74,8 +75,8 @@ public class Reload36 : UnityEngine.MonoBehaviour
             countup3.Hide(true);
             countup2.Hide(true);
             countup1.Hide(true);
-            // again is set only after the first one-second wait. Base contacts during that second
-            // still pass the check above.
+            // again is already set at the first base contact, so later base contacts fail the check
+            // above.
             again = true;
             // The countdown takes 1 + 4 × 4 + 1 = 18 seconds of scaled time from the touch to the
             // height check. Each step shows exactly one of countup5 down to countup1.

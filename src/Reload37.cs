@@ -81,6 +81,7 @@ public class Reload37 : MonoBehaviour
         // is false.
         if (!(col.gameObject.tag != "base") && !again)
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             // WaitForSeconds uses scaled time, so the countdown stalls while Time.timeScale is 0.
@@ -95,8 +96,8 @@ public class Reload37 : MonoBehaviour
             countup3.Hide(true);
             countup2.Hide(true);
             countup1.Hide(true);
-            // Set after the first one-second wait, so a second base contact within that second
-            // starts another countdown.
+            // Already set at the first base contact, so a second base contact starts no second
+            // countdown.
             again = true;
             yield return new WaitForSeconds(4.0f);
             countup5.Hide(true);

@@ -81,6 +81,7 @@ public class Reload38 : MonoBehaviour
         // The countdown starts only on a "base" contact and only once, guarded by again.
         if (!(col.gameObject.tag != "base") && !again)
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             // These waits run on scaled time. Once Time.timeScale is 0 they stop advancing. The
@@ -93,8 +94,8 @@ public class Reload38 : MonoBehaviour
             countup3.Hide(true);
             countup2.Hide(true);
             countup1.Hide(true);
-            // again is set only after the first one-second wait. A second base contact inside that
-            // second starts a second countdown.
+            // again is already set at the first base contact, so a second base contact starts no
+            // second countdown.
             again = true;
             yield return new WaitForSeconds(4.0f);
             countup5.Hide(true);

@@ -79,10 +79,11 @@ public class Reload39 : MonoBehaviour
             panel.BringIn("lost menu");
         }
 
-        // again keeps later base contacts from restarting the countdown, but it is set only after
-        // the first wait.
+        // again keeps later base contacts from restarting the countdown; it is set at the first
+        // contact.
         if (!(col.gameObject.tag != "base") && !again)
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             // Scaled-time waits: 1 + 4 + 4 + 4 + 4 + 1 = 18 seconds, and they halt whenever

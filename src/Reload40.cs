@@ -49,10 +49,11 @@ public class Reload40 : MonoBehaviour
 		}
 		if (col.gameObject.tag == "base" && again == false)
 		{
+			this.again = true;
 			Reload40.land = true;
 			this.sprite.DoAnim("land");
-			// This first one second wait is the window in which another base contact can start a
-			// second countdown, because again is not set yet.
+			// again is already set, so another base contact during this first one second wait
+			// starts no second countdown.
 			yield return new WaitForSeconds(1f);
 			this.edestroycount.Hide(false);
 			this.odestroycount.Hide(true);

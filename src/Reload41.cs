@@ -49,10 +49,11 @@ public class Reload41 : MonoBehaviour
 		}
 		if (col.gameObject.tag == "base" && again == false)
 		{
+			this.again = true;
 			Reload41.land = true;
 			this.sprite.DoAnim("land");
-			// again is set only after this wait, so base contacts within the first second each
-			// start their own countdown.
+			// again is set before this wait, so base contacts within the first second start no
+			// countdown of their own.
 			yield return new WaitForSeconds(1f);
 			this.edestroycount.Hide(false);
 			this.odestroycount.Hide(true);

@@ -43,9 +43,9 @@ public class Reload43 : MonoBehaviour
 			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
-		// The flag is set only after the first one-second wait, so it blocks repeats only from
-		// that point on.
+		// The flag is set as soon as the base is touched, so it blocks every repeat.
 		if(col.gameObject.tag == "base" && again == false) {
+			again = true;
 			land = true;
 			sprite.DoAnim ("land");
 			// WaitForSeconds uses scaled time: 1 + 4 + 4 + 4 + 4 + 1 = 18 seconds of play from

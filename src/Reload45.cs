@@ -40,6 +40,7 @@ public class Reload45 : MonoBehaviour
 		// Only a hit on the "base" starts the countdown, and "again" then blocks further
 		// countdowns from later base contacts.
 		if (col.gameObject.tag == "base" && !again){
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			// Waits are in scaled time, so 1 + 4×4 + 1 = 18 s pass before the height check unless

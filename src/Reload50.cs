@@ -86,6 +86,7 @@ public class Reload50 : MonoBehaviour
 		// Only the first touch of the base starts the countdown.
 		if (col.gameObject.tag == "base" && !again)
 		{
+			again = true;
 			Reload50.land = true;
 			this.sprite.DoAnim("land");
 			yield return new WaitForSeconds(1f);
@@ -96,7 +97,7 @@ public class Reload50 : MonoBehaviour
 			countup3.Hide(true);
 			countup2.Hide(true);
 			countup1.Hide(true);
-			// This is set only after the first one-second wait.
+			// This is already set at the first base contact.
 			again = true;
 			yield return new WaitForSeconds(4f);
 			countup5.Hide(true);

@@ -83,6 +83,7 @@ public class Reload54 : MonoBehaviour
 		// Only the first contact with the base starts the countdown.
 		if (col.gameObject.tag == "base" && !again)
 		{
+			again = true;
 			Reload54.land = true;
 			this.sprite.DoAnim("land");
 			yield return new WaitForSeconds(1f);

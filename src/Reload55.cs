@@ -83,6 +83,7 @@ public class Reload55 : MonoBehaviour
 		// The countdown starts only on the first touch of the base.
 		if (col.gameObject.tag == "base" && !again)
 		{
+			again = true;
 			Reload55.land = true;
 			sprite.DoAnim("land");
 			yield return new WaitForSeconds(1f);

@@ -62,6 +62,7 @@ public class Reload56 : MonoBehaviour
 		// Setting again below means later base hits don't start a second countdown.
 		if(col.gameObject.tag=="base" && !again)
 		{
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			// WaitForSeconds uses scaled time, so if the loss branch above set timeScale to 0, the

@@ -56,10 +56,11 @@ public class Reload57 : MonoBehaviour
 			panel.BringIn("lost menu");
 		}
 
-		// again is set only after the first wait, so two base hits within that first second would
-		// both start a countdown.
+		// again is set as soon as the base is hit, so of two base hits within that first second
+		// only the first starts a countdown.
 		if(col.gameObject.tag=="base" && !again)
 		{
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			yield return new WaitForSeconds(1);

@@ -92,10 +92,11 @@ public class Reload59 : MonoBehaviour
 		if (col.gameObject.tag == "base")
 		{
 			// The again flag stops a second base collision during or after the countdown from
-			// starting another one. It is only set after the first one-second wait, so a second
-			// contact inside that second can still start a parallel run.
+			// starting another one. It is set as soon as the base is hit, so no parallel run can
+			// start.
 			if (!again)
 			{
+				again = true;
 				land = true;
 				((AutoSpriteBase)sprite).DoAnim("land");
 				yield return (object)new WaitForSeconds((float)1);
@@ -106,7 +107,8 @@ public class Reload59 : MonoBehaviour
 				((AutoSpriteControlBase)countup3).Hide(true);
 				((AutoSpriteControlBase)countup2).Hide(true);
 				((AutoSpriteControlBase)countup1).Hide(true);
-				// After this point, further base contacts are ignored for the life of this object.
+				// Already set at the first base contact, so further base contacts are ignored
+				// for the life of this object.
 				again = true;
 				// The countdown shows countup5 down to countup1, four seconds each. Exactly one of
 				// them is visible at each step.

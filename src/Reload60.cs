@@ -85,10 +85,11 @@ public class Reload60 : MonoBehaviour
 		}
 		if (col.gameObject.tag == "base")
 		{
-			// The again flag is only set after the first one-second wait. Until then, another base
-			// contact can start a second countdown.
+			// The again flag is set as soon as the base is hit, so another base contact starts no
+			// second countdown.
 			if (!again)
 			{
+				again = true;
 				land = true;
 				((AutoSpriteBase)sprite).DoAnim("land");
 				yield return (object)new WaitForSeconds((float)1);

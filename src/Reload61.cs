@@ -72,10 +72,11 @@ public class Reload61 : MonoBehaviour
             panel.BringIn("lost menu");
         }
 
-        // The again flag is set only after the first one-second wait, so a second "base" hit
-        // within that second starts another countdown.
+        // The again flag is set as soon as the base is hit, so a second "base" hit starts no other
+        // countdown.
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             // WaitForSeconds uses scaled time, so if timeScale was set to zero above, this

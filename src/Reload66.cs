@@ -71,10 +71,10 @@ public class Reload66 : MonoBehaviour
 			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
-		// again is set only after the first one-second wait, so it blocks later runs from that
-		// point on.
+		// again is set as soon as the base is hit, so it blocks every later run.
 		if (col.gameObject.tag == "base" && !(again))
 		{
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			// The delay from landing to the verdict is 1 + 4 × 4 + 1 = 18 seconds of game time.

@@ -46,6 +46,7 @@ public class Reload67 : MonoBehaviour
 		}
 		// The "again" flag limits the countdown to the first base contact in this run.
 		if (col.gameObject.tag == "base"&&!(again) ){
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			// WaitForSeconds uses scaled time, so the whole countdown lasts 1+4+4+4+4+1 = 18

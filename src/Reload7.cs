@@ -9,8 +9,8 @@ public class Reload7 : MonoBehaviour
     public bool lost;
     public static bool land;
     /// <summary>
-    /// Set one second after the first base contact. Another base contact within that second starts
-    /// a second countdown coroutine.
+    /// Set at the first base contact, so another base contact starts no second countdown
+    /// coroutine.
     /// </summary>
     public bool again;
     public static bool actives;
@@ -59,6 +59,7 @@ public class Reload7 : MonoBehaviour
         // over once it is set.
         if (col.gameObject.tag == "base" && !(again))
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             yield return new WaitForSeconds(1);

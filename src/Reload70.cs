@@ -9,8 +9,8 @@ public class Reload70 : MonoBehaviour
     public bool lost;
     public static bool land;
     /// <summary>
-    /// Becomes true one second after the first base contact. Until then, another base contact can
-    /// start a second countdown coroutine.
+    /// Becomes true at the first base contact, so another base contact starts no second countdown
+    /// coroutine.
     /// </summary>
     public bool again;
     public static bool actives;
@@ -54,6 +54,7 @@ public class Reload70 : MonoBehaviour
         }
         if (col.gameObject.tag == "base" && !(again))
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             yield return new WaitForSeconds(1);

@@ -9,8 +9,8 @@ public class Reload71 : MonoBehaviour
     public bool lost;
     public static bool land;
     /// <summary>
-    /// Set only after the first one-second wait. A base contact before that runs the countdown a
-    /// second time in parallel.
+    /// Set at the first base contact, so a later base contact does not run the countdown a second
+    /// time in parallel.
     /// </summary>
     public bool again;
     public static bool actives;
@@ -55,6 +55,7 @@ public class Reload71 : MonoBehaviour
         }
         if (col.gameObject.tag == "base" && !(again))
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             yield return new WaitForSeconds(1);

@@ -92,6 +92,7 @@ public class Reload80 : MonoBehaviour
 		bool flag2 = col.gameObject.tag == "base" && !again;
 		if (flag2)
 		{
+			again = true;
 			land = true;
 			((AutoSpriteBase)sprite).DoAnim("land");
 			yield return (object)new WaitForSeconds(1f);
@@ -102,8 +103,8 @@ public class Reload80 : MonoBehaviour
 			((AutoSpriteControlBase)countup3).Hide(true);
 			((AutoSpriteControlBase)countup2).Hide(true);
 			((AutoSpriteControlBase)countup1).Hide(true);
-			// again is set only after the first one-second wait, so another base contact during
-			// that second also starts a sequence.
+			// again is already set at the first base contact, so another base contact during that
+			// second starts no sequence.
 			again = true;
 			// The waits total 1 + 4×4 + 1 = 18 seconds of scaled time. countup5 to countup1 are
 			// shown one at a time, four seconds each.

@@ -72,9 +72,10 @@ public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Colli
 			panel.BringIn("lost menu");
 		}
 	    // Only collisions with an object tagged "base" start the countdown, and "again" blocks a
-	    // second one. "again" is set only after the first one-second wait.
+	    // second one. "again" is set as soon as the base is touched.
 	    if(col.gameObject.tag=="base"&&!again )
 		{
+			again=true;
 			
 
 			land=true;

@@ -55,6 +55,7 @@ public class Reload86 : UnityEngine.MonoBehaviour
         // contacts skip it.
         if (col.gameObject.tag == "base" && !this.again)
         {
+            this.again = true;
             Reload86.land = true;
             this.sprite.DoAnim("land");
             // The timing is 1 s, then four 4 s steps, then 1 s, so 18 s of game time pass before
@@ -67,7 +68,7 @@ public class Reload86 : UnityEngine.MonoBehaviour
             this.countup3.Hide(true);
             this.countup2.Hide(true);
             this.countup1.Hide(true);
-            // This is set after the first wait, so it blocks repeat runs only from this point on.
+            // This is already set at the first base contact, so it blocks every repeat run.
             this.again = true;
             yield return new UnityEngine.WaitForSeconds(4f);
             this.countup5.Hide(true);

@@ -60,10 +60,11 @@ public class Reload89 : MonoBehaviour
 
         if (col.gameObject.tag == "base")
         {
-            // The flag is set only after the first one-second wait. A second base contact within
-            // that second starts a second countdown.
+            // The flag is set as soon as the base is touched, so a second base contact starts no
+            // second countdown.
             if (!again)
             {
+            again = true;
 
             land = true;
             sprite.DoAnim("land");
@@ -77,8 +78,8 @@ public class Reload89 : MonoBehaviour
             countup3.Hide(true);
             countup2.Hide(true);
             countup1.Hide(true);
-            // Setting this here stops later base contacts from restarting the countdown. The flag
-            // is never cleared in this class.
+            // The flag, already set at the first base contact, stops later base contacts from
+            // restarting the countdown. It is never cleared in this class.
             again = true;
             yield return new WaitForSeconds(4);
             countup5.Hide(true);

@@ -56,6 +56,7 @@ public class Reload9 : MonoBehaviour
         {
             if (!again)
             {
+            again = true;
 
             // The static flag is set on the first frame of contact, before the one-second wait, so
             // other scripts see the landing immediately.
@@ -69,8 +70,8 @@ public class Reload9 : MonoBehaviour
             countup3.Hide(true);
             countup2.Hide(true);
             countup1.Hide(true);
-            // Set only after the first wait, so two base contacts in the first second each run
-            // their own countdown.
+            // Already set at the first base contact, so a second base contact runs no countdown of
+            // its own.
             again = true;
             yield return new WaitForSeconds(4);
             countup5.Hide(true);

@@ -51,10 +51,11 @@ public class Reload90 : MonoBehaviour
 
         }
 
-        // The again flag is only set after the first second, so repeated contact early can start
-        // parallel countdowns.
+        // The again flag is set at the first contact, so repeated contact early starts no parallel
+        // countdowns.
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             yield return new WaitForSeconds(1);

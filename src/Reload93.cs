@@ -51,9 +51,10 @@ public class Reload93 : MonoBehaviour
 			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
-		// The again flag is set only after the first one-second wait, so it does not cover that
-		// first second.
+		// The again flag is set as soon as the base is touched, so it also covers the first
+		// second.
 		if(((col.gameObject.tag == "base") && !(again))) {
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			// Total sequence is 1 + 4×4 + 1 = 18 scaled seconds before the height is judged.

@@ -49,9 +49,10 @@ public class Reload96 : MonoBehaviour
             ingamemenubackground.Hide(false);
             panel.BringIn("lost menu");
         }
-        // The again flag is set only after the first one-second wait, so it is false until then.
+        // The again flag is set as soon as the piece first lands on the base.
         if (col.gameObject.tag == "base"&&!again)
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             // WaitForSeconds counts scaled time, so a pause (timeScale 0) during the countdown

@@ -50,10 +50,11 @@ public class Reload26 : UnityEngine.MonoBehaviour
             panel.BringIn("lost menu");
         }
 
-        // "again" is only set after the first one-second wait. A second "base" hit within that
-        // second can therefore start another countdown.
+        // "again" is set as soon as the first "base" hit arrives, so a second hit starts no other
+        // countdown.
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
             ((AutoSpriteBase)sprite).DoAnim("land");
             // WaitForSeconds uses scaled time. If timeScale is already 0 from the early loss
@@ -66,8 +67,8 @@ public class Reload26 : UnityEngine.MonoBehaviour
             ((AutoSpriteControlBase)countup3).Hide(true);
             ((AutoSpriteControlBase)countup2).Hide(true);
             ((AutoSpriteControlBase)countup1).Hide(true);
-            // Set once the countdown is visible. From here on, later base collisions are ignored
-            // until the component is reset.
+            // Already set at the first base hit, so later base collisions are ignored until the
+            // component is reset.
             again = true;
             yield return new UnityEngine.WaitForSeconds(4f);
             ((AutoSpriteControlBase)countup5).Hide(true);

@@ -30,8 +30,8 @@ public class Reload27 : UnityEngine.MonoBehaviour
     public UnityEngine.AudioClip crowdoh;
     public UnityEngine.AudioClip sweep;
     /// <summary>
-    /// This is a coroutine per collision, and "again" guards against a repeated countdown only
-    /// after the first second.
+    /// This is a coroutine per collision, and "again" guards against a repeated countdown from
+    /// the first "base" hit on.
     /// </summary>
     public virtual IEnumerator OnCollisionEnter(UnityEngine.Collision col)
     {
@@ -47,10 +47,11 @@ public class Reload27 : UnityEngine.MonoBehaviour
             panel.BringIn("lost menu");
         }
 
-        // A second "base" hit within the first second can still start a parallel countdown,
-        // because "again" is not set yet.
+        // A second "base" hit within the first second starts no parallel countdown, because
+        // "again" is set at once.
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
             ((AutoSpriteBase)sprite).DoAnim("land");
             yield return new UnityEngine.WaitForSeconds(1f);
@@ -61,7 +62,7 @@ public class Reload27 : UnityEngine.MonoBehaviour
             ((AutoSpriteControlBase)countup3).Hide(true);
             ((AutoSpriteControlBase)countup2).Hide(true);
             ((AutoSpriteControlBase)countup1).Hide(true);
-            // From here on, later base collisions are ignored.
+            // Already set at the first base hit, so later base collisions are ignored.
             again = true;
             yield return new UnityEngine.WaitForSeconds(4f);
             ((AutoSpriteControlBase)countup5).Hide(true);

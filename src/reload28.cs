@@ -48,10 +48,11 @@ public class Reload28 : UnityEngine.MonoBehaviour
             panel.BringIn("lost menu");
         }
 
-        // "again" is set only after the first wait. Near-simultaneous base hits can run two
-        // countdowns.
+        // "again" is set at the first base hit, so near-simultaneous base hits run one
+        // countdown.
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
             ((AutoSpriteBase)sprite).DoAnim("land");
             yield return new UnityEngine.WaitForSeconds(1f);
@@ -62,7 +63,7 @@ public class Reload28 : UnityEngine.MonoBehaviour
             ((AutoSpriteControlBase)countup3).Hide(true);
             ((AutoSpriteControlBase)countup2).Hide(true);
             ((AutoSpriteControlBase)countup1).Hide(true);
-            // After this point, further base collisions do nothing.
+            // Already set at the first base hit, so further base collisions do nothing.
             again = true;
             yield return new UnityEngine.WaitForSeconds(4f);
             ((AutoSpriteControlBase)countup5).Hide(true);

@@ -44,6 +44,7 @@ public class Reload31 : MonoBehaviour {
 			panel.BringIn("lost menu");
 		}
 		if (col.gameObject.tag == "base" && !again){
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			// WaitForSeconds counts scaled time, so a timeScale of 0 set elsewhere stalls the
@@ -56,8 +57,8 @@ public class Reload31 : MonoBehaviour {
 			countup3.Hide(true);
 			countup2.Hide(true);
 			countup1.Hide(true);
-			// This is set only after the first wait, so for that first second another "base"
-			// contact still passes the guard.
+			// Already set at the first "base" contact, so no later contact passes the
+			// guard.
 			again = true;
 			yield return new WaitForSeconds(4);
 			countup5.Hide(true);

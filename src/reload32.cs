@@ -44,6 +44,7 @@ public class Reload32 : MonoBehaviour {
 			panel.BringIn("lost menu");
 		}
 		if (col.gameObject.tag == "base" && !again){
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			yield return new WaitForSeconds(1);
@@ -54,7 +55,7 @@ public class Reload32 : MonoBehaviour {
 			countup3.Hide(true);
 			countup2.Hide(true);
 			countup1.Hide(true);
-			// This is set after the first one-second wait, not at the moment of contact.
+			// This is already set at the moment of contact.
 			again = true;
 			yield return new WaitForSeconds(4);
 			countup5.Hide(true);

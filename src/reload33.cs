@@ -44,6 +44,7 @@ public class Reload33 : MonoBehaviour {
 			panel.BringIn("lost menu");
 		}
 		if (col.gameObject.tag == "base" && !again){
+			again = true;
 			land = true;
 			sprite.DoAnim("land");
 			// This uses scaled time, so the countdown stops while timeScale is 0.

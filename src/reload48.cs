@@ -75,10 +75,11 @@ public class Reload48 : MonoBehaviour
       panel.BringIn("lost menu");
     }
 
-    // The again flag, set after the first wait, keeps later base contacts from starting a second
-    // countdown; a contact within that first second can still start one.
+    // The again flag, set at the first base contact, keeps later base contacts from starting a
+    // second countdown.
     if (col.gameObject.tag == "base" && !again)
     {
+      again = true;
       land = true;
       sprite.DoAnim("land");
       // Scaled-time wait: about 18 seconds in all before the height is judged again, and never
@@ -91,7 +92,7 @@ public class Reload48 : MonoBehaviour
       countup3.Hide(true);
       countup2.Hide(true);
       countup1.Hide(true);
-      // Set only after the first wait, so a repeat base contact in that second is not blocked.
+      // Already set at the first base contact, so a repeat base contact is blocked.
       again = true;
       yield return new WaitForSeconds(4f);
       countup5.Hide(true);

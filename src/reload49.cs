@@ -74,6 +74,7 @@ public class Reload49 : MonoBehaviour
 
     if (col.gameObject.tag == "base" && !again)
     {
+      again = true;
       land = true;
       sprite.DoAnim("land");
       yield return new WaitForSeconds(1f);
@@ -84,7 +85,7 @@ public class Reload49 : MonoBehaviour
       countup3.Hide(true);
       countup2.Hide(true);
       countup1.Hide(true);
-      // again only blocks base contacts that arrive after the first wait.
+      // again was set at the first base contact, so it blocks every later one.
       again = true;
       yield return new WaitForSeconds(4f);
       countup5.Hide(true);

@@ -74,6 +74,7 @@ public class Reload5 : MonoBehaviour
 
     if (col.gameObject.tag == "base" && !again)
     {
+      again = true;
       land = true;
       sprite.DoAnim("land");
       yield return new WaitForSeconds(1f);
@@ -84,7 +85,7 @@ public class Reload5 : MonoBehaviour
       countup3.Hide(true);
       countup2.Hide(true);
       countup1.Hide(true);
-      // Set after the one-second wait, so an earlier second base hit can start another countdown.
+      // Already set at the first base hit, so a second base hit starts no other countdown.
       again = true;
       yield return new WaitForSeconds(4f);
       countup5.Hide(true);

@@ -95,6 +95,7 @@ public class Reload72 : MonoBehaviour
                 // case-sensitive.
                 if ( (col.gameObject.tag == "base") && !((bool)again) )
                 {
+                        again = true;
                         land = true;
                         sprite.DoAnim( "land" );
                         yield return new WaitForSeconds( 1f );
@@ -107,9 +108,9 @@ public class Reload72 : MonoBehaviour
                                 countup3.Hide( true );
                                 countup2.Hide( true );
                                 countup1.Hide( true );
-                                // Set after the first wait rather than before it, so a second
-                                // "base" contact within that first second still passes the check
-                                // and starts a parallel countdown.
+                                // Already set at the first "base" contact, so a second contact
+                                // within that first second fails the check and starts no
+                                // parallel countdown.
                                 again = true;
 
                         yield return new WaitForSeconds( 4f );

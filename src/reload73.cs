@@ -77,10 +77,11 @@ public class Reload73 : MonoBehaviour
                         panel.BringIn( "lost menu" );
                 }
 
-                // The again latch is set one second in, so repeated "base" contacts before then
-                // each start their own countdown.
+                // The again latch is set on the first "base" contact, so repeated contacts start no
+                // countdown of their own.
                 if ( (col.gameObject.tag == "base") && !((bool)again) )
                 {
+                        again = true;
                         land = true;
                         sprite.DoAnim( "land" );
                         yield return new WaitForSeconds( 1f );

@@ -74,10 +74,11 @@ public class Reload78 : MonoBehaviour
             panel.BringIn("lost menu");
         }
 
-        // The again flag is set only after the first one-second wait. A second base contact inside
-        // that second therefore starts another countdown alongside this one.
+        // The again flag is set as soon as the base is touched. A second base contact therefore
+        // starts no other countdown alongside this one.
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             // WaitForSeconds uses scaled time, so after the instant loss above sets timeScale to

@@ -74,6 +74,7 @@ public class Reload79 : MonoBehaviour
 
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             yield return new WaitForSeconds(1);
@@ -84,8 +85,8 @@ public class Reload79 : MonoBehaviour
             countup3.Hide(true);
             countup2.Hide(true);
             countup1.Hide(true);
-            // The guard is set a second after landing, so another base hit within that window can
-            // run a second countdown.
+            // The guard is already set at landing, so another base hit cannot run a second
+            // countdown.
             again = true;
             yield return new WaitForSeconds(4);
             countup5.Hide(true);

@@ -74,6 +74,7 @@ public class Reload8 : MonoBehaviour
 
         if (col.gameObject.tag == "base" && !again)
         {
+            again = true;
             land = true;
             sprite.DoAnim("land");
             // Waits use scaled time, so any earlier pause stops the countdown.
