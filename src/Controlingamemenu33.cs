@@ -31,6 +31,7 @@ public class Controlingamemenu33 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -589,25 +590,25 @@ public class Controlingamemenu33 : MonoBehaviour {
     }
 
     /// <summary>
-    /// Update restarts the countdown coroutines every frame while slow is set. Each stage only
-    /// advances once the previous stage's done flag is true, so the five steps show in order, one
-    /// second apart in scaled time. Many overlapping coroutine instances run; they all write the
-    /// same flags, so the result stays the same.
+    /// While slow is set, Update starts each countdown stage once; slowstep records the last one
+    /// started. Each stage only advances once the previous stage's done flag is true, so the five
+    /// steps show in order, one second apart in scaled time.
     /// </summary>
     public virtual void Update() {
         if (slow) {
-            StartCoroutine("slowss");
+            if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
             if (slo1done) {
-                StartCoroutine("slows2");
+                if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
                 if (slo2done) {
-                    StartCoroutine("slows3");
+                    if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
                     if (slo3done) {
-                        StartCoroutine("slows4");
-                        if (slo4done) StartCoroutine("slows5");
+                        if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
+                        if (slo4done) if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
                     }
                 }
             }
         }
+        else slowstep = 0;
 
         if (timing) StartCoroutine("timings");
     }

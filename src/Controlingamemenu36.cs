@@ -25,6 +25,7 @@ public class Controlingamemenu36 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -640,32 +641,34 @@ public void cheaters()
 }
 
 /// <summary>
-/// While a power-up is active, this starts a fresh coroutine instance every frame. The slo flags
-/// chain the countdown: a stage only starts once an instance of the stage before it has waited one
-/// second and set its flag. That gives five stages of about one second each at time scale 1.
+/// While slow is set, this starts each countdown stage once (slowstep records the last one started);
+/// timings is started every frame while timing is set. The slo flags chain the countdown: a stage
+/// only starts once the stage before it has waited one second and set its flag. That gives five
+/// stages of about one second each at time scale 1.
 /// </summary>
 public void Update()
 {
 	if (slow)
 	{
-		StartCoroutine("slowss");
+		if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 		if (slo1done)
 		{
-			StartCoroutine("slows2");
+			if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 			if (slo2done)
 			{
-				StartCoroutine("slows3");
+				if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 				if (slo3done)
 				{
-					StartCoroutine("slows4");
+					if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 					if (slo4done)
 					{
-						StartCoroutine("slows5");
+						if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 					}
 				}
 			}
 		}
 	}
+	else { slowstep = 0; }
 	// timings is started every frame until one instance clears timing.
 	if (timing)
 	{

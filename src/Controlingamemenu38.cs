@@ -36,6 +36,7 @@ public class Controlingamemenu38 : MonoBehaviour
 	public bool slo2done; 
 	public bool slo3done; 
 	public bool slo4done; 
+	private int slowstep;
 	
 	/// <summary>
 	/// Count of power-ups taken this run; quick opens only while it is below 2.
@@ -718,22 +719,23 @@ public class Controlingamemenu38 : MonoBehaviour
 	// down to 1 over about five seconds.
 	if(slow)
 	{ 
-		StartCoroutine("slowss");
+		if(slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 	if(slo1done)
 	{
-		StartCoroutine("slows2");
+		if(slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 		if(slo2done)
 		{
-			StartCoroutine("slows3");
+			if(slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 				if(slo3done)
 				{
-					StartCoroutine("slows4");
+					if(slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 					if(slo4done)
-						StartCoroutine("slows5");
+						if(slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 				}
 		}	
 	}
 	}
+	else slowstep = 0;
 	
 	
 	// The timing flag is set by timemachines and cleared inside timings, so the freeze is ended

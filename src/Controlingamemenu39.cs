@@ -12,8 +12,8 @@ public class Controlingamemenu39 : MonoBehaviour {
     public UIButton slowmotion;
     public UIButton timemachine;
     /// <summary>
-    /// Static, so these flags outlive a scene load. Every exit handler resets cheating, but slow
-    /// and timing are cleared only when their own coroutines finish.
+    /// Static, so these flags outlive a scene load. Every exit handler resets cheating; slow and
+    /// timing are cleared when their own coroutines finish, and slow also when the level starts.
     /// </summary>
     public static bool slow=false;
     public static bool timing=false;
@@ -29,6 +29,7 @@ public class Controlingamemenu39 : MonoBehaviour {
     public bool slo2done=false;
     public bool slo3done=false;
     public bool slo4done=false;
+    private int slowstep=0;
     /// <summary>
     /// Counts power-ups spent since the level was last left or restarted. quick opens the panel
     /// only while this is below 2, so at most two uses go through that path. Every exit handler
@@ -615,23 +616,24 @@ public class Controlingamemenu39 : MonoBehaviour {
     }
     // Update is called once per frame
     public virtual void Update () {
-        // Runs every frame while a flag is set, so a new copy of each coroutine starts each frame.
-        // Each later stage starts only once the previous stage's done flag is true. StartCoroutine
+        // Runs every frame while a flag is set. Each slow-motion stage starts once (slowstep records
+        // the last one started), and only once the previous stage's done flag is true. StartCoroutine
         // by string needs an IEnumerator method with exactly that name.
         if (slow)
         {
-            StartCoroutine("slowss");
+            if (slowstep==0) { slowstep=1; StartCoroutine("slowss"); }
         if (slo1done)
         {
-            StartCoroutine("slows2");
+            if (slowstep==1) { slowstep=2; StartCoroutine("slows2"); }
         if (slo2done)
         {
-            StartCoroutine("slows3");
+            if (slowstep==2) { slowstep=3; StartCoroutine("slows3"); }
         if (slo3done)
         {
-            StartCoroutine("slows4");
+            if (slowstep==3) { slowstep=4; StartCoroutine("slows4"); }
         if (slo4done)
-        StartCoroutine("slows5");}}}}
+        if (slowstep==4) { slowstep=5; StartCoroutine("slows5"); }}}}}
+        else slowstep=0;
         // Also restarted every frame. The first copy to finish clears timing and restores speed 5.
         if (timing)
         StartCoroutine("timings");

@@ -25,6 +25,7 @@ public class Controlingamemenu43 : UnityEngine.MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -577,26 +578,28 @@ public class Controlingamemenu43 : UnityEngine.MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Coroutines are started by name on every frame while slow or timing is true, not once. Each
-	/// later slow stage starts only after the stage before it has set its done flag, so the
-	/// indicators step down at one-second intervals.
+	/// Coroutines are started by name: timings on every frame while timing is true, each slow stage
+	/// once while slow is true (slowstep records the last one started). Each later slow stage starts
+	/// only after the stage before it has set its done flag, so the indicators step down at
+	/// one-second intervals.
 	/// </summary>
 	public virtual void Update() {
 		if(slow == true) {
-			StartCoroutine("slowss");
+			if(slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if(slo1done == true) {
-				StartCoroutine("slows2");
+				if(slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if(slo2done == true) {
-					StartCoroutine("slows3");
+					if(slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if(slo3done == true) {
-						StartCoroutine("slows4");
+						if(slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if(slo4done == true) {
-							StartCoroutine("slows5");
+							if(slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
+		else { slowstep = 0; }
 		if(timing == true) {
 			StartCoroutine("timings");
 		}

@@ -25,6 +25,7 @@ public class Controlingamemenu44 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -608,36 +609,35 @@ public class Controlingamemenu44 : MonoBehaviour {
 	
 	/// <summary>
 	/// Drives the slow-motion countdown as a chain of flags: slo1done through slo4done open each
-	/// stage in turn. All five stages start anew every frame until slows5 clears slow and the four
-	/// flags.
+	/// stage in turn. Each stage is started once (slowstep records the last one started) until
+	/// slows5 clears slow and the four flags.
 	/// </summary>
 	void Update () {
 		if (slow == true) {
-			StartCoroutine (slowss ());
+			if (slowstep == 0) { slowstep = 1; StartCoroutine (slowss ()); }
 			if (slo1done == true) {
-				StartCoroutine (slows2 ());
+				if (slowstep == 1) { slowstep = 2; StartCoroutine (slows2 ()); }
 				if (slo2done == true) {
-					StartCoroutine (slows3 ());
+					if (slowstep == 2) { slowstep = 3; StartCoroutine (slows3 ()); }
 					if (slo3done == true) {
-						StartCoroutine (slows4  ());
+						if (slowstep == 3) { slowstep = 4; StartCoroutine (slows4  ()); }
 						if (slo4done == true) {
-							StartCoroutine (slows5 ());
+							if (slowstep == 4) { slowstep = 5; StartCoroutine (slows5 ()); }
 						}
 					}
 				}
 			}
 		}
-		// Like the slow chain, this starts a new timings coroutine every frame until one of them
-		// clears timing.
+		else { slowstep = 0; }
+		// This starts a new timings coroutine every frame until one of them clears timing.
 		if (timing == true) {
 			StartCoroutine (timings ());
 		}
 	}
 	
 	/// <summary>
-	/// Runs again on every frame while slow is set, because Update restarts it each frame; after
-	/// about one second of game time slo1done becomes true and the next stage begins. Each later
-	/// stage starts the same way, so several copies of each coroutine run at once.
+	/// Started once by Update when slow is set; after about one second of game time slo1done
+	/// becomes true and the next stage begins. Each later stage starts the same way.
 	/// </summary>
 	IEnumerator slowss () {
 		edestroybox.Hide (false);

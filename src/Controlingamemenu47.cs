@@ -28,6 +28,7 @@ public class Controlingamemenu47 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -360,14 +361,15 @@ public class Controlingamemenu47 : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Update starts these coroutines again on every frame while the flags hold. Each later stage
-	/// starts only after the stage before it has set its done flag, which gives the order five,
-	/// four, three, two, one.
+	/// Update starts each of these stages once while slow holds (slowstep records the last one
+	/// started). Each later stage starts only after the stage before it has set its done flag,
+	/// which gives the order five, four, three, two, one.
 	/// </summary>
 	public void Update() {
 		// While slow motion runs, step through the countdown coroutines as each stage
 		// finishes; while the time machine runs, start the coroutine that ends it.
-			if (slow) {StartCoroutine("slowss");if(slo1done) {StartCoroutine("slows2");if(slo2done) {StartCoroutine("slows3");if(slo3done) {StartCoroutine("slows4");if(slo4done) StartCoroutine("slows5");}}}}
+			if (slow) {if(slowstep==0) {slowstep=1;StartCoroutine("slowss");}if(slo1done) {if(slowstep==1) {slowstep=2;StartCoroutine("slows2");}if(slo2done) {if(slowstep==2) {slowstep=3;StartCoroutine("slows3");}if(slo3done) {if(slowstep==3) {slowstep=4;StartCoroutine("slows4");}if(slo4done) if(slowstep==4) {slowstep=5;StartCoroutine("slows5");}}}}}
+			else slowstep=0;
 			// timings clears timing, which stops further starts once the effect ends.
 			if (timing) StartCoroutine("timings");
 	}

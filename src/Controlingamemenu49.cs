@@ -27,6 +27,7 @@ public bool slo1done;
 public bool slo2done;
 public bool slo3done;
 public bool slo4done;
+private int slowstep;
 /// <summary>
 /// Number of power-ups spent in this attempt. quick only opens the power-up panel while it is below
 /// 2. Every exit path resets it to 0.
@@ -567,26 +568,28 @@ used++;
 EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 }
 /// <summary>
-/// Runs every frame, so while slow or timing is true the coroutine is started again each frame.
-/// Each countdown stage starts only after the previous stage's done flag is set. WaitForSeconds
+/// Runs every frame. While timing is true timings is started again each frame; while slow is true
+/// each countdown stage is started once (slowstep records the last one started), and only after
+/// the previous stage's done flag is set. WaitForSeconds
 /// counts scaled time, so each "second" runs at the current timeScale.
 /// </summary>
 public virtual void Update(){
 if(slow){
-StartCoroutine("slowss");
+if(slowstep==0) { slowstep=1; StartCoroutine("slowss"); }
 if(slo1done){
-StartCoroutine("slows2");
+if(slowstep==1) { slowstep=2; StartCoroutine("slows2"); }
 if(slo2done){
-StartCoroutine("slows3");
+if(slowstep==2) { slowstep=3; StartCoroutine("slows3"); }
 if(slo3done){
-StartCoroutine("slows4");
+if(slowstep==3) { slowstep=4; StartCoroutine("slows4"); }
 if(slo4done){
-StartCoroutine("slows5");
+if(slowstep==4) { slowstep=5; StartCoroutine("slows5"); }
 }
 }
 }
 }
 }
+else { slowstep=0; }
 // timing stays true until a timings coroutine finishes and clears it.
 if(timing){
 StartCoroutine("timings");

@@ -26,6 +26,7 @@ public class Controlingamemenu50 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -633,30 +634,31 @@ public class Controlingamemenu50 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Runs every frame while a power-up is active, so each StartCoroutine call here starts a fresh
-	/// copy every frame, and copies keep running after their flag is set. The slo1done..slo4done
-	/// flags chain the five one-second countdown steps: step N+1 only starts once step N has set
-	/// its flag, giving about five seconds before slows5 clears slow and the flags.
+	/// Runs every frame while a power-up is active. Each countdown step is started once per slow
+	/// motion (slowstep records the last one started). The slo1done..slo4done flags chain the five
+	/// one-second countdown steps: step N+1 only starts once step N has set its flag, giving about
+	/// five seconds before slows5 clears slow and the flags.
 	/// </summary>
 	public virtual void Update (){
 		if(slow)
 		{
-			StartCoroutine("slowss");
+			if(slowstep==0) { slowstep=1; StartCoroutine("slowss"); }
 			if(slo1done)
 			{
-				StartCoroutine("slows2");
+				if(slowstep==1) { slowstep=2; StartCoroutine("slows2"); }
 				if(slo2done)
 				{
-					StartCoroutine("slows3");
+					if(slowstep==2) { slowstep=3; StartCoroutine("slows3"); }
 					if(slo3done)
 					{
-						StartCoroutine("slows4");
+						if(slowstep==3) { slowstep=4; StartCoroutine("slows4"); }
 						if(slo4done)
-						StartCoroutine("slows5");
+						if(slowstep==4) { slowstep=5; StartCoroutine("slows5"); }
 					}
 				}
 			}
 		}
+		else slowstep=0;
 		if(timing)	
 		{
 		StartCoroutine("timings");

@@ -39,6 +39,7 @@ public class Controlingamemenu57 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	/// <summary>
 	/// Count of power-ups spent in this run. quick stops opening the power-up panel once it reaches
 	/// 2, and every level exit resets it to 0.
@@ -644,9 +645,9 @@ public class Controlingamemenu57 : MonoBehaviour {
 		EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 	}
 	/// <summary>
-	/// StartCoroutine by name is called on every frame while a flag holds, so several copies of a
-	/// stage can be running together. The slo flags only decide how far down the chain new copies
-	/// start.
+	/// While slow holds, each stage is started once (slowstep records the last one started); the
+	/// slo flags decide when the next stage starts. timings is started on every frame while timing
+	/// holds.
 	/// </summary>
 	public virtual void Update()
 	{
@@ -654,24 +655,25 @@ public class Controlingamemenu57 : MonoBehaviour {
 		{
 			// At timeScale 1, each stage's WaitForSeconds(1) is one real second, so the five icons
 			// step down over about five seconds.
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done)
 						{
-							StartCoroutine("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
+		else { slowstep = 0; }
 		if (Controlingamemenu57.timing)
 		{
 			StartCoroutine("timings");
