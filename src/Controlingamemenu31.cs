@@ -784,6 +784,7 @@ timing=false;;
 }
 public virtual void  Start ()
 {
+slow=false;
 // The goal panel only appears on entry when displaythegoal is set. ConfirmGoal() clears it, so a
 // plain restart through playagain(), which never sets it, goes straight into play.
 if(((bool)displaythegoal))

@@ -938,6 +938,7 @@ public class Controlingamemenu32 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        slow = false;
         if (displaythegoal)
         {
             ingamemenubackground.Hide(false);

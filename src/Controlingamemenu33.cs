@@ -782,6 +782,7 @@ public class Controlingamemenu33 : MonoBehaviour {
     /// by a navigation method or by level 33's own reset.
     /// </summary>
     public virtual void Start() {
+        slow = false;
         if (displaythegoal) {
             ingamemenubackground.Hide(false);
             panel.BringIn("primary goals");

@@ -890,6 +890,7 @@ public class Controlingamemenu34 : MonoBehaviour
 
     public virtual void Start()
     {
+        Controlingamemenu34.slow = false;
         // displaythegoal is true when the level is entered from a menu or from the previous level.
         // ConfirmGoal turns it off, so a restart from playagain goes straight into play.
         if (Controlingamemenu34.displaythegoal)

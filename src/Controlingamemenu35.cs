@@ -897,6 +897,7 @@ public class Controlingamemenu35 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        slow = false;
         if (displaythegoal)
         {
             ingamemenubackground.Hide(false);

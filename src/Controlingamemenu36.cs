@@ -864,6 +864,7 @@ public IEnumerator timings()
 /// </summary>
 public void Start()
 {
+	slow = false;
 	if (displaythegoal)
 	{
 		ingamemenubackground.Hide(false);

@@ -908,6 +908,7 @@ public virtual IEnumerator timings (){
 /// behind the menu background.
 /// </summary>
 public virtual void Start (){
+		slow = false;
 		if (displaythegoal) {
 				ingamemenubackground.Hide(false);
 				panel.BringIn("primary goals");

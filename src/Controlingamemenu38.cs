@@ -947,6 +947,7 @@ public class Controlingamemenu38 : MonoBehaviour
 	/// The goal panel is shown on load only when the previous screen set displaythegoal.
 	/// </summary>
 	public virtual void Start(){
+        slow = false;
         if (displaythegoal)
         {
             ingamemenubackground.Hide(false); 

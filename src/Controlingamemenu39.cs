@@ -810,6 +810,7 @@ public class Controlingamemenu39 : MonoBehaviour {
     /// on the goal panel.
     /// </summary>
     public virtual void Start (){
+        slow=false;
         if (displaythegoal)
         {
         ingamemenubackground.Hide(false);

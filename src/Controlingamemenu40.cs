@@ -943,6 +943,7 @@ public class Controlingamemenu40 : MonoBehaviour {
 	/// goals" panel over the background before play starts.
 	/// </summary>
 	public void Start(){
+		slow=false;
 		if(displaythegoal==true){
 			ingamemenubackground.Hide(false);
 			panel.BringIn("primary goals");

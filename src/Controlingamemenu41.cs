@@ -976,6 +976,7 @@ public class Controlingamemenu41 : MonoBehaviour {
 	/// level opens on the goal panel.
 	/// </summary>
 	public virtual void  Start () {
+		slow=false;
 		if(displaythegoal){
 			ingamemenubackground.Hide(false);
 			panel.BringIn("primary goals");

@@ -823,6 +823,7 @@ timing = false;
 /// </summary>
 public virtual void Start()
 {
+slow = false;
 if (displaythegoal)
 {
 ingamemenubackground.Hide(false);

@@ -772,6 +772,7 @@ public class Controlingamemenu43 : UnityEngine.MonoBehaviour {
 	/// goal panel shows on entry and is skipped on a retry after the goal was confirmed.
 	/// </summary>
 	public virtual void Start() {
+		slow = false;
 		if(displaythegoal == true) {
 			(ingamemenubackground as AutoSpriteControlBase).Hide(false);
 			(panel as UIPanelManager).BringIn("primary goals");

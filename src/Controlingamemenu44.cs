@@ -802,6 +802,7 @@ public class Controlingamemenu44 : MonoBehaviour {
 	/// the first load after one of them and not after ConfirmGoal.
 	/// </summary>
 	void Start () {
+		slow = false;
 		if (displaythegoal == true) {
 			ingamemenubackground.Hide (false);
 			panel.BringIn ("primary goals");

@@ -816,6 +816,7 @@ public class Controlingamemenu45 : MonoBehaviour {
 	/// flag, so it appears once per entry.
 	/// </summary>
 	public void Start () {
+		slow = false;
 		if (displaythegoal == true) {
 			ingamemenubackground.Hide (false);
 			panel.BringIn ("primary goals");

@@ -1054,6 +1054,7 @@ public class Controlingamemenu46 : MonoBehaviour {
 	
 	// Use this for initialization
 	public void Start () {
+		slow = false;
 		// The static flag decides whether a freshly loaded scene opens on the goal panel.
 		if (displaythegoal) {
 			ingamemenubackground.Hide (false);

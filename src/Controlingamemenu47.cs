@@ -451,6 +451,7 @@ public class Controlingamemenu47 : MonoBehaviour
 	/// levelselect, GoToMainMenu or nextlevel in the previous level.
 	/// </summary>
 	public void Start() {
+		slow = false;
 		// On entry, if the goal display is armed (displaythegoal==true), show the primary
 		// goal panel and the full-screen in-game menu background.
 		if (displaythegoal) {ingamemenubackground.Hide(false);panel.BringIn("primary goals");}

@@ -866,6 +866,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	/// </summary>
 	void Start()
 	{
+	slow=false;
 	if(displaythegoal)
 	{
 	ingamemenubackground.Hide(false);

@@ -755,6 +755,7 @@ public static bool rockon;
 /// displaythegoal true.
 /// </summary>
 public virtual void Start(){
+slow=false;
 if(displaythegoal){
 ingamemenubackground.Hide(false);
 panel.BringIn("primary goals");

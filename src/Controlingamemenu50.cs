@@ -849,6 +849,7 @@ public class Controlingamemenu50 : MonoBehaviour {
 	/// methods, which set it true.
 	/// </summary>
 	public virtual void Start (){
+		slow=false;
 		if(displaythegoal)
 		{
 		 ingamemenubackground.Hide(false);

@@ -914,6 +914,7 @@ public class Controlingamemenu51 : MonoBehaviour
 	/// </summary>
 	virtual public void Start()
 	{
+		slow = false;
 		if (displaythegoal)
 		{
 			ingamemenubackground.Hide(false);

@@ -786,6 +786,7 @@ public class Controlingamemenu52 : MonoBehaviour {
 	/// been acknowledged since the last exit.
 	/// </summary>
 	public void Start () {
+		slow = false;
 		if (displaythegoal) {
 			ingamemenubackground.Hide(false);
 		}

@@ -918,6 +918,7 @@ public class Controlingamemenu53 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		slow = false;
 		if (displaythegoal)
 		{
 			ingamemenubackground.Hide(false);

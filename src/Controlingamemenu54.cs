@@ -820,6 +820,7 @@ public class Controlingamemenu54 : MonoBehaviour
 	/// </summary>
 	public virtual void Start ()
 	 {
+		slow = false;
 		if (displaythegoal) {
 			ingamemenubackground.Hide (false);
 			panel.BringIn ("primary goals");

@@ -964,6 +964,7 @@ public virtual IEnumerator timings()
 /// </summary>
 public virtual void Start()
     {
+    slow = false;
     if(displaythegoal){
     ingamemenubackground.Hide(false);
     panel.BringIn("primary goals");

@@ -867,6 +867,7 @@ public class Controlingamemenu57 : MonoBehaviour {
 	/// </summary>
 	public virtual void Start()
 	{
+		Controlingamemenu57.slow = false;
 		if (Controlingamemenu57.displaythegoal)
 		{
 			ingamemenubackground.Hide(false);

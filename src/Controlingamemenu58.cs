@@ -928,6 +928,7 @@ public class Controlingamemenu58 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		Controlingamemenu58.slow = false;
 		if (Controlingamemenu58.displaythegoal)
 		{
 			ingamemenubackground.Hide(false);

@@ -824,6 +824,7 @@ public virtual IEnumerator  slows5 (){
 	   /// loaded this one.
 	   /// </summary>
 	   public virtual void Start () {
+	 slow=false;
 	 if(displaythegoal)
 	 {
 	    ingamemenubackground.Hide(false);

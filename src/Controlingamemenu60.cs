@@ -1157,6 +1157,7 @@ public IEnumerator timings(){
 /// </summary>
 public void Start()
 {
+slow = false;
 
 if(displaythegoal == true)
 {
