@@ -35,6 +35,7 @@ using UnityEngine;
         public bool slo2done;
         public bool slo3done;
         public bool slo4done;
+        private int slowstep;
         /// <summary>
         /// Number of power-ups used in the current attempt. quick() refuses to open the power-up
         /// panel once this reaches 2. Only the level-loading methods reset it to 0.
@@ -712,9 +713,8 @@ using UnityEngine;
         }
 
         /// <summary>
-        /// While slow is true, Update starts the countdown coroutines again every frame. The chain
-        /// moves on only once a stage's done flag is set, which happens one second after that stage
-        /// first runs. So stage n+1 starts only after stage n has waited its second.
+        /// While slow is true, Update starts each countdown coroutine once. The chain moves on only
+        /// once a stage's done flag is set, which happens one second after that stage starts. So stage n+1 starts only after stage n has waited its second.
         /// </summary>
         public virtual void Update()
         {
@@ -723,24 +723,25 @@ using UnityEngine;
                 // WaitForSeconds counts scaled time. At the slow-motion scale of 1 each stage
                 // lasts about one real second, giving about five seconds from indicator 5 down to
                 // 1.
-                StartCoroutine("slowss");
+                if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
                 if (slo1done)
                 {
-                    StartCoroutine("slows2");
+                    if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
                     if (slo2done)
                     {
-                        StartCoroutine("slows3");
+                        if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
                         if (slo3done)
                         {
-                            StartCoroutine("slows4");
+                            if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
                             if (slo4done)
                             {
-                                StartCoroutine("slows5");
+                                if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
                             }
                         }
                     }
                 }
             }
+            else { slowstep = 0; }
 
             // timings() is started every frame that timing is true. Whichever copy finishes first
             // clears timing and restores speed.

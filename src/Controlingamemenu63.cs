@@ -23,6 +23,7 @@ public bool slo1done;
 public bool slo2done;
 public bool slo3done;
 public bool slo4done;
+private int slowstep;
 public static int used;
 public UIButton ingamemenubackground;
 public static bool rockon;
@@ -624,30 +625,30 @@ EasySave.saveInt ( numbers.cheatnum, "calnenor/other/cheat.er" ) ;
 public virtual  void  Update (  )  {
 if ( slow == true )
 {
-StartCoroutine ( "slowss" ) ;
+if ( slowstep == 0 ) { slowstep = 1; StartCoroutine ( "slowss" ) ; }
 if ( slo1done == true )
 {
-StartCoroutine ( "slows2" ) ;
+if ( slowstep == 1 ) { slowstep = 2; StartCoroutine ( "slows2" ) ; }
 if ( slo2done == true )
 {
-StartCoroutine ( "slows3" ) ;
+if ( slowstep == 2 ) { slowstep = 3; StartCoroutine ( "slows3" ) ; }
 if ( slo3done == true )
 {
-StartCoroutine ( "slows4" ) ;
+if ( slowstep == 3 ) { slowstep = 4; StartCoroutine ( "slows4" ) ; }
 if ( slo4done == true )
-StartCoroutine ( "slows5" ) ;
+if ( slowstep == 4 ) { slowstep = 5; StartCoroutine ( "slows5" ) ; }
 }
 }
 }
 }
+else slowstep = 0;
 if ( timing == true )
 StartCoroutine ( "timings" ) ;
 }
 
 /// <summary>
-/// The countdown is five one-second stages started from Update while slow is true; because Update
-/// calls StartCoroutine every frame, each stage is started many times, and the sloNdone flags only
-/// gate when the next stage may begin. Stages run on scaled time, so at timeScale 1 each wait is
+/// The countdown is five one-second stages started from Update while slow is true; Update starts
+/// each stage once, and the sloNdone flags gate when the next stage may begin. Stages run on scaled time, so at timeScale 1 each wait is
 /// about one real second.
 /// </summary>
 public virtual  System.Collections.IEnumerator  slowss (  )  {

@@ -30,6 +30,7 @@ public class Controlingamemenu64 : UnityEngine.MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	/// <summary>
 	/// Counts the power-ups used in this run of the level, and quick allows opening the panel only
 	/// while it is below 2.
@@ -561,9 +562,9 @@ public class Controlingamemenu64 : UnityEngine.MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs every frame, and StartCoroutine by name starts a new instance on every call. While slow
-	/// is true, slowss is restarted each frame, and each later step starts once the flag of the
-	/// step before it is set. The countdown therefore advances through the slo1done to slo4done
+	/// Runs every frame, and StartCoroutine by name starts a new instance on every call, so slowstep
+	/// starts each step once. While slow is true, slowss starts first, and each later step starts
+	/// once the flag of the step before it is set. The countdown therefore advances through the slo1done to slo4done
 	/// flags, not through a single coroutine.
 	/// </summary>
 	public virtual void  Update()
@@ -572,24 +573,25 @@ public class Controlingamemenu64 : UnityEngine.MonoBehaviour
 		// next slow motion then starts again from the first indicator.
 		if (Controlingamemenu64.slow)
 		{
-			this .StartCoroutine("slowss");
+			if (this .slowstep == 0) { this .slowstep = 1; this .StartCoroutine("slowss"); }
 			if (this .slo1done)
 			{
-				this .StartCoroutine("slows2");
+				if (this .slowstep == 1) { this .slowstep = 2; this .StartCoroutine("slows2"); }
 				if (this .slo2done)
 				{
-					this .StartCoroutine("slows3");
+					if (this .slowstep == 2) { this .slowstep = 3; this .StartCoroutine("slows3"); }
 					if (this .slo3done)
 					{
-						this .StartCoroutine("slows4");
+						if (this .slowstep == 3) { this .slowstep = 4; this .StartCoroutine("slows4"); }
 						if (this .slo4done)
 						{
-							this .StartCoroutine("slows5");
+							if (this .slowstep == 4) { this .slowstep = 5; this .StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
+		else { this .slowstep = 0; }
 		// Started every frame while timing is true. The timing flag is cleared only from inside
 		// timings, once its wait has ended.
 		if (Controlingamemenu64.timing)

@@ -29,6 +29,7 @@ public class Controlingamemenu66 : MonoBehaviour
 	public bool slo2done = false;
 	public bool slo3done = false;
 	public bool slo4done = false;
+	private int slowstep = 0;
 	/// <summary>
 	/// Power-ups spent in the current attempt. quick opens the power-up panel only while this is
 	/// below 2, and every exit resets it to 0.
@@ -627,31 +628,31 @@ public class Controlingamemenu66 : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The countdown is driven by flags instead of a single coroutine. While slow is set, a new
-	/// slowss starts every frame. Each finished step sets its slo flag, which lets the next step
-	/// start on the following frames. The first copy of slows5 to finish clears slow and all the
-	/// flags, which stops the chain.
+	/// The countdown is driven by flags instead of a single coroutine. While slow is set, each step
+	/// starts once. Each finished step sets its slo flag, which lets the next step start on the
+	/// following frame. slows5 clears slow and all the flags, which stops the chain.
 	/// </summary>
 	public void Update ()
 	{
 		if (slow == true) {
-			StartCoroutine ("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine ("slowss"); }
 			
 			if (slo1done == true) {
-				StartCoroutine ("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine ("slows2"); }
 				
 				if (slo2done == true) {
-					StartCoroutine ("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine ("slows3"); }
 					
 					if (slo3done == true) {
-						StartCoroutine ("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine ("slows4"); }
 						
 						if (slo4done == true)
-							StartCoroutine ("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine ("slows5"); }
 					}
 				}
 			}
 		}
+		else slowstep = 0;
 		
 		// While timing is set, a new timings coroutine starts every frame. The first one to finish
 		// clears timing and restores the speed.

@@ -620,32 +620,33 @@ public class Controlingamemenu68 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs every frame. While slow is set, a new slowss is started each frame. Each later stage
-	/// starts only once the flag of the stage before it is true, and each flag is set after a
+	/// Runs every frame. While slow is set, each stage is started once: slowss first, and each later
+	/// stage only once the flag of the stage before it is true, and each flag is set after a
 	/// 1-second wait. At scale 1, the five icons therefore step down about once per real second.
 	/// </summary>
 	public virtual void Update()
 	{
 		if (Controlingamemenu68.slow)
 		{
-			this.StartCoroutine("slowss");
+			if (this.slowstep == 0) { this.slowstep = 1; this.StartCoroutine("slowss"); }
 			if (this.slo1done)
 			{
-				this.StartCoroutine("slows2");
+				if (this.slowstep == 1) { this.slowstep = 2; this.StartCoroutine("slows2"); }
 				if (this.slo2done)
 				{
-					this.StartCoroutine("slows3");
+					if (this.slowstep == 2) { this.slowstep = 3; this.StartCoroutine("slows3"); }
 					if (this.slo3done)
 					{
-						this.StartCoroutine("slows4");
+						if (this.slowstep == 3) { this.slowstep = 4; this.StartCoroutine("slows4"); }
 						if (this.slo4done)
 						{
-							this.StartCoroutine("slows5");
+							if (this.slowstep == 4) { this.slowstep = 5; this.StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
+		else { this.slowstep = 0; }
 		// Started every frame while timing is set. The first coroutine to finish clears timing,
 		// which stops new starts.
 		if (Controlingamemenu68.timing)
@@ -1049,6 +1050,7 @@ public class Controlingamemenu68 : MonoBehaviour
 	public bool slo3done;
 
 	public bool slo4done;
+	private int slowstep;
 
 	/// <summary>
 	/// Number of power-ups used in the current attempt. quick stops at 2.

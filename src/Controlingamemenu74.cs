@@ -36,6 +36,7 @@ public class Controlingamemenu74:MonoBehaviour
 	public bool slo2done=false;
 	public bool slo3done=false;
 	public bool slo4done=false;
+	private int slowstep=0;
 	/// <summary>
 	/// Power-ups spent in this level. quick refuses to open the menu once this reaches 2, and each
 	/// scene-loading method sets it back to 0.
@@ -644,29 +645,30 @@ public class Controlingamemenu74:MonoBehaviour
 	}
 	/// <summary>
 	/// Slow-motion countdown chain. Each stage sets its done flag after a one-second wait, which
-	/// unlocks the next stage on a later frame. Coroutines start again every frame while their
-	/// flags hold, so all five stages share the same indicators.
+	/// unlocks the next stage on a later frame. Each stage coroutine is started once per slow
+	/// motion.
 	/// </summary>
 	public virtual void Update()
 	{
 		if(slow==true)
 		{
-			StartCoroutine("slowss");
+			if(slowstep==0) { slowstep=1; StartCoroutine("slowss"); }
 			if(slo1done==true)
 			{
-				StartCoroutine("slows2");
+				if(slowstep==1) { slowstep=2; StartCoroutine("slows2"); }
 				if(slo2done==true)
 				{
-					StartCoroutine("slows3");
+					if(slowstep==2) { slowstep=3; StartCoroutine("slows3"); }
 					if(slo3done==true)
 					{
-						StartCoroutine("slows4");
+						if(slowstep==3) { slowstep=4; StartCoroutine("slows4"); }
 						if(slo4done==true)
-						StartCoroutine("slows5");
+						if(slowstep==4) { slowstep=5; StartCoroutine("slows5"); }
 					}
 				}
 			}
 		}
+		else slowstep=0;
 		if(timing==true)
 		StartCoroutine("timings");
 	}

@@ -34,6 +34,7 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
     public bool slo2done;
     public bool slo3done;
     public bool slo4done;
+    private int slowstep;
     /// <summary>
     /// used counts the power-ups spent in the current attempt. quick opens the panel only while it
     /// is below 2.
@@ -853,33 +854,33 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// Update runs every frame and calls StartCoroutine each time the flags allow, so stage
-    /// coroutines may be started many times over; the sloNdone flags only decide which later stage
-    /// is allowed to begin. While slow is set, the chain moves from slowss through slows5, one
+    /// Update runs every frame and starts each stage coroutine once, when the flags allow; the
+    /// sloNdone flags decide which later stage is allowed to begin. While slow is set, the chain moves from slowss through slows5, one
     /// stage per second.
     /// </summary>
     public virtual void  Update()
     {
         if (slow)
         {
-            StartCoroutine("slowss");
+            if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
             if (slo1done)
             {
-                StartCoroutine("slows2");
+                if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
                 if (slo2done)
                 {
-                    StartCoroutine("slows3");
+                    if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
                     if (slo3done)
                     {
-                        StartCoroutine("slows4");
+                        if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
                         if (slo4done)
                         {
-                            StartCoroutine("slows5");
+                            if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
                         }
                     }
                 }
             }
         }
+        else { slowstep = 0; }
         if (timing)
         {
             StartCoroutine("timings");

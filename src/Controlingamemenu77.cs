@@ -62,6 +62,7 @@ public class Controlingamemenu77 : MonoBehaviour
     public bool slo3done;
 
     public bool slo4done;
+    private int slowstep;
 
     /// <summary>
     /// Number of power-ups used in the current level. It is capped at 2 by quick.
@@ -696,28 +697,29 @@ public class Controlingamemenu77 : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        // StartCoroutine is called on every frame that slow is true, not just once. Each stage
-        // relies on its done flag to move the sequence forward.
+        // Each stage is started once while slow is true (slowstep). Each stage relies on its done
+        // flag to move the sequence forward.
         if (global::Controlingamemenu77.slow)
         {
-            this.StartCoroutine("slowss");
+            if (this.slowstep == 0) { this.slowstep = 1; this.StartCoroutine("slowss"); }
             if (this.slo1done)
             {
-                this.StartCoroutine("slows2");
+                if (this.slowstep == 1) { this.slowstep = 2; this.StartCoroutine("slows2"); }
                 if (this.slo2done)
                 {
-                    this.StartCoroutine("slows3");
+                    if (this.slowstep == 2) { this.slowstep = 3; this.StartCoroutine("slows3"); }
                     if (this.slo3done)
                     {
-                        this.StartCoroutine("slows4");
+                        if (this.slowstep == 3) { this.slowstep = 4; this.StartCoroutine("slows4"); }
                         if (this.slo4done)
                         {
-                            this.StartCoroutine("slows5");
+                            if (this.slowstep == 4) { this.slowstep = 5; this.StartCoroutine("slows5"); }
                         }
                     }
                 }
             }
         }
+        else { this.slowstep = 0; }
         if (global::Controlingamemenu77.timing)
         {
             this.StartCoroutine("timings");

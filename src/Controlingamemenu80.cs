@@ -51,6 +51,7 @@ public class Controlingamemenu80 : MonoBehaviour
 	public bool slo3done;
 
 	public bool slo4done;
+	private int slowstep;
 
 	public static int used;
 
@@ -656,29 +657,30 @@ public class Controlingamemenu80 : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		// Update starts a new coroutine instance by name every frame while the flag is set. Each
-		// stage's done flag gates the next stage. Each stage waits 1 scaled second, which is 1
+		// Update starts each stage once while the flag is set. Each stage's done flag gates the
+		// next stage. Each stage waits 1 scaled second, which is 1
 		// real second at time scale 1. The five indicators count down over about 5 seconds.
 		if (slow)
 		{
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done)
 						{
-							StartCoroutine("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
+		else { slowstep = 0; }
 		// Restarted every frame while `timing` is true. The first instance to finish clears
 		// `timing` and restores speed 5.
 		if (timing)

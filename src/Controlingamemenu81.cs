@@ -38,6 +38,7 @@ public bool slo1done=false;
 public bool slo2done=false;
 public bool slo3done=false;
 public bool slo4done=false;
+private int slowstep=0;
 /// <summary>
 /// Power-ups taken in this attempt. quick opens the power-up panel only while this is below 2. It
 /// is reset to 0 on restart, next level, level select and main menu.
@@ -640,24 +641,25 @@ public virtual void Update()
 {
 if(Controlingamemenu81.slow)
 {
-StartCoroutine("slowss");
+if(slowstep==0) { slowstep=1; StartCoroutine("slowss"); }
 if(slo1done)
 {
-StartCoroutine("slows2");
+if(slowstep==1) { slowstep=2; StartCoroutine("slows2"); }
 if(slo2done)
 {
-StartCoroutine("slows3");
+if(slowstep==2) { slowstep=3; StartCoroutine("slows3"); }
 if(slo3done)
 {
-StartCoroutine("slows4");
+if(slowstep==3) { slowstep=4; StartCoroutine("slows4"); }
 if(slo4done)
 {
-StartCoroutine("slows5");
+if(slowstep==4) { slowstep=5; StartCoroutine("slows5"); }
 }
 }
 }
 }
 }
+else { slowstep=0; }
 // While the freeze is active, timings is started every frame until it clears timing.
 if(Controlingamemenu81.timing)
 {

@@ -25,6 +25,7 @@ public class Controlingamemenu82 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;  //count all the used item
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -635,31 +636,32 @@ public class Controlingamemenu82 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Polled every frame, so each StartCoroutine call here starts a fresh coroutine on every frame
-	/// while the flag holds; the slo*done flags only gate which later stages also start, giving a
-	/// five-step countdown of roughly one second per icon.
+	/// Polled every frame. While slow holds, each countdown stage starts once; the slo*done flags
+	/// gate which later stage starts next, giving a five-step countdown of roughly one second per
+	/// icon.
 	/// </summary>
 	public virtual void Update()
 	{
 		// The nesting means stage N+1 can only start once stage N has set its done flag; all four
 		// flags are cleared together in slows5, which ends the chain.
 		if(slow){
-			StartCoroutine("slowss");
+			if(slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if(slo1done)
 			{
-				StartCoroutine("slows2");
+				if(slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if(slo2done)
 				{
-					StartCoroutine("slows3");
+					if(slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if(slo3done)
 					{
-						StartCoroutine("slows4");
+						if(slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if(slo4done)
-							StartCoroutine("slows5");
+							if(slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 					}
 				}
 			}
 		}
+		else slowstep = 0;
 		// timings clears timing itself, so a time freeze ends either at once when destroyenough is
 		// 2 or after a very short real-time wait.
 		if(timing)

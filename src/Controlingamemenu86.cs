@@ -26,6 +26,7 @@ public class Controlingamemenu86 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -564,27 +565,28 @@ public class Controlingamemenu86 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// While slow is set, this restarts the countdown coroutines by name every frame. Each done
-	/// flag lets the next step begin, so the indicators step from 5 down to 1 about one scaled
+	/// While slow is set, this starts each countdown coroutine once. Each done flag lets the next
+	/// step begin, so the indicators step from 5 down to 1 about one scaled
 	/// second apart.
 	/// </summary>
 	public virtual void Update() {
 		if (slow == true) {
 			// WaitForSeconds uses scaled time. At timeScale 1 each step is about one real second.
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done == true) {
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done == true) {
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done == true) {
-						StartCoroutine("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done == true) {
-							StartCoroutine("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
+		else { slowstep = 0; }
 		if (timing == true) {
 			StartCoroutine("timings");
 		}

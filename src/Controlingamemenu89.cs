@@ -28,6 +28,7 @@ public class Controlingamemenu89 : MonoBehaviour{
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -552,24 +553,25 @@ public class Controlingamemenu89 : MonoBehaviour{
 		EasySave.saveInt(numbers.cheatnum, "calnenor/other/cheat.er");
 	}
 	/// <summary>
-	/// Starts a new coroutine by name on every frame a flag is set, so the same slow step may run
-	/// many times at once; the slo*done flags only gate when the next step may start.
+	/// Starts each slow step once while slow is set, and timings on every frame timing is set; the
+	/// slo*done flags gate when the next step may start.
 	/// </summary>
 	public virtual void Update (){
 		if(slow) {
-			StartCoroutine("slowss");
+			if(slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if(slo1done) {
-				StartCoroutine("slows2");
+				if(slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if(slo2done) {
-					StartCoroutine("slows3");
+					if(slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if(slo3done) {
-						StartCoroutine("slows4");
+						if(slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if(slo4done) 
-							StartCoroutine("slows5");
+							if(slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 					}
 				}
 			}
 		}
+		else slowstep = 0;
 		if(timing) 
 			StartCoroutine("timings");
 	}
