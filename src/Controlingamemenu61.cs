@@ -950,6 +950,7 @@ using UnityEngine;
         /// </summary>
         public virtual void Start()
         {
+            slow = false;
             if (displaythegoal)
             {
                 ingamemenubackground.Hide(false);

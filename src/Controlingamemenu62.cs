@@ -852,6 +852,7 @@ public class Controlingamemenu62 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		slow = false;
 		if (displaythegoal)
 		{
 			ingamemenubackground.Hide(false);

@@ -825,6 +825,7 @@ timing = false;
 /// restart does not show it again.
 /// </summary>
 public virtual  void  Start (  )  {
+slow = false;
 if ( displaythegoal == true )
 {
 ingamemenubackground.Hide ( false ) ;

@@ -784,6 +784,7 @@ public class Controlingamemenu64 : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void  Start()
 	{
+		Controlingamemenu64.slow = false;
 		if (Controlingamemenu64.displaythegoal)
 		{
 			this .ingamemenubackground.Hide(false);

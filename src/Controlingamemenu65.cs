@@ -1008,6 +1008,7 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        Controlingamemenu65.slow = false;
         bool flag = Controlingamemenu65.displaythegoal;
         if (flag)
         {

@@ -844,6 +844,7 @@ public class Controlingamemenu66 : MonoBehaviour
 	/// </summary>
 	public void Start ()
 	{
+		slow = false;
 		if (displaythegoal == true) {
 			ingamemenubackground.Hide (false);
 			panel.BringIn ("primary goals");

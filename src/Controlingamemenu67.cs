@@ -1079,6 +1079,7 @@ public class Controlingamemenu67: MonoBehaviour   {
 	/// set it before loading, and oks clears it once the player confirms.
 	/// </summary>
 	public virtual void Start (){
+		slow = false;
 		if(displaythegoal == true)
 		{
 			ingamemenubackground.Hide(false);

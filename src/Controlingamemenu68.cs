@@ -850,6 +850,7 @@ public class Controlingamemenu68 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		Controlingamemenu68.slow = false;
 		if (Controlingamemenu68.displaythegoal)
 		{
 			this.ingamemenubackground.Hide(false);

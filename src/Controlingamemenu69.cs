@@ -1067,6 +1067,7 @@ public UIButton ingamemenubackground;
 	/// panel over the menu background.
 	/// </summary>
 	public void Start () {
+	slow = false;
 	if(displaythegoal == true){
 	ingamemenubackground.Hide(false);
 	panel.BringIn("primary goals");}

@@ -39,6 +39,7 @@ public class Controlingamemenu70 : MonoBehaviour
     /// start until ConfirmGoal clears it.
     /// </summary>
     private void Start() {
+		slow = false;
 		if (displaythegoal == true) {
 			ingamemenubackground.Hide(false);
 			panel.BringIn("primary goals");

@@ -890,6 +890,7 @@ public class Controlingamemenu71 : MonoBehaviour
 
     public virtual void Start()
     {
+        slow = false;
         // displaythegoal stays false after oks until a leave or next-level call sets it true
         // again. A restart through playagain therefore skips the goal screen.
         if (displaythegoal)

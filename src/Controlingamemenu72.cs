@@ -987,6 +987,7 @@ public class Controlingamemenu72 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		Controlingamemenu72.slow = false;
 		// displaythegoal is set true by the exits to menus and to the next level, and cleared by
 		// oks. The goal panel therefore shows on first entry, but not after a restart.
 		if(Controlingamemenu72.displaythegoal == true)

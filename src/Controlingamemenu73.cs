@@ -795,6 +795,7 @@ public class Controlingamemenu73 : MonoBehaviour {
 	/// set it, and oks() clears it.
 	/// </summary>
 	public virtual void Start() {
+		slow = false;
 		if (displaythegoal == true) {
 			ingamemenubackground.Hide (false);
 			panel.BringIn ("primary goals");

@@ -856,6 +856,7 @@ public class Controlingamemenu74:MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+	slow=false;
 	if(displaythegoal==true)
 		{
 			ingamemenubackground.Hide(false);

@@ -1114,6 +1114,7 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void  Start()
     {
+        slow = false;
         if (displaythegoal)
         {
             ingamemenubackground.Hide(false);

@@ -835,6 +835,7 @@ public class Controlingamemenu76 : MonoBehaviour {
 	/// navigation methods set it again.
 	/// </summary>
 	public virtual void Start () {
+		slow=false;
 		if(displaythegoal)
 		{
 			ingamemenubackground.Hide(false);

@@ -918,6 +918,7 @@ public class Controlingamemenu77 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        global::Controlingamemenu77.slow = false;
         if (global::Controlingamemenu77.displaythegoal)
         {
             ((AutoSpriteControlBase)this.ingamemenubackground).Hide(false);

@@ -813,6 +813,7 @@ public class Controlingamemenu78 : MonoBehaviour
 
 	public virtual void Start()
 	{
+		slow = false;
 		if (displaythegoal)
 		{
 			ingamemenubackground.Hide(false);

@@ -866,6 +866,7 @@ public class Controlingamemenu80 : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start()
 	{
+		slow = false;
 		// True on first entry and after any exit path that sets it, so the goal panel opens when
 		// the scene starts.
 		if (displaythegoal)

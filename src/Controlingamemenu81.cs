@@ -847,6 +847,7 @@ Controlingamemenu81.timing=false;
 /// </summary>
 public virtual void Start()
 {
+Controlingamemenu81.slow=false;
 if(Controlingamemenu81.displaythegoal)
 {
 ingamemenubackground.Hide(false);

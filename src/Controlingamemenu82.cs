@@ -851,6 +851,7 @@ public class Controlingamemenu82 : MonoBehaviour {
 	//start and ok buttons
 public virtual void Start()
 {
+ slow = false;
  // displaythegoal persists across scene loads as a static field; it is true only until ConfirmGoal
  // clears it, so a reload inside the level skips the goal panel.
  if(displaythegoal == true)

@@ -1284,6 +1284,7 @@ IEnumerator timings ()
 public    new void Start () 
 
 {
+	Controlingamemenu83.slow = false;
 	if(displaythegoal==true)
 	{
 	

@@ -929,6 +929,7 @@ public class Controlingamemenu84 : MonoBehaviour
 	/// </summary>
 	public void Start()
 	{
+	   slow = false;
 	   if(displaythegoal == true)
 	   {
 	   ingamemenubackground.Hide(false);

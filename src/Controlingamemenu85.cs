@@ -792,6 +792,7 @@ public class Controlingamemenu85 : MonoBehaviour {
 		/// displaythegoal is static, so the request survives LoadLevel.
 		/// </summary>
 		public virtual void  Start (){
+			slow=false;
 			if(displaythegoal){
 				ingamemenubackground.Hide(false);
 				panel.BringIn("primary goals");

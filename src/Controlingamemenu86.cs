@@ -755,6 +755,7 @@ public class Controlingamemenu86 : MonoBehaviour {
 	/// panel opens before play.
 	/// </summary>
 	public virtual void Start() {
+		slow = false;
 		if (displaythegoal == true) {
 			ingamemenubackground.Hide(false);
 			panel.BringIn("primary goals");

@@ -922,6 +922,7 @@ public class Controlingamemenu87 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        Controlingamemenu87.slow = false;
         if (Controlingamemenu87.displaythegoal == true)
         {
             ingamemenubackground.Hide(false);

@@ -911,6 +911,7 @@ public class Controlingamemenu88 : MonoBehaviour
   /// </summary>
   public virtual new void Start()
   {
+    slow = false;
     if (displaythegoal)
     {
       ingamemenubackground.Hide(false);

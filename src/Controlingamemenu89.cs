@@ -733,6 +733,7 @@ public class Controlingamemenu89 : MonoBehaviour{
 	/// displaythegoal set.
 	/// </summary>
 	public virtual void Start (){
+		slow = false;
 		if(displaythegoal) {
 			ingamemenubackground.Hide(false);
 			panel.BringIn("primary goals");

@@ -1070,6 +1070,7 @@ timing = false;
 /// playagain does not set it, so a replay skips the goal panel.
 /// </summary>
 public virtual void Start() {
+slow = false;
 
 if(displaythegoal == true){
 ingamemenubackground.Hide(false);
