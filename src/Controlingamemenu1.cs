@@ -962,6 +962,9 @@ public class Controlingamemenu1 : MonoBehaviour
 
 	public virtual void powerupss()
 	{
+		((UIButton)cheater).controlIsEnabled = numbers.cheatnum > 0;
+		((UIButton)slowmotion).controlIsEnabled = numbers.slownum > 0;
+		((UIButton)timemachine).controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.BringIn("powerup");

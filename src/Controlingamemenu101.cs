@@ -2031,11 +2031,14 @@ public class Controlingamemenu101 : MonoBehaviour
         }
     }
     /// <summary>
-    /// This only brings in the power-up panel. It does not set button states or pause flags the way
-    /// powerups does.
+    /// This brings in the power-up panel, enabling each button only while its count is above zero.
+    /// It does not set pause flags the way powerups does.
     /// </summary>
     public void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
 
         if (gamesoundmanager.soundon)
         {

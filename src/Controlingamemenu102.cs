@@ -1571,11 +1571,13 @@ else
 
 
 /// <summary>
-/// Opens the power-up panel without refreshing which buttons are enabled, so the states from the
-/// last quick or powerups call remain.
+/// Opens the power-up panel, enabling each button only while its count is above zero.
 /// </summary>
 public void powerupss()
 {
+cheater.controlIsEnabled = numbers.cheatnum > 0;
+slowmotion.controlIsEnabled = numbers.slownum > 0;
+timemachine.controlIsEnabled = numbers.timenum > 0;
 if (gamesoundmanager.soundon == true)
 {
     panel.BringIn("powerup");

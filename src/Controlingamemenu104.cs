@@ -1041,8 +1041,11 @@ if(Destroythings104.destroyenough!=2)
         //options事件 end
         //powerup事件 public
         public virtual void powerupss() {
-        // This only opens the power-up panel. It does not refresh which power-up buttons are
-        // enabled.
+        // This opens the power-up panel, enabling each power-up button only while its count is
+        // above zero.
+        cheater.controlIsEnabled=numbers.cheatnum>0;
+        slowmotion.controlIsEnabled=numbers.slownum>0;
+        timemachine.controlIsEnabled=numbers.timenum>0;
         if(gamesoundmanager.soundon) {
         panel.BringIn("powerup");
         audio.PlayOneShot(click);

@@ -1038,6 +1038,9 @@ public class Controlingamemenu107 : MonoBehaviour
 
 	public virtual void powerupss()
 	{
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon == true)
 		{
 			panel.BringIn("powerup");

@@ -1062,10 +1062,13 @@ public void optionss()
 }
 
 /// <summary>
-/// This only brings in the power-up panel. It does not update which buttons are enabled.
+/// This brings in the power-up panel, enabling each button only while its count is above zero.
 /// </summary>
 public void powerupss()
 {
+	cheater.controlIsEnabled=numbers.cheatnum>0;
+	slowmotion.controlIsEnabled=numbers.slownum>0;
+	timemachine.controlIsEnabled=numbers.timenum>0;
     
 	
 	if(gamesoundmanager.soundon)

@@ -857,6 +857,9 @@ public class Controlingamemenu11 : UnityEngine.MonoBehaviour {
         }
     }
     virtual public void powerupss() {
+        this.cheater.controlIsEnabled = numbers.cheatnum > 0;
+        this.slowmotion.controlIsEnabled = numbers.slownum > 0;
+        this.timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon) {
             this.panel.BringIn("powerup");
             this.audio.PlayOneShot(this.click);

@@ -1114,11 +1114,14 @@ public class Controlingamemenu110 : MonoBehaviour
     }
 
     /// <summary>
-    /// Opens the power-up panel without touching the button states, the used limit or the pause
-    /// flags.
+    /// Opens the power-up panel, enabling each button only while its count is above zero, without
+    /// touching the used limit or the pause flags.
     /// </summary>
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled=numbers.cheatnum>0;
+        slowmotion.controlIsEnabled=numbers.slownum>0;
+        timemachine.controlIsEnabled=numbers.timenum>0;
         if(gamesoundmanager.soundon) {
             panel.BringIn("powerup");
             audio.PlayOneShot(click);

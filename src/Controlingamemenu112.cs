@@ -896,10 +896,12 @@ public class Controlingamemenu112 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Only brings in the power-up panel. The buttons keep whatever enabled state quick or powerups
-	/// last gave them.
+	/// Brings in the power-up panel, enabling each button only while its count is above zero.
 	/// </summary>
 	public virtual void powerupss(){
+		cheater.controlIsEnabled=numbers.cheatnum>0;
+		slowmotion.controlIsEnabled=numbers.slownum>0;
+		timemachine.controlIsEnabled=numbers.timenum>0;
 		if(gamesoundmanager.soundon==true){
 			panel.BringIn ("powerup");
 			audio.PlayOneShot(click);

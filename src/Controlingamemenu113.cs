@@ -898,9 +898,13 @@ public class Controlingamemenu113 : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Opens the power-up panel without changing the button states or freezing time.
+	/// Opens the power-up panel, enabling each button only while its count is above zero, without
+	/// freezing time.
 	/// </summary>
 	public virtual void powerupss  () {
+		cheater.controlIsEnabled  =  numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled  =  numbers.slownum > 0;
+		timemachine.controlIsEnabled  =  numbers.timenum > 0;
 		if(gamesoundmanager.soundon == true){
 			panel.BringIn("powerup");		
 			audio.PlayOneShot(click);

@@ -488,6 +488,9 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
         }
     }
     public virtual void powerupss() {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon) {
             panel.BringIn("powerup");
             ((UnityEngine.Component)this).audio.PlayOneShot(click);

@@ -1375,6 +1375,9 @@ virtual public IEnumerator timings()
 
     virtual public void powerupss()
 	{
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
 		
         if (gamesoundmanager.soundon == true)
         {

@@ -1128,11 +1128,14 @@ public class Controlingamemenu117 : MonoBehaviour
     }
 
     /// <summary>
-    /// Opens the power-up panel without refreshing the enabled state of the buttons or the pause
-    /// flags. They keep whatever quick or powerups last set.
+    /// Opens the power-up panel, enabling each button only while its count is above zero. The pause
+    /// flags keep whatever quick or powerups last set.
     /// </summary>
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon)
         {
             panel.BringIn("powerup");

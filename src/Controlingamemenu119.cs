@@ -961,6 +961,9 @@ public class Controlingamemenu119 : MonoBehaviour
 		}
 	}
 	 public void powerupss() {
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon == true)
 		{
 			panel.BringIn("powerup");

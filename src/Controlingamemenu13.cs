@@ -887,7 +887,8 @@ public class Controlingamemenu13 : MonoBehaviour
 		// WaitForSeconds runs on scaled time, so the real delay depends on timeScale. At speed 5
 		// this is about 3 real seconds; at a scale of 0 it never ends.
 		yield return new WaitForSeconds(15f);
-		this.panel.BringIn("primary goals");
+		if (displaythegoal)
+			this.panel.BringIn("primary goals");
 	}
 
 	/// <summary>
@@ -1016,6 +1017,9 @@ public class Controlingamemenu13 : MonoBehaviour
 
 	public virtual void powerupss()
 	{
+		this.cheater.controlIsEnabled = numbers.cheatnum >0;
+		this.slowmotion.controlIsEnabled = numbers.slownum >0;
+		this.timemachine.controlIsEnabled = numbers.timenum >0;
 		if (gamesoundmanager.soundon)
 		{
 			this.panel.BringIn("powerup");

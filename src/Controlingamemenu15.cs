@@ -1029,11 +1029,13 @@ public class Controlingamemenu15 : MonoBehaviour
 
     }
     /// <summary>
-    /// Unlike powerups(), this only opens the panel and does not refresh which power-up buttons are
-    /// enabled from the stock counts.
+    /// Opens the panel, enabling each power-up button only while its stock count is above zero.
     /// </summary>
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon == true)
         {
             panel.BringIn("powerup");

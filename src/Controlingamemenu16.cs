@@ -1053,11 +1053,14 @@ public class Controlingamemenu16 : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// This opens the power-up panel without touching button states or the power-up flags, unlike
-    /// powerups and quick.
+    /// This opens the power-up panel, enabling each button only while its count is above zero. Unlike
+    /// powerups and quick, it leaves the power-up flags alone.
     /// </summary>
     public virtual void powerupss()
     {
+        this.cheater.controlIsEnabled = numbers.cheatnum > 0;
+        this.slowmotion.controlIsEnabled = numbers.slownum > 0;
+        this.timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon == true)
         {
             this.panel.BringIn("powerup");

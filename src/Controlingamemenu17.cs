@@ -988,9 +988,12 @@ public class Controlingamemenu17 : MonoBehaviour
     }
 
     /// <summary>
-    /// Only switches panels. Button enabling is left to quick or powerups.
+    /// Switches panels, enabling each button only while its count is above zero.
     /// </summary>
     public virtual void powerupss() {
+    cheater.controlIsEnabled = 0 < numbers.cheatnum;
+    slowmotion.controlIsEnabled = 0 < numbers.slownum;
+    timemachine.controlIsEnabled = 0 < numbers.timenum;
     if (gamesoundmanager.soundon)
     {
         panel.BringIn("powerup");

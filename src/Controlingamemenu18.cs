@@ -1148,11 +1148,14 @@ musicoffs.Hide(true);
 }
 
 /// <summary>
-/// Opens the power-up panel without updating the button states or any flags; quick and powerups do
-/// both.
+/// Opens the power-up panel, enabling each button only while its count is above zero; unlike quick
+/// and powerups it sets no flags.
 /// </summary>
 public void powerupss()
 {
+cheater.controlIsEnabled = numbers.cheatnum > 0;
+slowmotion.controlIsEnabled = numbers.slownum > 0;
+timemachine.controlIsEnabled = numbers.timenum > 0;
 if (gamesoundmanager.soundon) {
 
 panel.BringIn("powerup");

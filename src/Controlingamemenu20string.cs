@@ -952,6 +952,9 @@ public partial class Controlingamemenu20 : MonoBehaviour
 
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon == true)
         {
             panel.BringIn("powerup");

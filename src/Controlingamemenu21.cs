@@ -1042,11 +1042,13 @@ public class Controlingamemenu21 : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the power-up panel only. Unlike powerups, it does not update which buttons are
-    /// enabled.
+    /// Shows the power-up panel, enabling each button only while its count is above zero.
     /// </summary>
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon == true)
         {
             panel.BringIn("powerup");

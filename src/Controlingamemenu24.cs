@@ -995,6 +995,9 @@ musicoffs.Hide(true);
 }
 }
 public void powerupss () {
+cheater.controlIsEnabled = numbers.cheatnum>0;
+slowmotion.controlIsEnabled = numbers.slownum>0;
+timemachine.controlIsEnabled = numbers.timenum>0;
 if (gamesoundmanager.soundon == true){
 panel.BringIn("powerup");
 audio.PlayOneShot (click);

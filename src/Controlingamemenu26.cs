@@ -882,6 +882,9 @@ musicoffs.Hide(true);
 }
 public void powerupss()//Press down to see how the "Power Ups" in-game menu button pops up the "Power Up" menu in-game
 {
+cheater.controlIsEnabled = numbers.cheatnum > 0;
+slowmotion.controlIsEnabled = numbers.slownum > 0;
+timemachine.controlIsEnabled = numbers.timenum > 0;
 if(gamesoundmanager.soundon == true) {
 panel.BringIn("powerup");
 audio.PlayOneShot(click);

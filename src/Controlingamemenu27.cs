@@ -911,6 +911,9 @@ public class Controlingamemenu27 : MonoBehaviour {
 	}
 
 	public virtual void powerupss (){
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if(gamesoundmanager.soundon == true){
 			panel.BringIn("powerup");
 			audio.PlayOneShot(click);

@@ -924,6 +924,9 @@ public class Controlingamemenu28 : MonoBehaviour {
     }
 
     public virtual void powerupss() {
+        cheater.controlIsEnabled = numbers.cheatnum>0;
+        slowmotion.controlIsEnabled = numbers.slownum>0;
+        timemachine.controlIsEnabled = numbers.timenum>0;
         if (gamesoundmanager.soundon) {
             panel.BringIn("powerup");
             audio.PlayOneShot(click);

@@ -897,7 +897,11 @@ musicoffs.Hide(true);;
 }
 }
 }
- virtual public void powerupss (){if(((bool)(gamesoundmanager.soundon)))
+ virtual public void powerupss (){
+cheater.controlIsEnabled=numbers.cheatnum>0;
+slowmotion.controlIsEnabled=numbers.slownum>0;
+timemachine.controlIsEnabled=numbers.timenum>0;
+if(((bool)(gamesoundmanager.soundon)))
 {
 panel.BringIn("powerup");;
 audio.PlayOneShot(click);

@@ -1084,11 +1084,14 @@ public class Controlingamemenu32 : MonoBehaviour
     }
 
     /// <summary>
-    /// Only brings in the power-up panel. Unlike powerups, it does not set the buttons or the
-    /// powering and pause flags.
+    /// Brings in the power-up panel, enabling each button only while its count is above zero.
+    /// Unlike powerups, it does not set the powering and pause flags.
     /// </summary>
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon)
         {
             panel.BringIn("powerup");

@@ -1022,6 +1022,9 @@ public class Controlingamemenu34 : MonoBehaviour
 
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon)
         {
             panel.BringIn("powerup");

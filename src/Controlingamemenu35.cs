@@ -1024,11 +1024,14 @@ public class Controlingamemenu35 : MonoBehaviour
     }
 
     /// <summary>
-    /// Opens the power-up panel without changing which buttons are enabled or setting any game
-    /// flags.
+    /// Opens the power-up panel, enabling each button only while its count is above zero, without
+    /// setting any game flags.
     /// </summary>
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon)
         {
             panel.BringIn("powerup");

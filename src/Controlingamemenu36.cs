@@ -999,6 +999,9 @@ public void optionss()
 
 public void powerupss()
 {
+	cheater.controlIsEnabled = numbers.cheatnum > 0;
+	slowmotion.controlIsEnabled = numbers.slownum > 0;
+	timemachine.controlIsEnabled = numbers.timenum > 0;
 	if (gamesoundmanager.soundon)
 	{
 		panel.BringIn("powerup");

@@ -758,7 +758,8 @@ public class Controlingamemenu4 : MonoBehaviour
 	public virtual IEnumerator ShowPrimaryGoalsAfterDelay()
 	{
 		yield return new WaitForSeconds(15);
-		panel.BringIn("primary goals");
+		if (displaythegoal)
+			panel.BringIn("primary goals");
 	}
 	/// <summary>
 	/// Dismissing the goals clears displaythegoal, so later restarts skip the panels. Setting
@@ -885,6 +886,9 @@ public class Controlingamemenu4 : MonoBehaviour
 	}
 	public virtual void powerupss()
 	{
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.BringIn("powerup");

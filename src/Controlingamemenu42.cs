@@ -936,10 +936,13 @@ musicoffs.Hide(true);
 }
 }//shows you the options page with all of the rights buttons based on on and off mode of sound and music
 /// <summary>
-/// Opens the power-up info panel only. It does not change the enabled state of any button.
+/// Opens the power-up info panel, enabling each button only while its count is above zero.
 /// </summary>
 public virtual void powerupss()
 {
+		cheater.controlIsEnabled = numbers.cheatnum>0;
+		slowmotion.controlIsEnabled = numbers.slownum>0;
+		timemachine.controlIsEnabled = numbers.timenum>0;
 		if(gamesoundmanager.soundon){
 	panel.BringIn("powerup");
 	audio.PlayOneShot(click);

@@ -882,6 +882,9 @@ public class Controlingamemenu43 : UnityEngine.MonoBehaviour {
 	}
 
 	public virtual void powerupss() {
+		(cheater as UIButton).controlIsEnabled = numbers.cheatnum > 0;
+		(slowmotion as UIButton).controlIsEnabled = numbers.slownum > 0;
+		(timemachine as UIButton).controlIsEnabled = numbers.timenum > 0;
 		if(gamesoundmanager.soundon == true) {
 			(panel as UIPanelManager).BringIn("powerup");
 			(audio as UnityEngine.AudioSource).PlayOneShot(click);

@@ -918,6 +918,9 @@ public class Controlingamemenu44 : MonoBehaviour {
 	}
 	
 	void powerupss () {
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon == true) {
 			panel.BringIn ("powerup");
 			audio.PlayOneShot(click);

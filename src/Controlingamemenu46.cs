@@ -1213,6 +1213,9 @@ public class Controlingamemenu46 : MonoBehaviour {
 	
 	
 	public void powerupss () {
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		
 		if (gamesoundmanager.soundon) {
 			

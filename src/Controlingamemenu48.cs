@@ -995,6 +995,9 @@ public class Controlingamemenu48 : MonoBehaviour {
 	
 	public void powerupss()
 	{
+	cheater.controlIsEnabled=numbers.cheatnum>0;
+	slowmotion.controlIsEnabled=numbers.slownum>0;
+	timemachine.controlIsEnabled=numbers.timenum>0;
 	if(gamesoundmanager.soundon)
 	{
 	panel.BringIn("powerup");

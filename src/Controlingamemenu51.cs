@@ -1064,6 +1064,9 @@ public class Controlingamemenu51 : MonoBehaviour
 	
 	virtual public void powerupss()
 	{
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.BringIn("powerup");

@@ -884,6 +884,9 @@ public class Controlingamemenu52 : MonoBehaviour {
 		}
 	}
 	public void powerupss () {
+		cheater.controlIsEnabled = numbers.cheatnum>0;
+		slowmotion.controlIsEnabled = numbers.slownum>0;
+		timemachine.controlIsEnabled = numbers.timenum>0;
 		if (gamesoundmanager.soundon) { //if sound on
 			panel.BringIn("powerup"); //powerup window
 			audio.PlayOneShot(click); //play click

@@ -1050,11 +1050,14 @@ public class Controlingamemenu53 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Opens the power-up panel without changing the button enable state or the pause flags, unlike
-	/// powerups.
+	/// Opens the power-up panel, enabling each button only while its count is above zero. Unlike
+	/// powerups, it leaves the pause flags alone.
 	/// </summary>
 	public virtual void powerupss()
 	{
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.BringIn("powerup");

@@ -927,11 +927,14 @@ public class Controlingamemenu54 : MonoBehaviour
 	} 
 
 	/// <summary>
-	/// This opens the power-up panel only. It leaves the button states and the pause flags as they
-	/// are.
+	/// This opens the power-up panel, enabling each button only while its count is above zero. It
+	/// leaves the pause flags as they are.
 	/// </summary>
 	public virtual void powerupss ()
 	 {
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon) {
 			panel.BringIn ("powerup");
 			audio.PlayOneShot (click);

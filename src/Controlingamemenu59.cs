@@ -948,10 +948,13 @@ musicoffs.Hide(true);
           }
    }
 /// <summary>
-/// Unlike powerups, this only brings in the panel and leaves button enablement and the pause flags
-/// unchanged.
+/// Unlike powerups, this leaves the pause flags unchanged; it brings in the panel, enabling each
+/// button only while its count is above zero.
 /// </summary>
 public virtual void powerupss () {
+		cheater.controlIsEnabled=numbers.cheatnum>0;
+		slowmotion.controlIsEnabled=numbers.slownum>0;
+		timemachine.controlIsEnabled=numbers.timenum>0;
 		if(gamesoundmanager.soundon)
           {
 				panel.BringIn("powerup");

@@ -872,7 +872,8 @@ public class Controlingamemenu6 : MonoBehaviour
         // This wait is in scaled time. At a scale of 5.0, the 15 seconds pass in 3 real seconds,
         // and at a scale of 0 they never pass.
         yield return new WaitForSeconds(15);
-        panel.BringIn("primary goals");
+        if (displaythegoal)
+            panel.BringIn("primary goals");
     }
     
     /// <summary>
@@ -1013,6 +1014,9 @@ public class Controlingamemenu6 : MonoBehaviour
     
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if ((gamesoundmanager.soundon))
         {
             panel.BringIn("powerup");

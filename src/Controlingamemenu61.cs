@@ -1097,11 +1097,14 @@ using UnityEngine;
         }
 
         /// <summary>
-        /// Opens the power-up panel without setting any button enabling or state flags, unlike
-        /// powerups() and quick().
+        /// Opens the power-up panel, enabling each button only while its count is above zero, without
+        /// setting the state flags that powerups() and quick() set.
         /// </summary>
         public virtual void powerupss()
         {
+            cheater.controlIsEnabled = numbers.cheatnum > 0;
+            slowmotion.controlIsEnabled = numbers.slownum > 0;
+            timemachine.controlIsEnabled = numbers.timenum > 0;
             if (gamesoundmanager.soundon)
             {
                 panel.BringIn("powerup");

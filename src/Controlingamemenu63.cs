@@ -945,6 +945,9 @@ musicoffs.Hide ( true ) ;
 }
 
 public virtual  void  powerupss (  )  {
+cheater.controlIsEnabled = numbers.cheatnum > 0;
+slowmotion.controlIsEnabled = numbers.slownum > 0;
+timemachine.controlIsEnabled = numbers.timenum > 0;
 if ( gamesoundmanager.soundon == true )
 {
 panel.BringIn ( "powerup" ) ;

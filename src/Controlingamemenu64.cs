@@ -917,10 +917,14 @@ public class Controlingamemenu64 : UnityEngine.MonoBehaviour
 	}
 
 	/// <summary>
-	/// Opens the power-up panel only. It does not change the button states or the pause flags.
+	/// Opens the power-up panel, enabling each button only while its count is above zero. It does not
+	/// change the pause flags.
 	/// </summary>
 	public virtual void  powerupss()
 	{
+		this .cheater.controlIsEnabled = numbers.cheatnum > 0;
+		this .slowmotion.controlIsEnabled = numbers.slownum > 0;
+		this .timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon)
 		{
 			this .panel.BringIn("powerup");

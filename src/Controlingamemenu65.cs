@@ -1160,11 +1160,14 @@ public class Controlingamemenu65 : MonoBehaviour
     }
 
     /// <summary>
-    /// Opens the power-up panel without touching which buttons are enabled. It relies on an earlier
-    /// quick() or powerups() call having set them.
+    /// Opens the power-up panel, enabling each button only while its count is above zero, as quick()
+    /// and powerups() do.
     /// </summary>
     public virtual void powerupss()
     {
+        this.cheater.controlIsEnabled = numbers.cheatnum > 0;
+        this.slowmotion.controlIsEnabled = numbers.slownum > 0;
+        this.timemachine.controlIsEnabled = numbers.timenum > 0;
         bool flag = gamesoundmanager.soundon;
         if (flag)
         {

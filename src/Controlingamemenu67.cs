@@ -1224,6 +1224,9 @@ public class Controlingamemenu67: MonoBehaviour   {
 	 
 	
 	public virtual void powerupss (){
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if(gamesoundmanager.soundon == true)
 		{
 			panel.BringIn("powerup");

@@ -1186,6 +1186,9 @@ public UIButton ingamemenubackground;
 	}
 	
 	public void powerupss(){
+	cheater.controlIsEnabled = numbers.cheatnum > 0;
+	slowmotion.controlIsEnabled = numbers.slownum > 0;
+	timemachine.controlIsEnabled = numbers.timenum > 0;
 	if(gamesoundmanager.soundon == true){
 	panel.BringIn("powerup");
 	GetComponent<AudioSource>().PlayOneShot(click);}

@@ -718,7 +718,8 @@ public class Controlingamemenu7 : MonoBehaviour {
 		// Measured in scaled time. At timeScale 5 this is about 3 real seconds before the panel
 		// moves on to the goals.
 		yield return new WaitForSeconds(15);
-		panel.BringIn("primary goals");
+		if (Controlingamemenu7.displaythegoal == true)
+			panel.BringIn("primary goals");
 	}
 	
 	public virtual void ConfirmGoal() {
@@ -824,6 +825,9 @@ public class Controlingamemenu7 : MonoBehaviour {
 	}
 	
 	public virtual void powerupss() {
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon == true) {
 			panel.BringIn("powerup");
 			audio.PlayOneShot(click);

@@ -1029,6 +1029,9 @@ AdMobAndroid.hideBanner(false);
 
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon)
         {
             panel.BringIn("powerup");

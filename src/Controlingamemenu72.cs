@@ -1156,6 +1156,9 @@ public class Controlingamemenu72 : MonoBehaviour
 	
 	public virtual void powerupss()
 	{
+		this.cheater.controlIsEnabled = numbers.cheatnum > 0;
+		this.slowmotion.controlIsEnabled = numbers.slownum > 0;
+		this.timemachine.controlIsEnabled = numbers.timenum > 0;
 		if(gamesoundmanager.soundon == true)
 				{
 					this.panel.BringIn("powerup");

@@ -900,6 +900,9 @@ public class Controlingamemenu73 : MonoBehaviour {
 		}
 	}
 	public virtual void powerupss() {
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon == true) {
 			panel.BringIn ("powerup");
 			this.GetComponent<AudioSource> ().PlayOneShot (click);

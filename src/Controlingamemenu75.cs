@@ -1303,11 +1303,13 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// This only reopens the power-up panel. It does not refresh which buttons are enabled, so they
-    /// keep the state last set by quick or powerups.
+    /// This reopens the power-up panel, enabling each button only while its count is above zero.
     /// </summary>
     public virtual void  powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon)
         {
             panel.BringIn("powerup");

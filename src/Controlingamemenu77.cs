@@ -1055,11 +1055,14 @@ public class Controlingamemenu77 : MonoBehaviour
     }
 
     /// <summary>
-    /// Opens the power-up panel without touching the enabled state of the buttons or the gameplay
-    /// flags. Only powerups and quick set those.
+    /// Opens the power-up panel, enabling each button only while its count is above zero. It leaves
+    /// the gameplay flags alone; only powerups and quick set those.
     /// </summary>
     public virtual void powerupss()
     {
+        this.cheater.controlIsEnabled = numbers.cheatnum > 0;
+        this.slowmotion.controlIsEnabled = numbers.slownum > 0;
+        this.timemachine.controlIsEnabled = numbers.timenum > 0;
         if (global::gamesoundmanager.soundon)
         {
             this.panel.BringIn("powerup");

@@ -1070,11 +1070,13 @@ public class Controlingamemenu79 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Opens the power-up panel without refreshing which buttons are enabled, so it shows the state
-	/// last set by quick or powerups.
+	/// Opens the power-up panel, enabling each button only while its count is above zero.
 	/// </summary>
 	public virtual void powerupss()
 	{
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.BringIn("powerup");

@@ -840,7 +840,8 @@ public class Controlingamemenu8 : MonoBehaviour
         // This wait is scaled by Time.timeScale, so the real delay depends on the speed set when
         // the scene was loaded.
         yield return new WaitForSeconds(15);
-        panel.BringIn("primary goals");
+        if ( displaythegoal == true )
+            panel.BringIn("primary goals");
     }
 
     /// <summary>
@@ -967,11 +968,13 @@ public class Controlingamemenu8 : MonoBehaviour
     }
 
     /// <summary>
-    /// Opens the power-up panel without refreshing which buttons are enabled, so they keep the
-    /// state from the last gating pass.
+    /// Opens the power-up panel, first enabling each button only while its count is above zero.
     /// </summary>
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if ( gamesoundmanager.soundon )
         {
             panel.BringIn("powerup");

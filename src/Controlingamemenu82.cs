@@ -976,6 +976,9 @@ public virtual void optionss()
 //allow to see powerup
 public virtual void powerupss()
 {
+	cheater.controlIsEnabled = numbers.cheatnum >0;
+	slowmotion.controlIsEnabled = numbers.slownum >0;
+	timemachine.controlIsEnabled = numbers.timenum >0;
 	if(gamesoundmanager.soundon == true)
 	{
 	  panel.BringIn("powerup");  

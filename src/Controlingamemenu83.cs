@@ -1461,11 +1461,15 @@ public    void optionss ()
 
 
 /// <summary>
-/// Only opens the power-up panel; it does not update button states or flags, unlike powerups.
+/// Opens the power-up panel, enabling each button only while its count is above zero; unlike
+/// powerups, it does not update flags.
 /// </summary>
 public void powerupss()
 
 {
+	cheater.controlIsEnabled     = numbers.cheatnum>0;
+	slowmotion.controlIsEnabled     = numbers.slownum>0;
+	timemachine.controlIsEnabled     = numbers.timenum>0;
 	if(gamesoundmanager.soundon==true)
 	
 	{

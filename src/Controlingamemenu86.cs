@@ -863,9 +863,12 @@ public class Controlingamemenu86 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Only shows the panel. It leaves the button states to whatever quick or powerups last set.
+	/// Shows the panel, enabling each button only while its count is above zero.
 	/// </summary>
 	public virtual void powerupss() {
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon == true) {
 			panel.BringIn("powerup");
 			audio.PlayOneShot(click);

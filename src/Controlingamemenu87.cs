@@ -1059,10 +1059,13 @@ public class Controlingamemenu87 : MonoBehaviour
     }
 
     /// <summary>
-    /// powerupss brings in the power-up panel without changing which buttons are enabled.
+    /// powerupss brings in the power-up panel, enabling each button only while its count is above zero.
     /// </summary>
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon == true)
         {
             this.panel.BringIn("powerup");

@@ -1046,6 +1046,9 @@ public class Controlingamemenu88 : MonoBehaviour
 
   public virtual new void powerupss()
   {
+    cheater.controlIsEnabled = numbers.cheatnum > 0;
+    slowmotion.controlIsEnabled = numbers.slownum > 0;
+    timemachine.controlIsEnabled = numbers.timenum > 0;
     if (gamesoundmanager.soundon)
     {
       panel.BringIn("powerup");

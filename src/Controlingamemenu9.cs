@@ -804,6 +804,7 @@ panel.BringIn("help");
 	// These are scaled seconds, so at the normal 5.0 scale the goals panel appears after about 3
 	// real seconds.
 	yield return new WaitForSeconds(15);
+if (displaythegoal == true)
 panel.BringIn("primary goals");
 }
 
@@ -925,6 +926,9 @@ panel.BringIn("options") ;
 }
 public void powerupss ()
 {
+	cheater.controlIsEnabled = numbers.cheatnum > 0;
+	slowmotion.controlIsEnabled = numbers.slownum > 0;
+	timemachine.controlIsEnabled = numbers.timenum > 0;
 	if (gamesoundmanager.soundon)
 	{
 panel.BringIn("powerup") ;

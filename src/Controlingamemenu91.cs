@@ -1043,6 +1043,9 @@ public class Controlingamemenu91 : UnityEngine.MonoBehaviour
     
     public virtual void powerupss()
     {
+        this.cheater.controlIsEnabled = numbers.cheatnum > 0;
+        this.slowmotion.controlIsEnabled = numbers.slownum > 0;
+        this.timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon)
         {
             this.panel.BringIn("powerup");

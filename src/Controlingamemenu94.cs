@@ -1058,6 +1058,9 @@ public class Controlingamemenu94 : MonoBehaviour {
 	}
 	
 	public virtual void powerupss (){
+		cheater.controlIsEnabled=numbers.cheatnum>0;
+		slowmotion.controlIsEnabled=numbers.slownum>0;
+		timemachine.controlIsEnabled=numbers.timenum>0;
 
 		if (gamesoundmanager.soundon==true)
 		{

@@ -1121,10 +1121,14 @@ public class Controlingamemenu95 : MonoBehaviour
     }
 
     /// <summary>
-    /// Opens the power-up panel without changing which buttons are enabled or any play flags.
+    /// Opens the power-up panel, enabling each button only while its count is above zero, without
+    /// changing any play flags.
     /// </summary>
     public virtual void powerupss()
     {
+        cheater.controlIsEnabled = numbers.cheatnum > 0;
+        slowmotion.controlIsEnabled = numbers.slownum > 0;
+        timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon)
         {
             panel.BringIn("powerup");

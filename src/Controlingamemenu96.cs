@@ -828,6 +828,9 @@ if (gamesoundmanager.soundon && gamemusicmanager.musicon){
 		}
 	}
 	public void powerupss(){
+		cheater.controlIsEnabled = numbers.cheatnum>0;
+		slowmotion.controlIsEnabled = numbers.slownum>0;
+		timemachine.controlIsEnabled = numbers.timenum>0;
 		if (gamesoundmanager.soundon){
 			panel.BringIn("powerup");
 		audio.PlayOneShot(click);}

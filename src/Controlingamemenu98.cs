@@ -887,6 +887,9 @@ public IEnumerator slows2(){
 		}
 	
 	public void powerupss(){
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if(gamesoundmanager.soundon == true){
 		panel.BringIn("powerup");
 		audio.PlayOneShot(click);

@@ -1096,6 +1096,9 @@ public class Controlingamemenu99 : MonoBehaviour {
 
 
 	public virtual void powerupss () {
+		cheater.controlIsEnabled = numbers.cheatnum>0;
+		slowmotion.controlIsEnabled = numbers.slownum>0;
+		timemachine.controlIsEnabled = numbers.timenum>0;
 		if(gamesoundmanager.soundon){;
 		panel.BringIn("powerup");
 		audio.PlayOneShot(click);

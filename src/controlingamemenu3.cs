@@ -764,9 +764,10 @@ public class Controlingamemenu3 : MonoBehaviour
 		
 	public IEnumerator wait ()
 	{
-		// After 15 seconds the goals panel is brought in, even if the player has already dismissed
+		// After 15 seconds the goals panel is brought in, unless the player has already dismissed
 		// the help.
 		yield return new WaitForSeconds (15);
+		if (displaythegoal == true)
 		panel.BringIn ("primary goals");
 	}
 		
@@ -893,6 +894,9 @@ public class Controlingamemenu3 : MonoBehaviour
 
 	public void powerupss ()
 	{
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon == true) {
 			panel.BringIn ("powerup");
 			audio.PlayOneShot (click);
