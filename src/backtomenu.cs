@@ -29,7 +29,7 @@ public class backtomenu : MonoBehaviour
     {
         // Back is ignored until wait() sets allow.
         if (allow)
-            if (Input.GetKeyDown("escape") | Input.GetKey(KeyCode.Escape))
+            if (Input.GetKeyDown("escape") | Input.GetKeyDown(KeyCode.Escape))
                 Application.LoadLevel(135);
     }
 
