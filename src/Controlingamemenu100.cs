@@ -26,6 +26,7 @@ public class Controlingamemenu100 : MonoBehaviour
 	public bool slo2done = false;
 	public bool slo3done = false;
 	public bool slo4done = false;
+	private int slowstep = 0;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon = false;
@@ -627,29 +628,29 @@ if(!gamesoundmanager.soundon){
 		EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 }
 	/// <summary>
-	/// While slow is true, Update starts a new instance of each eligible coroutine every frame.
+	/// While slow is true, Update starts each stage once.
 	/// Each stage becomes eligible only after the previous one sets its done flag, so the countdown
 	/// advances about one step per second.
 	/// </summary>
 	public void Update () {
 		if(slow){
-			StartCoroutine ("slowss");
+			if(slowstep == 0){ slowstep = 1; StartCoroutine ("slowss"); }
 			if(slo1done){
-			StartCoroutine ("slows2");
+			if(slowstep == 1){ slowstep = 2; StartCoroutine ("slows2"); }
 				if(slo2done){
-					StartCoroutine ("slows3");
+					if(slowstep == 2){ slowstep = 3; StartCoroutine ("slows3"); }
 					if(slo3done){
-						StartCoroutine ("slows4");
+						if(slowstep == 3){ slowstep = 4; StartCoroutine ("slows4"); }
 						if(slo4done){
 							
 							// The last stage clears slow and all done flags. That stops the chain
 							// and lets a later slow motion begin again from the first stage.
-							StartCoroutine ("slows5");
+							if(slowstep == 4){ slowstep = 5; StartCoroutine ("slows5"); }
 						}
 					}
 				}
 			}
-		}
+		} else { slowstep = 0; }
 		
 		
 		// Runs every frame while timing is true. The first instance to finish clears timing and

@@ -48,6 +48,8 @@ public bool slo3done;
 
 public bool slo4done;
 
+private int slowstep;
+
 static public int used;
 
 public UIButton ingamemenubackground;
@@ -1072,36 +1074,36 @@ EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 
 
 /// <summary>
-/// Polled every frame while slow is set, so each stage coroutine is restarted on every frame until
-/// its done flag flips; a stage's icon changes repeat many times per second, and the next stage
-/// only starts once the previous one's one-second wait has finished at least once.
+/// Polled every frame while slow is set; each stage coroutine is started once, and the next stage
+/// only starts once the previous one's one-second wait has finished.
 /// </summary>
 void Update()
 {
 if(slow == true)
 {
-StartCoroutine(slowss());
+if(slowstep == 0) { slowstep = 1; StartCoroutine(slowss()); }
 
 if(slo1done==true)
  {
- StartCoroutine(slows2());
+ if(slowstep == 1) { slowstep = 2; StartCoroutine(slows2()); }
 
 if(slo2done==true)
   {
-  StartCoroutine(slows3());
+  if(slowstep == 2) { slowstep = 3; StartCoroutine(slows3()); }
 
 if(slo3done==true)
  {
- StartCoroutine(slows4());
+ if(slowstep == 3) { slowstep = 4; StartCoroutine(slows4()); }
 
 if(slo4done == true)
  {
- StartCoroutine(slows5());
+ if(slowstep == 4) { slowstep = 5; StartCoroutine(slows5()); }
  }
  }
  }
  }
 }
+else { slowstep = 0; }
 
 
 if(timing == true)

@@ -48,6 +48,8 @@ public class Controlingamemenu105 : MonoBehaviour
 
   public bool slo4done;
 
+  private int slowstep;
+
   public static int used;
 
   public UIButton ingamemenubackground;
@@ -723,22 +725,23 @@ public class Controlingamemenu105 : MonoBehaviour
   {
     if (slow)
     {
-      StartCoroutine("slowss");
+      if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
       if (slo1done)
       {
-        StartCoroutine("slows2");
+        if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
         if (slo2done)
         {
-          StartCoroutine("slows3");
+          if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
           if (slo3done)
           {
-            StartCoroutine("slows4");
+            if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
             if (slo4done)
-              StartCoroutine("slows5");
+              if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
           }
         }
       }
     }
+    else slowstep = 0;
 
     if (timing)
       StartCoroutine("timings");

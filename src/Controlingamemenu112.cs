@@ -34,6 +34,7 @@ public class Controlingamemenu112 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	
 	/// <summary>
 	/// Power-ups taken in the current attempt. quick compares it with 2.
@@ -599,26 +600,26 @@ public class Controlingamemenu112 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Update starts these coroutines by name again on every frame while slow or timing is set. The
-	/// countdown stages are gated by the slo*done flags, so each later stage begins only after the
-	/// earlier one has waited its second and set its flag.
+	/// Update starts each countdown stage once while slow is set, and timings again on every frame
+	/// while timing is set. The countdown stages are gated by the slo*done flags, so each later
+	/// stage begins only after the earlier one has waited its second and set its flag.
 	/// </summary>
 	public virtual void Update(){
 		if(slow==true){
-			StartCoroutine ("slowss");
+			if(slowstep==0){ slowstep=1; StartCoroutine ("slowss"); }
 			if(slo1done==true){
-				StartCoroutine ("slows2");
+				if(slowstep==1){ slowstep=2; StartCoroutine ("slows2"); }
 				if(slo2done==true){
-					StartCoroutine ("slows3");
+					if(slowstep==2){ slowstep=3; StartCoroutine ("slows3"); }
 					if(slo3done==true){
-						StartCoroutine ("slows4");
+						if(slowstep==3){ slowstep=4; StartCoroutine ("slows4"); }
 						if(slo4done==true){
-							StartCoroutine ("slows5");
+							if(slowstep==4){ slowstep=5; StartCoroutine ("slows5"); }
 						}
 					}
 				}
 			}
-		}
+		} else { slowstep=0; }
 		if(timing==true){
 			StartCoroutine ("timings");
 		}

@@ -28,6 +28,7 @@ public class Controlingamemenu113 : MonoBehaviour {
 	public bool slo2done  =  false;
 	public bool slo3done  =  false;
 	public bool slo4done  =  false;
+	private int slowstep  =  0;
 	/// <summary>
 	/// Counts power-ups used in the current level. It is static, so it survives scene loads. Every
 	/// method that leaves or restarts the level resets it to 0.
@@ -585,26 +586,25 @@ public class Controlingamemenu113 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Runs every frame while slow is set. StartCoroutine by name starts a fresh copy of each
-	/// coroutine on every frame it is reached, so each countdown step is gated on the previous
-	/// step's done flag. The five icons therefore advance in a chain instead of all at once.
+	/// Runs every frame while slow is set and starts each countdown step once, gated on the
+	/// previous step's done flag. The five icons therefore advance in a chain instead of all at once.
 	/// </summary>
 	public virtual void Update () {
 		if (slow == true){	
-			StartCoroutine("slowss");	
+			if (slowstep == 0){ slowstep = 1; StartCoroutine("slowss"); }	
 			if (slo1done == true){
-				StartCoroutine("slows2");
+				if (slowstep == 1){ slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done == true){
-					StartCoroutine("slows3");
+					if (slowstep == 2){ slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done == true){
-						StartCoroutine("slows4");
+						if (slowstep == 3){ slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done == true){
-							StartCoroutine("slows5");
+							if (slowstep == 4){ slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
-		}
+		} else { slowstep = 0; }
 		// Restarts timings every frame while timing is set. Each copy either ends the freeze at
 		// once or waits and then ends it.
 		if (timing == true){

@@ -38,6 +38,7 @@ public class Controlingamemenu119 : MonoBehaviour
 	 public bool slo2done = false;
 	 public bool slo3done = false;
 	 public bool slo4done = false;
+	 private int slowstep = 0;
 	 /// <summary>
 	 /// Counts the power-ups spent in this level. quick opens the power-up panel only while this is
 	 /// below 2, and leaving the level resets it to 0.
@@ -644,22 +645,23 @@ public class Controlingamemenu119 : MonoBehaviour
 	 public void Update() {
 		if (slow == true)
 		{
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done == true)
 			{
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done == true)
 				{
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done == true)
 					{
-						StartCoroutine("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done == true)
-						StartCoroutine("slows5");
+						if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 					}
 				}
 			}
 		}
+		else slowstep = 0;
 		// The freeze is ended by timings, never by a button.
 		if (timing == true)
 		StartCoroutine("timings");

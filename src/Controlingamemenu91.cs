@@ -51,6 +51,8 @@ public class Controlingamemenu91 : UnityEngine.MonoBehaviour
     
     public bool slo4done;
     
+    private int slowstep;
+    
     public static int used;
     
     public UIButton ingamemenubackground;
@@ -676,28 +678,29 @@ public class Controlingamemenu91 : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        // Update runs every frame while slow is true, calling StartCoroutine each time. Each stage
+        // Update runs every frame while slow is true and starts each stage once. Each stage
         // starts only once the previous stage has set its done flag.
         if (slow)
         {
-            this.StartCoroutine("slowss");
+            if (this.slowstep == 0) { this.slowstep = 1; this.StartCoroutine("slowss"); }
             if (this.slo1done)
             {
-                this.StartCoroutine("slows2");
+                if (this.slowstep == 1) { this.slowstep = 2; this.StartCoroutine("slows2"); }
                 if (this.slo2done)
                 {
-                    this.StartCoroutine("slows3");
+                    if (this.slowstep == 2) { this.slowstep = 3; this.StartCoroutine("slows3"); }
                     if (this.slo3done)
                     {
-                        this.StartCoroutine("slows4");
+                        if (this.slowstep == 3) { this.slowstep = 4; this.StartCoroutine("slows4"); }
                         if (this.slo4done)
                         {
-                            this.StartCoroutine("slows5");
+                            if (this.slowstep == 4) { this.slowstep = 5; this.StartCoroutine("slows5"); }
                         }
                     }
                 }
             }
         }
+        else { this.slowstep = 0; }
         // The freeze timer is started from Update for as long as timing stays true.
         if (timing)
         {

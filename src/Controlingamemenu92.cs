@@ -48,6 +48,8 @@ public class Controlingamemenu92 : MonoBehaviour
 
 	public bool slo4done;
 
+	private int slowstep;
+
 	public static int used;
 
 	public UIButton ingamemenubackground;
@@ -664,7 +666,7 @@ public class Controlingamemenu92 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Update runs every frame, so while slow is true it starts slowss again each frame. Each later
+	/// Update runs every frame; while slow is true it starts each step once. Each later
 	/// step is started only after the step before it has set its done flag, so the icons count down
 	/// in order from SlowStepIcon5 to SlowStepIcon1. The steps run about one scaled second apart,
 	/// which at timeScale 1 is one real second.
@@ -673,24 +675,25 @@ public class Controlingamemenu92 : MonoBehaviour
 	{
 		if (Controlingamemenu92.slow)
 		{
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done)
 						{
-							StartCoroutine("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
+		else { slowstep = 0; }
 		// timings is also started every frame while timing is true. Each copy clears timing when
 		// it finishes, which stops new copies from starting.
 		if (Controlingamemenu92.timing)

@@ -27,6 +27,7 @@ public class Controlingamemenu93 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -637,33 +638,34 @@ public class Controlingamemenu93 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs every frame, so each StartCoroutine call here starts another copy of that coroutine on
-	/// every frame while its flag holds. The slow-motion stages are chained: stage two starts only
-	/// once stage one has set slo1done, and so on. Each stage ends about one second after the one
-	/// before it.
+	/// Runs every frame. While slow holds it starts each slow-motion stage once, and it starts
+	/// another copy of timings on every frame while timing holds. The slow-motion stages are
+	/// chained: stage two starts only once stage one has set slo1done, and so on. Each stage ends
+	/// about one second after the one before it.
 	/// </summary>
 	public virtual void Update()
 	{
 		if (slow)
 		{
-			StartCoroutine("slowss");
+			if (slowstep == 0) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done)
 			{
-				StartCoroutine("slows2");
+				if (slowstep == 1) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done)
 				{
-					StartCoroutine("slows3");
+					if (slowstep == 2) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done)
 					{
-						StartCoroutine("slows4");
+						if (slowstep == 3) { slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done)
 						{
-							StartCoroutine("slows5");
+							if (slowstep == 4) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
+		else { slowstep = 0; }
 		if (timing)
 		{
 			StartCoroutine("timings");

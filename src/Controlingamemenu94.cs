@@ -33,6 +33,7 @@ public class Controlingamemenu94 : MonoBehaviour {
 	public bool slo2done=false;
 	public bool slo3done=false;
 	public bool slo4done=false;
+	private int slowstep=0;
 	/// <summary>
 	/// Power-ups spent in the current run. quick() opens the power-up panel only while this is
 	/// below 2. Every exit path sets it back to 0.
@@ -716,7 +717,7 @@ public class Controlingamemenu94 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// While slow is true, this runs every frame and starts a new slowss each frame. Later stages
+	/// While slow is true, this runs every frame and starts each stage once. Later stages
 	/// start only after the earlier stage's flag is set, so the countdown moves forward one stage
 	/// per second of wait. Each stage waits 1 second of scaled time. slowmotions sets
 	/// Time.timeScale to 1, so each stage lasts about one real second. At the normal speed of 5 it
@@ -727,23 +728,24 @@ public class Controlingamemenu94 : MonoBehaviour {
 		
 		if(slow==true)
 		{
-			StartCoroutine("slowss");
+			if(slowstep==0){ slowstep=1; StartCoroutine("slowss"); }
 			if (slo1done==true)
 			{
-				StartCoroutine("slows2");
+				if(slowstep==1){ slowstep=2; StartCoroutine("slows2"); }
 				if (slo2done==true)
 				{
-					StartCoroutine("slows3");
+					if(slowstep==2){ slowstep=3; StartCoroutine("slows3"); }
 					if (slo3done==true)
 					{
-						StartCoroutine("slows4");
+						if(slowstep==3){ slowstep=4; StartCoroutine("slows4"); }
 						if(slo4done==true)
 							
-							StartCoroutine("slows5");
+							if(slowstep==4){ slowstep=5; StartCoroutine("slows5"); }
 					}
 				}
 			}
 		}
+		else slowstep=0;
 		// Started every frame while timing is true. timings() clears timing on its first pass or
 		// after its wait.
 		if(timing==true)

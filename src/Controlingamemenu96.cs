@@ -26,6 +26,7 @@ public class Controlingamemenu96 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
+	private int slowstep;
 	public static int used=0;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -538,22 +539,22 @@ public class Controlingamemenu96 : MonoBehaviour {
 			EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 	}
 	/// <summary>
-	/// StartCoroutine is called on every frame while slow or timing is set, so stages overlap. Each
-	/// later stage starts only after the previous one has set its slo flag. slows5 clears the flags
-	/// and slow, which ends the chain.
+	/// While slow is set each stage is started once; timings is started on every frame while timing
+	/// is set. Each later stage starts only after the previous one has set its slo flag. slows5
+	/// clears the flags and slow, which ends the chain.
 	/// </summary>
 	public void Update(){
 		if (slow){
-			StartCoroutine("slowss");
+			if (slowstep == 0){ slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done){
-				StartCoroutine("slows2");
+				if (slowstep == 1){ slowstep = 2; StartCoroutine("slows2"); }
 			if (slo2done){
-				StartCoroutine("slows3");
+				if (slowstep == 2){ slowstep = 3; StartCoroutine("slows3"); }
 				if (slo3done){
-					StartCoroutine("slows4");
+					if (slowstep == 3){ slowstep = 4; StartCoroutine("slows4"); }
 					if (slo4done){
-			StartCoroutine("slows5");}}}}
-		}
+			if (slowstep == 4){ slowstep = 5; StartCoroutine("slows5"); }}}}}
+		} else { slowstep = 0; }
 		if (timing){
 			StartCoroutine("timings");
 		}

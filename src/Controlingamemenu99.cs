@@ -67,8 +67,8 @@ public class Controlingamemenu99 : MonoBehaviour {
 
 
 	/// <summary>
-	/// Set when slow motion is used; Update keeps restarting the five-step countdown while it stays
-	/// true.
+	/// Set when slow motion is used; Update runs the five-step countdown, each step once, while it
+	/// stays true.
 	/// </summary>
 	public static bool slow;
 
@@ -172,6 +172,13 @@ public class Controlingamemenu99 : MonoBehaviour {
 
 
 	public bool slo4done;
+
+
+
+
+
+
+	private int slowstep;
 
 
 
@@ -787,21 +794,22 @@ public class Controlingamemenu99 : MonoBehaviour {
 
 
 	/// <summary>
-	/// Starts coroutines by name every frame while a flag is set, so many copies overlap; each
-	/// step's flag just enables the next step. Scaled time drives every wait, which makes one
+	/// Starts each countdown step once while slow is set, and timings every frame while timing is
+	/// set; each step's flag just enables the next step. Scaled time drives every wait, which makes one
 	/// countdown second take about one real second at timescale 1.
 	/// </summary>
 	public virtual void Update () {
 		if(slow){;
-		StartCoroutine("slowss");
+		if(slowstep==0){ slowstep=1; StartCoroutine("slowss"); }
 		if(slo1done){;
-		StartCoroutine("slows2");
+		if(slowstep==1){ slowstep=2; StartCoroutine("slows2"); }
 		if(slo2done){;
-		StartCoroutine("slows3");
+		if(slowstep==2){ slowstep=3; StartCoroutine("slows3"); }
 		if(slo3done){;
-		StartCoroutine("slows4");
+		if(slowstep==3){ slowstep=4; StartCoroutine("slows4"); }
 		// Each step begins only after the step before it has waited its second and set its flag.
-		if(slo4done)StartCoroutine("slows5");}}}}
+		if(slo4done)if(slowstep==4){ slowstep=5; StartCoroutine("slows5"); }}}}}
+		else slowstep=0;
 		if(timing)StartCoroutine("timings");
 	}
 
