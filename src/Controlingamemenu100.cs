@@ -829,6 +829,7 @@ if(!gamesoundmanager.soundon){
 	/// the scene.
 	/// </summary>
 	public void Start () {
+	slow = false;
 	if(displaythegoal){
 		ingamemenubackground.Hide(false);
 		panel.BringIn("primary goals");

@@ -1812,6 +1812,7 @@ public class Controlingamemenu101 : MonoBehaviour
     /// </summary>
     public void Start()
     {
+        slow = false;
 
         if (displaythegoal)
         {

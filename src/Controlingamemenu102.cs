@@ -1410,6 +1410,7 @@ IEnumerator timings()
 /// </summary>
 void Start()
 {
+slow = false;
 if(displaythegoal == true)
 {
 ingamemenubackground.Hide(false);

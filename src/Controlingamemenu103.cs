@@ -895,6 +895,7 @@ public class Controlingamemenu103 : MonoBehaviour
     /// </summary>
     public void Start()
     {
+        slow=false;
         if(displaythegoal==true)
         {
             ingamemenubackground.Hide(false);

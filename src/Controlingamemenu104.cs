@@ -927,6 +927,7 @@ if(Destroythings104.destroyenough!=2)
         //专注事件 end
         //Start
         public virtual void Start() {
+        slow=false;
         // displaythegoal is static and starts false. The goal panel appears only when a menu or
         // next-level path has set it before loading.
         if(displaythegoal==true) {

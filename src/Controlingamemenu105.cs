@@ -937,6 +937,7 @@ public class Controlingamemenu105 : MonoBehaviour
   /// </summary>
   public virtual void Start()
   {
+    slow = false;
     if (displaythegoal)
     {
       ingamemenubackground.Hide(false);

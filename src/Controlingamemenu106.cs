@@ -842,6 +842,7 @@ using System.Collections;
 	/// displaythegoal is static, so the goal panel shows on load only until ConfirmGoal clears it.
 	/// </summary>
 	public virtual void Start (){
+			Controlingamemenu106.slow=false;
 			if((Controlingamemenu106.displaythegoal==true)){
 					ingamemenubackground.Hide(false);
 					panel.BringIn("primary goals");

@@ -879,6 +879,7 @@ public class Controlingamemenu107 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		slow = false;
 		if (displaythegoal == true)
 		{
 			ingamemenubackground.Hide(false);

@@ -911,6 +911,7 @@ IEnumerator timings()
 /// </summary>
 void Start()
 {
+slow=false;
 	
 if(displaythegoal==true)
 {

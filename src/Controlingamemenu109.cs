@@ -876,6 +876,7 @@ public class Controlingamemenu109 : MonoBehaviour
 	/// </summary>
 	public virtual void Start () 
 	{
+		slow = false ;
 		if ( displaythegoal )
 		{
 			ingamemenubackground.Hide( false ) ;

@@ -967,6 +967,7 @@ public class Controlingamemenu110 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        slow=false;
         if(displaythegoal ==true){
             
             ingamemenubackground.Hide(false);

@@ -848,6 +848,7 @@ public class Controlingamemenu111 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		slow = false;
 		if (displaythegoal) {
 			ingamemenubackground.Hide(false);
 			panel.BringIn("primary goals");

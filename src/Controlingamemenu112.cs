@@ -789,6 +789,7 @@ public class Controlingamemenu112 : MonoBehaviour {
 	/// the scene loads. oks clears it, so a goal that has been dismissed is not shown again.
 	/// </summary>
 	public virtual void Start(){
+		slow=false;
 		if(displaythegoal==true){
 			ingamemenubackground.Hide(false);
 			panel.BringIn("primary goals");

@@ -789,6 +789,7 @@ public class Controlingamemenu113 : MonoBehaviour {
 	/// entry. oks clears it, so a plain restart through playagain skips the panel.
 	/// </summary>
 	public virtual void Start () {
+		slow  =  false;
 		if (displaythegoal == true){
 			ingamemenubackground.Hide(false);	
 			panel.BringIn("primary goals");	

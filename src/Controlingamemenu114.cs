@@ -404,6 +404,7 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
     /// panel appears only on entry paths that request it. ConfirmGoal clears it.
     /// </summary>
     public virtual void Start() {
+        slow = false;
         if (displaythegoal) {
             ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
             panel.BringIn("primary goals");

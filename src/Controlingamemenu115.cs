@@ -1207,6 +1207,7 @@ virtual public IEnumerator timings()
   /// </summary>
   virtual public void Start()
 {
+	slow = false;
 	
 	if(displaythegoal == true)
 	{

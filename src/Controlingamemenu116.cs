@@ -1031,6 +1031,7 @@ public class Controlingamemenu116 : MonoBehaviour {
 	/// or from its default.
 	/// </summary>
 	public virtual void Start () {
+		slow = false;
 
 		if(displaythegoal == true)
 		{

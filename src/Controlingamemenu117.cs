@@ -995,6 +995,7 @@ public class Controlingamemenu117 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        slow = false;
         if (displaythegoal)
         {
             ingamemenubackground.Hide(false);

@@ -845,6 +845,7 @@ public class Controlingamemenu118 : MonoBehaviour
 	/// </summary>
 	public void Start()
 	{
+		slow = false;
 		if(displaythegoal == true)
 		{
 		ingamemenubackground.Hide(false);

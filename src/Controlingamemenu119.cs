@@ -847,6 +847,7 @@ public class Controlingamemenu119 : MonoBehaviour
 	 /// Shows the goal panel at level start only when the previous screen asked for it.
 	 /// </summary>
 	 public void Start() {
+		slow = false;
 		if (displaythegoal == true)
 		{
 			ingamemenubackground.Hide(false);

@@ -838,6 +838,7 @@ public IEnumerator timings()
 	
 public void Start()
 	{
+	slow = false;
 	
 	// displaythegoal is static, so its value comes from the method that loaded this scene. Set
 	// means the goal panel opens over the level at start.

@@ -908,6 +908,7 @@ public class Controlingamemenu91 : UnityEngine.MonoBehaviour
     
     public virtual void Start()
     {
+        slow = false;
         // displaythegoal is static and is set by the exit paths, so the goal panel opens on the
         // first load after leaving a level. ConfirmGoal clears it.
         if (displaythegoal)

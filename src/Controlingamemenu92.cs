@@ -890,6 +890,7 @@ public class Controlingamemenu92 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		Controlingamemenu92.slow = false;
 		if (Controlingamemenu92.displaythegoal)
 		{
 			ingamemenubackground.Hide(false);

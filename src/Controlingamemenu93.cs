@@ -852,6 +852,7 @@ public class Controlingamemenu93 : MonoBehaviour
 
 	public virtual void Start()
 	{
+		slow = false;
 		// displaythegoal is static, so it keeps its value across scene loads. The level-leaving
 		// methods set it to true before loading, and ConfirmGoal() clears it.
 		if (displaythegoal)

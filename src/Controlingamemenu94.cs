@@ -936,6 +936,7 @@ public class Controlingamemenu94 : MonoBehaviour {
 	/// level.
 	/// </summary>
 	public virtual void Start (){
+		slow=false;
 		if (displaythegoal==true)
 		{
 		ingamemenubackground.Hide(false);

@@ -729,6 +729,7 @@ public class Controlingamemenu96 : MonoBehaviour {
 	/// entry to the level.
 	/// </summary>
 	public void Start(){
+		slow = false;
 		if (displaythegoal){
 			ingamemenubackground.Hide(false);
 			panel.BringIn("primary goals");

@@ -801,6 +801,7 @@ timing = false;
 /// The goal panel is shown on scene start only while displaythegoal is true. oks clears it.
 /// </summary>
 public virtual  void Start (){
+		slow = false;
 		if (displaythegoal){
 		ingamemenubackground.Hide(false);
 				panel.BringIn ("primary goals");

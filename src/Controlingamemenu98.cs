@@ -777,6 +777,7 @@ public IEnumerator slows2(){
 	/// to true so the goal panel opens on the next visit.
 	/// </summary>
 	public void Start() {
+		slow = false;
 		if(displaythegoal == true){
 			ingamemenubackground.Hide(false);
 			panel.BringIn("primary goals");

@@ -990,6 +990,7 @@ public class Controlingamemenu99 : MonoBehaviour {
 	/// Shows the goal panel at load when the previous screen asked for it.
 	/// </summary>
 	public virtual void Start () {
+		slow = false;
 		if(displaythegoal){;
 		ingamemenubackground.Hide(false);
 		panel.BringIn("primary goals");}
