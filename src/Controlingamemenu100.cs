@@ -536,6 +536,10 @@ if(!gamesoundmanager.soundon){
 	/// countdown that Update drives.
 	/// </summary>
 	public void slowmotions () {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings100.destroyenough = 0;
 		if (gamesoundmanager.soundon){
 		panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 		ingamemenubackground.Hide(true);

@@ -1158,6 +1158,10 @@ public class Controlingamemenu101 : MonoBehaviour
     /// </summary>
     public void slowmotions()
     {
+            // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+            StopCoroutine("timings");
+            timing = false;
+            Destroythings101.destroyenough = 0;
 
             if (gamesoundmanager.soundon)
             {

@@ -917,6 +917,10 @@ else
 
 public void slowmotions()
 {
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings102.destroyenough = 0;
 if(gamesoundmanager.soundon==true)
 {
     panel.Dismiss();
@@ -1108,7 +1112,7 @@ else { slowstep = 0; }
 
 if(timing == true)
 {
-StartCoroutine(timings());
+StartCoroutine("timings");
 }
 }
 

@@ -564,6 +564,10 @@ public class Controlingamemenu103 : MonoBehaviour
 
     public void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings103.destroyenough = 0;
         if(gamesoundmanager.soundon)
         {
             panel.Dismiss();
@@ -690,7 +694,7 @@ public class Controlingamemenu103 : MonoBehaviour
         }
         // Starts a new timings coroutine every frame until one of them clears timing.
         if(timing)
-            StartCoroutine(timings());
+            StartCoroutine("timings");
     }
 
     public IEnumerator slowss()

@@ -621,6 +621,10 @@ public class Controlingamemenu104 : MonoBehaviour {
    //back事件 end
    //slowmotion事件 public
    public virtual void slowmotions() {
+   // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+   StopCoroutine("timings");
+   timing = false;
+   Destroythings104.destroyenough = 0;
    if(gamesoundmanager.soundon){
      panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
      ingamemenubackground.Hide(true);

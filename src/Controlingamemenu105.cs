@@ -612,6 +612,10 @@ public class Controlingamemenu105 : MonoBehaviour
 
   public virtual void slowmotions()
   {
+    // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+    StopCoroutine("timings");
+    timing = false;
+    Destroythings105.destroyenough = 0;
     if (gamesoundmanager.soundon)
     {
       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -527,6 +527,10 @@ using System.Collections;
 	/// elsewhere in this class. pauseable stays false until slows5 finishes the countdown.
 	/// </summary>
 	public virtual void slowmotions (){
+			// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+			StopCoroutine("timings");
+			timing = false;
+			Destroythings106.destroyenough = 0;
 			if((gamesoundmanager.soundon==true)){
 					panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 					ingamemenubackground.Hide(true);

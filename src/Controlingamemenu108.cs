@@ -570,6 +570,10 @@ public void backs()
 
 public void slowmotions()
 {
+	// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+	StopCoroutine("timings");
+	timing = false;
+	Destroythings108.destroyenough = 0;
 	if(gamesoundmanager.soundon)
 	{
 	panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -545,6 +545,10 @@ public class Controlingamemenu109 : MonoBehaviour
 	/// </summary>
 	public virtual void slowmotions () 
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings109.destroyenough = 0;
 		StopCoroutine( "slowss" ) ;
 		StopCoroutine( "slows2" ) ;
 		StopCoroutine( "slows3" ) ;

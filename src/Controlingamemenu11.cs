@@ -451,6 +451,10 @@ public class Controlingamemenu11 : UnityEngine.MonoBehaviour {
     /// runs the five-step countdown, and slows5 restores the scale to 5 when it ends.
     /// </summary>
     virtual public void slowmotions() {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings11.destroyenough = 0;
         if (gamesoundmanager.soundon) {
             this.panel.Dismiss(0);
             this.ingamemenubackground.Hide(true);

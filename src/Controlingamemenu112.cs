@@ -506,6 +506,10 @@ public class Controlingamemenu112 : MonoBehaviour {
 	}
 	
 	public virtual void slowmotions (){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings112.destroyenough = 0;
 		if(gamesoundmanager.soundon==true){
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);
 			ingamemenubackground.Hide(true);

@@ -488,6 +488,10 @@ public class Controlingamemenu113 : MonoBehaviour {
 	/// saved once, after whichever branch ran.
 	/// </summary>
 	public virtual void slowmotions  (){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings113.destroyenough = 0;
 		if(gamesoundmanager.soundon == true){
 			panel.Dismiss();
 			ingamemenubackground.Hide(	true);	

@@ -166,6 +166,10 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
     /// not check it themselves.
     /// </summary>
     public virtual void slowmotions() {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings114.destroyenough = 0;
         panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
         ((AutoSpriteControlBase)ingamemenubackground).Hide(true);
         if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);

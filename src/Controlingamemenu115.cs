@@ -792,6 +792,10 @@ virtual public void quick()
     /// </summary>
     virtual public void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings115.destroyenough = 0;
         
 		if (gamesoundmanager.soundon == true)
         {

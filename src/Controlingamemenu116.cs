@@ -649,6 +649,10 @@ public class Controlingamemenu116 : MonoBehaviour {
 	/// saved slow-motion charge.
 	/// </summary>
 	public virtual void slowmotions () {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings116.destroyenough = 0;
 
 		if(gamesoundmanager.soundon == true)
 		{

@@ -586,6 +586,10 @@ public class Controlingamemenu117 : MonoBehaviour
     /// </summary>
     public virtual void  slowmotions ()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings117.destroyenough = 0;
         if (gamesoundmanager.soundon)
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);

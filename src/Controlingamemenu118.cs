@@ -539,6 +539,10 @@ public class Controlingamemenu118 : MonoBehaviour
 	/// </summary>
 	public void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings118.destroyenough = 0;
 		if(gamesoundmanager.soundon)
 		{
 		panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

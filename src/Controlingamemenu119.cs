@@ -544,6 +544,10 @@ public class Controlingamemenu119 : MonoBehaviour
 	 /// and Update then runs the countdown.
 	 /// </summary>
 	 public void slowmotions() {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings119.destroyenough = 0;
 		if (gamesoundmanager.soundon == true)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -627,6 +627,10 @@ public void backs()
 /// </summary>
 public void slowmotions()
 {
+      // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+      StopCoroutine("timings");
+      timing = false;
+      Destroythings12.destroyenough = 0;
       
       if(gamesoundmanager.soundon == true)
 {

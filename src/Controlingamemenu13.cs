@@ -548,6 +548,10 @@ public class Controlingamemenu13 : MonoBehaviour
 
 	public virtual void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings13.destroyenough = 0;
 		if (gamesoundmanager.soundon)
 		{
 			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Auto);

@@ -594,6 +594,10 @@ public class Controlingamemenu16 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings16.destroyenough = 0;
         if (gamesoundmanager.soundon == true)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -544,6 +544,10 @@ public class Controlingamemenu17 : MonoBehaviour
     /// than the usual 5, until slows5 restores it. Pausing stays blocked meanwhile.
     /// </summary>
     public virtual void slowmotions() {
+    // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+    StopCoroutine("timings");
+    timing = false;
+    Destroythings17.destroyenough = 0;
     if (gamesoundmanager.soundon)
     {
         panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

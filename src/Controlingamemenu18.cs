@@ -624,6 +624,10 @@ Destroys18.pauseable = false;
 
 public void slowmotions()
 {
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings18.destroyenough = 0;
 if (gamesoundmanager.soundon) {
 
 panel.Dismiss();

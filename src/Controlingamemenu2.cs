@@ -397,6 +397,10 @@ public class Controlingamemenu2 : MonoBehaviour {
 	}
 	
 	public virtual void slowmotions (){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings2.destroyenough = 0;
 		if (gamesoundmanager.soundon == true) {
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);

@@ -506,6 +506,10 @@ public partial class Controlingamemenu20 : MonoBehaviour
     /// </summary>
     public virtual void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings20.destroyenough = 0;
         if (gamesoundmanager.soundon == true)
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

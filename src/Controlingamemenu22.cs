@@ -504,6 +504,10 @@ Destroythings22.ispressed = true;
 /// </summary>
 public  virtual void slowmotions()
 {
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings22.destroyenough = 0;
 if(gamesoundmanager.soundon){
 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);

@@ -584,6 +584,10 @@ public virtual void playagain(){
   /// callers depend on the button being disabled at zero.
   /// </summary>
   public virtual void slowmotions(){
+ 	  	// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+ 	  	StopCoroutine("timings");
+ 	  	timing = false;
+ 	  	Destroythings23.destroyenough = 0;
  	  	if(gamesoundmanager.soundon == true){
 
  

@@ -588,6 +588,10 @@ Destroys24.pauseable=false;
 /// the countdown in slowss..slows5, which restores 5.
 /// </summary>
 public void slowmotions () {
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings24.destroyenough = 0;
 if(gamesoundmanager.soundon==true){
 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 ingamemenubackground.Hide(true);

@@ -540,6 +540,10 @@ public class Controlingamemenu25 : MonoBehaviour
     /// </summary>
     public virtual void  slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings25.destroyenough = 0;
         if (gamesoundmanager.soundon)
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

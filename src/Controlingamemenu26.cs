@@ -485,6 +485,10 @@ Destroys26.pauseable = false;
 /// </summary>
 public void slowmotions()//Press down to see how the "Slow Motion" button from the "Power Up" menu in-game resumes the game
 {
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings26.destroyenough = 0;
 if(gamesoundmanager.soundon == true) {
 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);

@@ -517,6 +517,10 @@ public class Controlingamemenu27 : MonoBehaviour {
 	/// restores 5.
 	/// </summary>
 	public virtual void slowmotions (){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings27.destroyenough = 0;
 		if(gamesoundmanager.soundon == true){
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide (true);

@@ -507,6 +507,10 @@ public class Controlingamemenu28 : MonoBehaviour {
     /// The stock is reduced by one and saved at once, so the use survives leaving the level.
     /// </summary>
     public virtual void slowmotions() {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings28.destroyenough = 0;
         if (gamesoundmanager.soundon) {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);

@@ -557,6 +557,10 @@ public class Controlingamemenu29 : MonoBehaviour
 	//==============================================================SlowMotion
 	public virtual void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings29.destroyenough = 0;
 		if(gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -505,7 +505,12 @@ Destroythings31.powering=false;
 Destroys31.pauseable=false;
 }
 }
- virtual public void slowmotions (){if(((bool)(gamesoundmanager.soundon)))
+ virtual public void slowmotions (){
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings31.destroyenough = 0;
+if(((bool)(gamesoundmanager.soundon)))
 {
   panel.Dismiss( UIPanelManager.MENU_DIRECTION.Forwards );
 ingamemenubackground.Hide(true);

@@ -495,6 +495,10 @@ public class Controlingamemenu33 : MonoBehaviour {
     /// charge, saves the new count and counts towards used.
     /// </summary>
     public virtual void slowmotions() {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings33.destroyenough = 0;
         if (gamesoundmanager.soundon) {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);

@@ -556,6 +556,10 @@ public class Controlingamemenu35 : MonoBehaviour
     /// </summary>
     public virtual void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings35.destroyenough = 0;
         slowStarted = 0;
         if (gamesoundmanager.soundon)
         {

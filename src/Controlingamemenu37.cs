@@ -553,6 +553,10 @@ public virtual void backs (){
 /// real seconds.
 /// </summary>
 public virtual void slowmotions (){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings37.destroyenough = 0;
 
 
 		if(gamesoundmanager.soundon){

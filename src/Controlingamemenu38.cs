@@ -602,6 +602,10 @@ public class Controlingamemenu38 : MonoBehaviour
 	/// it. Pausing stays blocked for the length of the countdown.
 	/// </summary>
 	public virtual void slowmotions(){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings38.destroyenough = 0;
 		if(gamesoundmanager.soundon){
         panel.Dismiss();
         ingamemenubackground.Hide(true);

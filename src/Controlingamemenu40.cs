@@ -590,6 +590,10 @@ public class Controlingamemenu40 : MonoBehaviour {
 	/// second each take about 5 real seconds.
 	/// </summary>
 	public void slowmotions (){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings40.destroyenough = 0;
 		if(gamesoundmanager.soundon){
 			panel.Dismiss(0);
 			ingamemenubackground.Hide(true);

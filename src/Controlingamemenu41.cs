@@ -609,6 +609,10 @@ public class Controlingamemenu41 : MonoBehaviour {
 	}
 	
 	public virtual void  slowmotions (){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings41.destroyenough = 0;
 		if(gamesoundmanager.soundon==true){
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);

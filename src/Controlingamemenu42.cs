@@ -516,6 +516,10 @@ Destroys42.pauseable = false;
 /// </summary>
 public virtual void slowmotions()//when you hit the slow motion button
 {
+	// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+	StopCoroutine("timings");
+	timing = false;
+	Destroythings42.destroyenough = 0;
 	if(gamesoundmanager.soundon){
 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);//get rid of pause menu panel
 ingamemenubackground.Hide(true);//get rid of black background
@@ -634,7 +638,7 @@ else slostage = 0;
 // Starts timings() every frame while timing is true. The first instance to finish clears the flag.
 if (timing)//if you hit time machine
 {
-StartCoroutine(timings());//change the time machine animation to show how much time you have to use it, timing will become false once its timed out
+StartCoroutine("timings");//change the time machine animation to show how much time you have to use it, timing will become false once its timed out
 }
 }
 /// <summary>

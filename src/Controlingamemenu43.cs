@@ -482,6 +482,10 @@ public class Controlingamemenu43 : UnityEngine.MonoBehaviour {
 	}
 
 	public virtual void slowmotions() {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings43.destroyenough = 0;
 		if(gamesoundmanager.soundon == true) {
 			(panel as UIPanelManager).Dismiss((UIPanelManager.MENU_DIRECTION)0);
 			(ingamemenubackground as AutoSpriteControlBase).Hide(true);

@@ -513,6 +513,10 @@ public class Controlingamemenu44 : MonoBehaviour {
 	/// in Update restores 5.
 	/// </summary>
 	void slowmotions () {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings44.destroyenough = 0;
 		if (gamesoundmanager.soundon == true) {
 			panel.Dismiss (UIPanelManager.MENU_DIRECTION.Backwards);
 			ingamemenubackground.Hide (true);
@@ -631,7 +635,7 @@ public class Controlingamemenu44 : MonoBehaviour {
 		else { slowstep = 0; }
 		// This starts a new timings coroutine every frame until one of them clears timing.
 		if (timing == true) {
-			StartCoroutine (timings ());
+			StartCoroutine ("timings");
 		}
 	}
 	

@@ -515,6 +515,10 @@ public class Controlingamemenu45 : MonoBehaviour {
 	/// countdown ends.
 	/// </summary>
 	public void slowmotions () {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings45.destroyenough = 0;
 		if (gamesoundmanager.soundon == true) {
 			panel.Dismiss (UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide (true);

@@ -677,6 +677,10 @@ public class Controlingamemenu46 : MonoBehaviour {
 	/// Starts slow motion. The icon countdown driven by Update ends it and restores speed 5.
 	/// </summary>
 	public void slowmotions () {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings46.destroyenough = 0;
 		
 		if (gamesoundmanager.soundon) {
 			

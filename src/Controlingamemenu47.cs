@@ -294,6 +294,10 @@ public class Controlingamemenu47 : MonoBehaviour
 	/// lasts one real second here, against 0.2 real seconds at normal speed.
 	/// </summary>
 	public void slowmotions() {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings47.destroyenough = 0;
 		// Use the slow-motion power-up: close the menu, run at 1/5 of the normal speed,
 		// consume one slownum charge and bump `used`, then persist the reduced count.
 		if (gamesoundmanager.soundon) {

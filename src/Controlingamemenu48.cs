@@ -551,6 +551,10 @@ public class Controlingamemenu48 : MonoBehaviour {
 	
 	public void slowmotions()
 	{
+	// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+	StopCoroutine("timings");
+	timing = false;
+	Destroythings48.destroyenough = 0;
 	if(gamesoundmanager.soundon)
 	{
 	panel.Dismiss (UIPanelManager.MENU_DIRECTION.None);

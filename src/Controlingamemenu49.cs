@@ -459,6 +459,10 @@ Destroys49.pauseable=false;
 }
 }
 public virtual void slowmotions(){
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings49.destroyenough = 0;
 if(gamesoundmanager.soundon){
 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);

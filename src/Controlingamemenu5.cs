@@ -501,6 +501,10 @@ public class Controlingamemenu5 : MonoBehaviour
 
     public virtual void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings5.destroyenough = 0;
         if (gamesoundmanager.soundon)
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

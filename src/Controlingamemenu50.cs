@@ -534,6 +534,10 @@ public class Controlingamemenu50 : MonoBehaviour {
 	/// the level is left mid-effect.
 	/// </summary>
 	public virtual void slowmotions (){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings50.destroyenough = 0;
 		if(gamesoundmanager.soundon)
 		{
 	panel.Dismiss(0);

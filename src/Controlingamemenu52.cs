@@ -510,6 +510,10 @@ public class Controlingamemenu52 : MonoBehaviour {
 	/// and restores 5.
 	/// </summary>
 	public void slowmotions () {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings52.destroyenough = 0;
 		if (gamesoundmanager.soundon) { //if sound on
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards); //remove window
 			ingamemenubackground.Hide(true); //remove background

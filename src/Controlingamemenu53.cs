@@ -572,6 +572,10 @@ public class Controlingamemenu53 : MonoBehaviour
 
 	public virtual void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings53.destroyenough = 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.Dismiss();

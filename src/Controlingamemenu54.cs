@@ -529,6 +529,10 @@ public class Controlingamemenu54 : MonoBehaviour
 
 	public virtual void slowmotions ()
 	 {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings54.destroyenough = 0;
 		if (gamesoundmanager.soundon) {
 			panel.Dismiss (0);
 			ingamemenubackground.Hide (true);

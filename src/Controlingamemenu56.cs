@@ -554,6 +554,10 @@ public virtual void backs()
 /// </summary>
 public virtual void slowmotions()
     {
+	// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+	StopCoroutine("timings");
+	timing = false;
+	Destroythings56.destroyenough = 0;
 	if(gamesoundmanager.soundon){
     panel.Dismiss();
 	ingamemenubackground.Hide(true);

@@ -581,6 +581,10 @@ public class Controlingamemenu58 : MonoBehaviour
 
 	public virtual void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings58.destroyenough = 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -514,6 +514,10 @@ public virtual void powerups () {
           }
 	}
 public virtual void slowmotions () {
+	// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+	StopCoroutine("timings");
+	timing = false;
+	Destroythings59.destroyenough = 0;
 	if(gamesoundmanager.soundon)
           {
 	panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);                   

@@ -512,6 +512,10 @@ public class Controlingamemenu6 : MonoBehaviour
     /// </summary>
     public virtual void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings6.destroyenough = 0;
         if ((gamesoundmanager.soundon))
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

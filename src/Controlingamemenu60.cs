@@ -777,6 +777,10 @@ if(gamesoundmanager.soundon == false)
 /// </summary>
 public void slowmotions()
 {
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings60.destroyenough = 0;
 	
 if(gamesoundmanager.soundon == true)
 {

@@ -603,6 +603,10 @@ using UnityEngine;
         /// </summary>
         public virtual void slowmotions()
         {
+            // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+            StopCoroutine("timings");
+            timing = false;
+            Destroythings61.destroyenough = 0;
             if (gamesoundmanager.soundon)
             {
                 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -541,6 +541,10 @@ public class Controlingamemenu62 : MonoBehaviour
 	/// </summary>
 	public virtual void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings62.destroyenough = 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -523,6 +523,10 @@ Destroys63.pauseable = false;
 /// count survives a restart. pauseable stays false until the countdown finishes.
 /// </summary>
 public virtual  void  slowmotions (  )  {
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings63.destroyenough = 0;
 if ( gamesoundmanager.soundon == true )
 {
 panel.Dismiss ( UIPanelManager.MENU_DIRECTION.Forwards ) ;

@@ -461,6 +461,10 @@ public class Controlingamemenu64 : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void  slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings64.destroyenough = 0;
 		if (gamesoundmanager.soundon)
 		{
 			this .panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -640,6 +640,10 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings65.destroyenough = 0;
         // Copies of slows5 still waiting from the last slow motion would end this one at once.
         this.StopCoroutine("slows5");
         bool flag = gamesoundmanager.soundon;

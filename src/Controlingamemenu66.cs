@@ -529,6 +529,10 @@ public class Controlingamemenu66 : MonoBehaviour
 	/// </summary>
 	public void slowmotions ()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings66.destroyenough = 0;
 		if (gamesoundmanager.soundon) {
 			panel.Dismiss (UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide (true);

@@ -523,6 +523,10 @@ public class Controlingamemenu68 : MonoBehaviour
 	/// </summary>
 	public virtual void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings68.destroyenough = 0;
 		if (gamesoundmanager.soundon)
 		{
 			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -918,6 +918,10 @@ public void backs(){
 /// persisted whether sound is on or off.
 /// </summary>
 public void slowmotions(){
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings69.destroyenough = 0;
 if(gamesoundmanager.soundon == true){
 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 ingamemenubackground.Hide(true);

@@ -552,6 +552,10 @@ public class Controlingamemenu70 : MonoBehaviour
 
     public void slowmotions()
 	{
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings70.destroyenough = 0;
         if (gamesoundmanager.soundon)
         {
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

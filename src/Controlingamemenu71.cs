@@ -557,6 +557,10 @@ public class Controlingamemenu71 : MonoBehaviour
 
     public virtual void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings71.destroyenough = 0;
         StopCoroutine("slowss");
         StopCoroutine("slows2");
         StopCoroutine("slows3");

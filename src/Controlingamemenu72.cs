@@ -654,6 +654,10 @@ public class Controlingamemenu72 : MonoBehaviour
 	
 	public virtual void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings72.destroyenough = 0;
 		if(gamesoundmanager.soundon == true)
 				{
 			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);

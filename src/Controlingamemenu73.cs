@@ -496,6 +496,10 @@ public class Controlingamemenu73 : MonoBehaviour {
 		}
 	}
 	public virtual void slowmotions() {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings73.destroyenough = 0;
 		// Copies of slows5 still waiting from the last slow motion would end this one at once.
 		StopCoroutine ("slows5");
 		if (gamesoundmanager.soundon == true) {

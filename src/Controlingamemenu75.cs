@@ -753,6 +753,10 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void  slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings75.destroyenough = 0;
         if (gamesoundmanager.soundon)
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -526,6 +526,10 @@ public class Controlingamemenu76 : MonoBehaviour {
 	/// zero.
 	/// </summary>
 	public virtual void slowmotions () {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings76.destroyenough = 0;
 		if(gamesoundmanager.soundon==true)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

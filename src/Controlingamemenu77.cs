@@ -586,6 +586,10 @@ public class Controlingamemenu77 : MonoBehaviour
 
     public virtual void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings77.destroyenough = 0;
         if (global::gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

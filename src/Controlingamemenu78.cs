@@ -528,6 +528,10 @@ public class Controlingamemenu78 : MonoBehaviour
 
 	public virtual void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings78.destroyenough = 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -590,6 +590,10 @@ public class Controlingamemenu79 : MonoBehaviour
 	/// </summary>
 	public virtual void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings79.destroyenough = 0;
 		// Copies of slows5 still waiting from the last slow motion would end this one at once.
 		StopCoroutine("slows5");
 		checked

@@ -555,6 +555,10 @@ public class Controlingamemenu80 : MonoBehaviour
 
 	public virtual void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings80.destroyenough = 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.Dismiss();

@@ -538,6 +538,10 @@ Destroys81.pauseable=false;
 /// </summary>
 public virtual void slowmotions()
 {
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings81.destroyenough = 0;
 if(gamesoundmanager.soundon)
 {
 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

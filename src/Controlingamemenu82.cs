@@ -537,6 +537,10 @@ public class Controlingamemenu82 : MonoBehaviour {
 	
 	public virtual void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings82.destroyenough = 0;
 		if(gamesoundmanager.soundon == true)
 		{
 		 panel.Dismiss (UIPanelManager.MENU_DIRECTION.Forwards);

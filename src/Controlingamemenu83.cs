@@ -824,6 +824,10 @@ public    void slowmotions ()
 
 
 	{
+	// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+	StopCoroutine("timings");
+	timing = false;
+	Destroythings83.destroyenough = 0;
 	if(gamesoundmanager.soundon==true)
 	
 	{

@@ -584,6 +584,10 @@ public class Controlingamemenu84 : MonoBehaviour
 	
 	public void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings84.destroyenough = 0;
 		if (gamesoundmanager.soundon)
 		{
 		panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

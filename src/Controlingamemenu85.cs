@@ -501,6 +501,10 @@ public class Controlingamemenu85 : MonoBehaviour {
 		/// five-second countdown. Pausing stays blocked until slows5 restores it.
 		/// </summary>
 		public virtual void  slowmotions (){
+			// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+			StopCoroutine("timings");
+			timing = false;
+			Destroythings85.destroyenough = 0;
 			if(gamesoundmanager.soundon){
 				panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 				ingamemenubackground.Hide(true);

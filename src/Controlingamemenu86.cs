@@ -471,6 +471,10 @@ public class Controlingamemenu86 : MonoBehaviour {
 	}
 	
 	public virtual void slowmotions() {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings86.destroyenough = 0;
 		if (gamesoundmanager.soundon == true) {
 			// Slow motion runs at timeScale 1, a fifth of the normal speed of 5 that resume and
 			// replay restore. The countdown in Update then restores speed 5 after about five

@@ -581,6 +581,10 @@ public class Controlingamemenu87 : MonoBehaviour
 
     public virtual void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings87.destroyenough = 0;
         if (gamesoundmanager.soundon == true)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);

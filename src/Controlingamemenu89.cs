@@ -469,6 +469,10 @@ public class Controlingamemenu89 : MonoBehaviour{
 	/// panel relies on disabled buttons for that.
 	/// </summary>
 	public void slowmotions (){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings89.destroyenough = 0;
 		if(gamesoundmanager.soundon) {
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);

@@ -484,6 +484,10 @@ panel.BringIn("pause menu") ;
 
     public void slowmotions()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings9.destroyenough = 0;
 		if (gamesoundmanager.soundon)
 		{
 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards) ;

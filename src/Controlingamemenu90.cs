@@ -665,6 +665,10 @@ Destroys90.pauseable = false;
 /// countdown in slows5 restores the speed.
 /// </summary>
 public virtual void slowmotions() {
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings90.destroyenough = 0;
 
 StopCoroutine("slowss");
 StopCoroutine("slows2");

@@ -570,6 +570,10 @@ public class Controlingamemenu91 : UnityEngine.MonoBehaviour
     
     public virtual void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings91.destroyenough = 0;
         if (gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -595,6 +595,10 @@ public class Controlingamemenu94 : MonoBehaviour {
 	/// Pausing stays blocked until then.
 	/// </summary>
 	public virtual void slowmotions (){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings94.destroyenough = 0;
 		if (gamesoundmanager.soundon==true)
 		{
 		panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -615,6 +615,10 @@ public class Controlingamemenu95 : MonoBehaviour
     /// </summary>
     public virtual void slowmotions()
     {
+        // Ends a running freeze as timings would, so timings cannot put speed 5 back.
+        StopCoroutine("timings");
+        timing = false;
+        Destroythings95.destroyenough = 0;
 
         if (gamesoundmanager.soundon)
         {

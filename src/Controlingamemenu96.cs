@@ -461,6 +461,10 @@ public class Controlingamemenu96 : MonoBehaviour {
 	/// flag starts the countdown in Update.
 	/// </summary>
 	public void slowmotions(){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings96.destroyenough = 0;
 		if (gamesoundmanager.soundon){
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);

@@ -513,6 +513,10 @@ if (!gamesoundmanager.soundon){
 }
 }
 public virtual  void slowmotions (){
+// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+StopCoroutine("timings");
+timing = false;
+Destroythings97.destroyenough = 0;
 if (gamesoundmanager.soundon){
 					panel.Dismiss();
 					ingamemenubackground.Hide(true);

@@ -483,6 +483,10 @@ public class Controlingamemenu98 : MonoBehaviour {
 	/// five-step meter through Update. The new count is saved under the same key on both branches.
 	/// </summary>
 	public void slowmotions(){
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings98.destroyenough = 0;
 		
 		if(gamesoundmanager.soundon == true){
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);

@@ -699,6 +699,10 @@ public class Controlingamemenu99 : MonoBehaviour {
 	/// countdown through slows5, which restores 5.
 	/// </summary>
 	public virtual void slowmotions () {
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings99.destroyenough = 0;
 		if(gamesoundmanager.soundon){;
 		panel.Dismiss(UIPanelManager.MENU_DIRECTION.Backwards);
 		ingamemenubackground.Hide(true);

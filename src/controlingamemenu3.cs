@@ -444,6 +444,10 @@ public class Controlingamemenu3 : MonoBehaviour
 
 	public void slowmotions ()
 	{
+		// Ends a running freeze as timings would, so timings cannot put speed 5 back.
+		StopCoroutine("timings");
+		timing = false;
+		Destroythings3.destroyenough = 0;
 		if (gamesoundmanager.soundon == true) {
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
