@@ -126,6 +126,28 @@ namespace Tests
 			Assert.Equal((1, "1"), Win(n, pieces));
 		}
 
+		// A bounce, two base contacts in one frame, starts one countdown: the win pays and cheers once.
+		[Theory]
+		[MemberData(nameof(Levels))]
+		public void ABounceOnTheBaseWinsOnce(int n)
+		{
+			Assert.Equal(Landing(n, 1), Landing(n, 2));
+		}
+
+		// The score and the cheers of a landing with that many base contacts in one frame.
+		private static (int, int) Landing(int n, int contacts)
+		{
+			using var s = new Session();
+			Play(s, n);
+			s.Run("wait 1");
+			GameObject tower = Player.Objects.First(o => o.name == "tower");
+			var col = new Collision { gameObject = Player.Objects.First(o => o.tag == "base"), contacts = new ContactPoint[2] };
+			for (int i = 0; i < contacts; i++)
+				Player.Send(tower, "OnCollisionEnter", col);
+			string o = s.Run("wait 20");
+			return (score.CurrentScore, o.Split("sound childrencheer").Length - 1);
+		}
+
 		// Loads level n as its stage's level select does, and dismisses the goal panel with the level's own handler.
 		private static string Play(Session s, int n)
 		{

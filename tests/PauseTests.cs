@@ -149,6 +149,94 @@ namespace Tests
 			Assert.False(Background.IsHidden());
 		}
 
+		// A slow motion used just after the last one ended runs its own countdown: no copy of the last one's
+		// final stage is left to put speed 5 back.
+		[Theory]
+		[MemberData(nameof(Levels))]
+		public void SlowMotionRightAfterAnotherRunsItsCountdown(int n)
+		{
+			string quick = Session.MenuHandler(n, "quick", "powerupsss");
+			using var s = Play(n, ("calnenor/other/slowmo.tion", 2), ("calnenor/other/free.ze", 0), ("calnenor/other/cheat.er", 0));
+			s.Run("click " + quick, "click slowmotions", "wait 5.1");
+			Assert.Equal(5f, Time.timeScale);
+			s.Run("click " + quick, "click slowmotions", "wait 4");
+			Assert.Equal(1f, Time.timeScale);
+			s.Run("wait 1.5");
+			Assert.Equal(5f, Time.timeScale);
+		}
+
+		// A slow motion chosen during a freeze ends the freeze and runs its own countdown.
+		[Theory]
+		[MemberData(nameof(Levels))]
+		public void SlowMotionDuringAFreezeRunsItsCountdown(int n)
+		{
+			string quick = Session.MenuHandler(n, "quick", "powerupsss");
+			using var s = Play(n, ("calnenor/other/slowmo.tion", 1), ("calnenor/other/free.ze", 1), ("calnenor/other/cheat.er", 0));
+			s.Run("click " + quick, "click timemachines", "wait 5", "click " + quick, "click slowmotions", "wait 4");
+			Assert.Equal(1f, Time.timeScale);
+			s.Run("wait 1.5");
+			Assert.Equal(5f, Time.timeScale);
+		}
+
+		// slow is static: a level lost during slow motion is played again without it.
+		[Theory]
+		[MemberData(nameof(Levels))]
+		public void ALevelLostDuringSlowMotionIsPlayedAgainWithoutIt(int n)
+		{
+			string quick = Session.MenuHandler(n, "quick", "powerupsss");
+			using var s = Play(n, ("calnenor/other/slowmo.tion", 1), ("calnenor/other/free.ze", 0), ("calnenor/other/cheat.er", 0));
+			s.Run("click " + quick, "click slowmotions", "wait 2", "land 40");
+			Assert.Equal("lost menu", Session.Panel);
+			s.Run("click playagain", "wait 0.1");
+			Assert.Equal((n, false), (Player.LoadedLevel, (bool)Host.Scenes.Find("Controlingamemenu" + n).GetField("slow").GetValue(null)));
+		}
+
+		// The panel opened again through powerupss does not offer a spent power-up, and the count stays at zero.
+		[Theory]
+		[MemberData(nameof(Levels))]
+		public void PowerUpssDisablesASpentPowerUp(int n)
+		{
+			string quick = Session.MenuHandler(n, "quick", "powerupsss");
+			using var s = Play(n, ("calnenor/other/slowmo.tion", 2), ("calnenor/other/free.ze", 0), ("calnenor/other/cheat.er", 1));
+			s.Run("click " + quick, "click cheaters", "wait 0.1", "key escape", "click powerupss");
+			Assert.Equal(("powerup", 0), (Session.Panel, numbers.cheatnum));
+			Assert.Equal((false, true, false), (Enabled("cheater"), Enabled("slowmotion"), Enabled("timemachine")));
+			s.Run("click cheaters");
+			using var again = s.Restart();
+			Assert.Equal(0, numbers.cheatnum);
+		}
+
+		// With sound off as with it on, a tap while a button is pressed (the pause menu's powerupss, then slow
+		// motion) removes nothing.
+		[Theory]
+		[MemberData(nameof(Levels))]
+		public void ATapWhilePressedRemovesNothingWithSoundOff(int n)
+		{
+			using var s = Play(n, ("calnenor/other/sou.nd", false), ("calnenor/other/slowmo.tion", 1));
+			s.Run("key escape", "click powerupss", "click slowmotions", "tap piece1", "wait 0.1");
+			Assert.NotNull(Piece(1));
+			Assert.Equal(0, (int)Host.Scenes.Find("Destroythings" + n).GetField("destroynum").GetValue(null));
+		}
+
+		// Levels 2-9 and 13 open on "help" and bring in "primary goals" later; once confirmed, it stays away.
+		[Theory]
+		[InlineData(2)]
+		[InlineData(3)]
+		[InlineData(4)]
+		[InlineData(5)]
+		[InlineData(6)]
+		[InlineData(7)]
+		[InlineData(8)]
+		[InlineData(9)]
+		[InlineData(13)]
+		public void AConfirmedGoalDoesNotComeBack(int n)
+		{
+			using var s = Play(n);
+			s.Run("wait 4");
+			Assert.Null(Session.Panel);
+			Assert.True(Background.IsHidden());
+		}
+
 		// On a save that opens level n and holds `saved`, enters level n from its stage's level select, dismisses
 		// the goal panel and waits until taps count.
 		private static Session Play(int n, params (string, object)[] saved)
