@@ -235,7 +235,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		if (gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-			((AutoSpriteControlBase)ingamemenubackground).Hide(true);
+			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 5f;
 			Destroythings1.ispressed = false;
@@ -246,7 +246,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		if (!gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-			((AutoSpriteControlBase)ingamemenubackground).Hide(true);
+			ingamemenubackground.Hide(true);
 			Time.timeScale = 5f;
 			Destroythings1.ispressed = false;
 			Destroythings1.powering = false;
@@ -260,14 +260,14 @@ public class Controlingamemenu1 : MonoBehaviour
 		if (gamesoundmanager.soundon)
 		{
 			audio.PlayOneShot(click);
-			((AutoSpriteControlBase)musicons).Hide(false);
-			((AutoSpriteControlBase)musicoffs).Hide(true);
+			musicons.Hide(false);
+			musicoffs.Hide(true);
 			gamemusicmanager.musicon = true;
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			((AutoSpriteControlBase)musicons).Hide(false);
-			((AutoSpriteControlBase)musicoffs).Hide(true);
+			musicons.Hide(false);
+			musicoffs.Hide(true);
 			gamemusicmanager.musicon = true;
 		}
 	}
@@ -277,14 +277,14 @@ public class Controlingamemenu1 : MonoBehaviour
 		if (gamesoundmanager.soundon)
 		{
 			audio.PlayOneShot(click);
-			((AutoSpriteControlBase)musicons).Hide(true);
-			((AutoSpriteControlBase)musicoffs).Hide(false);
+			musicons.Hide(true);
+			musicoffs.Hide(false);
 			gamemusicmanager.musicon = false;
 		}
 		if (!gamesoundmanager.soundon)
 		{
-			((AutoSpriteControlBase)musicons).Hide(true);
-			((AutoSpriteControlBase)musicoffs).Hide(false);
+			musicons.Hide(true);
+			musicoffs.Hide(false);
 			gamemusicmanager.musicon = false;
 		}
 	}
@@ -295,8 +295,8 @@ public class Controlingamemenu1 : MonoBehaviour
 	public virtual void turnonsound()
 	{
 		audio.PlayOneShot(click);
-		((AutoSpriteControlBase)soundons).Hide(false);
-		((AutoSpriteControlBase)soundoffs).Hide(true);
+		soundons.Hide(false);
+		soundoffs.Hide(true);
 		gamesoundmanager.soundon = true;
 	}
 
@@ -305,8 +305,8 @@ public class Controlingamemenu1 : MonoBehaviour
 	/// </summary>
 	public virtual void turnoffsound()
 	{
-		((AutoSpriteControlBase)soundons).Hide(true);
-		((AutoSpriteControlBase)soundoffs).Hide(false);
+		soundons.Hide(true);
+		soundoffs.Hide(false);
 		gamesoundmanager.soundon = false;
 	}
 
@@ -324,72 +324,72 @@ public class Controlingamemenu1 : MonoBehaviour
 			panel.BringIn("powerup");
 			if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
@@ -400,72 +400,72 @@ public class Controlingamemenu1 : MonoBehaviour
 			panel.BringIn("powerup");
 			if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
@@ -510,7 +510,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		if (gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-			((AutoSpriteControlBase)ingamemenubackground).Hide(true);
+			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 1f;
 			Destroythings1.destroyable = true;
@@ -523,7 +523,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		if (!gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-			((AutoSpriteControlBase)ingamemenubackground).Hide(true);
+			ingamemenubackground.Hide(true);
 			Time.timeScale = 1f;
 			Destroythings1.destroyable = true;
 			slow = true;
@@ -546,7 +546,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		if (gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-			((AutoSpriteControlBase)ingamemenubackground).Hide(true);
+			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			// Scaled waits stretch by the inverse of this value. The 0.0002 second wait in timings
 			// therefore lasts about 0.0002 / 0.00001 = 20 real seconds.
@@ -561,7 +561,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		if (!gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-			((AutoSpriteControlBase)ingamemenubackground).Hide(true);
+			ingamemenubackground.Hide(true);
 			Time.timeScale = 0.00001f;
 			timing = true;
 			Destroythings1.destroyable = true;
@@ -582,7 +582,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		if (gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-			((AutoSpriteControlBase)ingamemenubackground).Hide(true);
+			ingamemenubackground.Hide(true);
 			audio.PlayOneShot(click);
 			Time.timeScale = 5f;
 			cheating = true;
@@ -595,7 +595,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		if (!gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-			((AutoSpriteControlBase)ingamemenubackground).Hide(true);
+			ingamemenubackground.Hide(true);
 			Time.timeScale = 5f;
 			cheating = true;
 			Destroythings1.destroyable = true;
@@ -651,24 +651,24 @@ public class Controlingamemenu1 : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator slowss()
 	{
-		((AutoSpriteControlBase)edestroybox).Hide(false);
-		((AutoSpriteControlBase)odestroybox).Hide(true);
+		edestroybox.Hide(false);
+		odestroybox.Hide(true);
 		// The two land checks are separate ifs, not an else. If land changes during the wait, both
 		// blocks can run in the same coroutine.
 		if (!Reload1.land)
 		{
-			((AutoSpriteControlBase)SlowIcon5).Hide(false);
-			yield return (object)new WaitForSeconds(1f);
+			SlowIcon5.Hide(false);
+			yield return new WaitForSeconds(1f);
 			slo1done = true;
 		}
 		if (Reload1.land)
 		{
-			((AutoSpriteControlBase)SlowIcon5).Hide(true);
-			((AutoSpriteControlBase)SlowIcon4).Hide(true);
-			((AutoSpriteControlBase)SlowIcon3).Hide(true);
-			((AutoSpriteControlBase)SlowIcon2).Hide(true);
-			((AutoSpriteControlBase)SlowIcon1).Hide(true);
-			yield return (object)new WaitForSeconds(1f);
+			SlowIcon5.Hide(true);
+			SlowIcon4.Hide(true);
+			SlowIcon3.Hide(true);
+			SlowIcon2.Hide(true);
+			SlowIcon1.Hide(true);
+			yield return new WaitForSeconds(1f);
 			slo1done = true;
 		}
 	}
@@ -677,19 +677,19 @@ public class Controlingamemenu1 : MonoBehaviour
 	{
 		if (!Reload1.land)
 		{
-			((AutoSpriteControlBase)SlowIcon5).Hide(true);
-			((AutoSpriteControlBase)SlowIcon4).Hide(false);
-			yield return (object)new WaitForSeconds(1f);
+			SlowIcon5.Hide(true);
+			SlowIcon4.Hide(false);
+			yield return new WaitForSeconds(1f);
 			slo2done = true;
 		}
 		if (Reload1.land)
 		{
-			((AutoSpriteControlBase)SlowIcon5).Hide(true);
-			((AutoSpriteControlBase)SlowIcon4).Hide(true);
-			((AutoSpriteControlBase)SlowIcon3).Hide(true);
-			((AutoSpriteControlBase)SlowIcon2).Hide(true);
-			((AutoSpriteControlBase)SlowIcon1).Hide(true);
-			yield return (object)new WaitForSeconds(1f);
+			SlowIcon5.Hide(true);
+			SlowIcon4.Hide(true);
+			SlowIcon3.Hide(true);
+			SlowIcon2.Hide(true);
+			SlowIcon1.Hide(true);
+			yield return new WaitForSeconds(1f);
 			slo2done = true;
 		}
 	}
@@ -698,19 +698,19 @@ public class Controlingamemenu1 : MonoBehaviour
 	{
 		if (!Reload1.land)
 		{
-			((AutoSpriteControlBase)SlowIcon4).Hide(true);
-			((AutoSpriteControlBase)SlowIcon3).Hide(false);
-			yield return (object)new WaitForSeconds(1f);
+			SlowIcon4.Hide(true);
+			SlowIcon3.Hide(false);
+			yield return new WaitForSeconds(1f);
 			slo3done = true;
 		}
 		if (Reload1.land)
 		{
-			((AutoSpriteControlBase)SlowIcon5).Hide(true);
-			((AutoSpriteControlBase)SlowIcon4).Hide(true);
-			((AutoSpriteControlBase)SlowIcon3).Hide(true);
-			((AutoSpriteControlBase)SlowIcon2).Hide(true);
-			((AutoSpriteControlBase)SlowIcon1).Hide(true);
-			yield return (object)new WaitForSeconds(1f);
+			SlowIcon5.Hide(true);
+			SlowIcon4.Hide(true);
+			SlowIcon3.Hide(true);
+			SlowIcon2.Hide(true);
+			SlowIcon1.Hide(true);
+			yield return new WaitForSeconds(1f);
 			slo3done = true;
 		}
 	}
@@ -719,19 +719,19 @@ public class Controlingamemenu1 : MonoBehaviour
 	{
 		if (!Reload1.land)
 		{
-			((AutoSpriteControlBase)SlowIcon3).Hide(true);
-			((AutoSpriteControlBase)SlowIcon2).Hide(false);
-			yield return (object)new WaitForSeconds(1f);
+			SlowIcon3.Hide(true);
+			SlowIcon2.Hide(false);
+			yield return new WaitForSeconds(1f);
 			slo4done = true;
 		}
 		if (Reload1.land)
 		{
-			((AutoSpriteControlBase)SlowIcon5).Hide(true);
-			((AutoSpriteControlBase)SlowIcon4).Hide(true);
-			((AutoSpriteControlBase)SlowIcon3).Hide(true);
-			((AutoSpriteControlBase)SlowIcon2).Hide(true);
-			((AutoSpriteControlBase)SlowIcon1).Hide(true);
-			yield return (object)new WaitForSeconds(1f);
+			SlowIcon5.Hide(true);
+			SlowIcon4.Hide(true);
+			SlowIcon3.Hide(true);
+			SlowIcon2.Hide(true);
+			SlowIcon1.Hide(true);
+			yield return new WaitForSeconds(1f);
 			slo4done = true;
 		}
 	}
@@ -745,15 +745,15 @@ public class Controlingamemenu1 : MonoBehaviour
 	{
 		if (!Reload1.land)
 		{
-			((AutoSpriteControlBase)SlowIcon5).Hide(true);
-			((AutoSpriteControlBase)SlowIcon4).Hide(true);
-			((AutoSpriteControlBase)SlowIcon3).Hide(true);
-			((AutoSpriteControlBase)SlowIcon2).Hide(true);
-			((AutoSpriteControlBase)SlowIcon1).Hide(false);
-			yield return (object)new WaitForSeconds(1f);
-			((AutoSpriteControlBase)SlowIcon1).Hide(true);
-			((AutoSpriteControlBase)odestroybox).Hide(false);
-			((AutoSpriteControlBase)edestroybox).Hide(true);
+			SlowIcon5.Hide(true);
+			SlowIcon4.Hide(true);
+			SlowIcon3.Hide(true);
+			SlowIcon2.Hide(true);
+			SlowIcon1.Hide(false);
+			yield return new WaitForSeconds(1f);
+			SlowIcon1.Hide(true);
+			odestroybox.Hide(false);
+			edestroybox.Hide(true);
 			slow = false;
 			slo1done = false;
 			slo2done = false;
@@ -765,14 +765,14 @@ public class Controlingamemenu1 : MonoBehaviour
 			// icons are reapplied after 0.1 s.
 			if (Reload1.land)
 			{
-				((AutoSpriteControlBase)edestroybox).Hide(false);
-				((AutoSpriteControlBase)odestroybox).Hide(true);
-				yield return (object)new WaitForSeconds(0.1f);
-				((AutoSpriteControlBase)SlowIcon5).Hide(true);
-				((AutoSpriteControlBase)SlowIcon4).Hide(true);
-				((AutoSpriteControlBase)SlowIcon3).Hide(true);
-				((AutoSpriteControlBase)SlowIcon2).Hide(true);
-				((AutoSpriteControlBase)SlowIcon1).Hide(true);
+				edestroybox.Hide(false);
+				odestroybox.Hide(true);
+				yield return new WaitForSeconds(0.1f);
+				SlowIcon5.Hide(true);
+				SlowIcon4.Hide(true);
+				SlowIcon3.Hide(true);
+				SlowIcon2.Hide(true);
+				SlowIcon1.Hide(true);
 				slow = false;
 				slo1done = false;
 				slo2done = false;
@@ -784,14 +784,14 @@ public class Controlingamemenu1 : MonoBehaviour
 		}
 		if (Reload1.land)
 		{
-			yield return (object)new WaitForSeconds(1f);
-			((AutoSpriteControlBase)SlowIcon5).Hide(true);
-			((AutoSpriteControlBase)SlowIcon4).Hide(true);
-			((AutoSpriteControlBase)SlowIcon3).Hide(true);
-			((AutoSpriteControlBase)SlowIcon2).Hide(true);
-			((AutoSpriteControlBase)SlowIcon1).Hide(true);
-			((AutoSpriteControlBase)edestroybox).Hide(false);
-			((AutoSpriteControlBase)odestroybox).Hide(true);
+			yield return new WaitForSeconds(1f);
+			SlowIcon5.Hide(true);
+			SlowIcon4.Hide(true);
+			SlowIcon3.Hide(true);
+			SlowIcon2.Hide(true);
+			SlowIcon1.Hide(true);
+			edestroybox.Hide(false);
+			odestroybox.Hide(true);
 			slow = false;
 			slo1done = false;
 			slo2done = false;
@@ -818,7 +818,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		}
 		if (Destroythings1.destroyenough != 2)
 		{
-			yield return (object)new WaitForSeconds(0.0002f);
+			yield return new WaitForSeconds(0.0002f);
 			Time.timeScale = 5f;
 			Destroythings1.destroyenough = 0;
 			Destroys1.pauseable = true;
@@ -835,7 +835,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		slow = false;
 		if (displaythegoal)
 		{
-			((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+			ingamemenubackground.Hide(false);
 			panel.BringIn("primary goals");
 		}
 	}
@@ -852,7 +852,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		{
 			audio.PlayOneShot(click);
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-			((AutoSpriteControlBase)ingamemenubackground).Hide(true);
+			ingamemenubackground.Hide(true);
 			displaythegoal = false;
 			rockon = true;
 			Destroythings1.doit = false;
@@ -860,7 +860,7 @@ public class Controlingamemenu1 : MonoBehaviour
 		if (!gamesoundmanager.soundon)
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-			((AutoSpriteControlBase)ingamemenubackground).Hide(true);
+			ingamemenubackground.Hide(true);
 			displaythegoal = false;
 			rockon = true;
 			Destroythings1.doit = false;
@@ -919,23 +919,23 @@ public class Controlingamemenu1 : MonoBehaviour
 			audio.PlayOneShot(click);
 			if (gamesoundmanager.soundon && gamemusicmanager.musicon)
 			{
-				((AutoSpriteControlBase)musicoffs).Hide(true);
-				((AutoSpriteControlBase)soundoffs).Hide(true);
+				musicoffs.Hide(true);
+				soundoffs.Hide(true);
 			}
 			if (!gamesoundmanager.soundon && !gamemusicmanager.musicon)
 			{
-				((AutoSpriteControlBase)soundons).Hide(true);
-				((AutoSpriteControlBase)musicons).Hide(true);
+				soundons.Hide(true);
+				musicons.Hide(true);
 			}
 			if (gamesoundmanager.soundon && !gamemusicmanager.musicon)
 			{
-				((AutoSpriteControlBase)soundoffs).Hide(true);
-				((AutoSpriteControlBase)musicons).Hide(true);
+				soundoffs.Hide(true);
+				musicons.Hide(true);
 			}
 			if (!gamesoundmanager.soundon && gamemusicmanager.musicon)
 			{
-				((AutoSpriteControlBase)soundons).Hide(true);
-				((AutoSpriteControlBase)musicoffs).Hide(true);
+				soundons.Hide(true);
+				musicoffs.Hide(true);
 			}
 		}
 		if (!gamesoundmanager.soundon)
@@ -943,32 +943,32 @@ public class Controlingamemenu1 : MonoBehaviour
 			panel.BringIn("options");
 			if (gamesoundmanager.soundon && gamemusicmanager.musicon)
 			{
-				((AutoSpriteControlBase)musicoffs).Hide(true);
-				((AutoSpriteControlBase)soundoffs).Hide(true);
+				musicoffs.Hide(true);
+				soundoffs.Hide(true);
 			}
 			if (!gamesoundmanager.soundon && !gamemusicmanager.musicon)
 			{
-				((AutoSpriteControlBase)soundons).Hide(true);
-				((AutoSpriteControlBase)musicons).Hide(true);
+				soundons.Hide(true);
+				musicons.Hide(true);
 			}
 			if (gamesoundmanager.soundon && !gamemusicmanager.musicon)
 			{
-				((AutoSpriteControlBase)soundoffs).Hide(true);
-				((AutoSpriteControlBase)musicons).Hide(true);
+				soundoffs.Hide(true);
+				musicons.Hide(true);
 			}
 			if (!gamesoundmanager.soundon && gamemusicmanager.musicon)
 			{
-				((AutoSpriteControlBase)soundons).Hide(true);
-				((AutoSpriteControlBase)musicoffs).Hide(true);
+				soundons.Hide(true);
+				musicoffs.Hide(true);
 			}
 		}
 	}
 
 	public virtual void powerupss()
 	{
-		((UIButton)cheater).controlIsEnabled = numbers.cheatnum > 0;
-		((UIButton)slowmotion).controlIsEnabled = numbers.slownum > 0;
-		((UIButton)timemachine).controlIsEnabled = numbers.timenum > 0;
+		cheater.controlIsEnabled = numbers.cheatnum > 0;
+		slowmotion.controlIsEnabled = numbers.slownum > 0;
+		timemachine.controlIsEnabled = numbers.timenum > 0;
 		if (gamesoundmanager.soundon)
 		{
 			panel.BringIn("powerup");
@@ -993,76 +993,76 @@ public class Controlingamemenu1 : MonoBehaviour
 			// power-up or resume sets a new scale.
 			Time.timeScale = 0f;
 			panel.BringIn("powerup");
-			((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+			ingamemenubackground.Hide(false);
 			// The same per-count enabling as in powerups, so zero-count buttons cannot be pressed.
 			if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
 			{
-				((UIButton)cheater).controlIsEnabled = true;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = true;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = true;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = true;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = true;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = true;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;
 			}
 			if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
 			{
-				((UIButton)cheater).controlIsEnabled = false;
-				((UIButton)slowmotion).controlIsEnabled = false;
-				((UIButton)timemachine).controlIsEnabled = false;
+				cheater.controlIsEnabled = false;
+				slowmotion.controlIsEnabled = false;
+				timemachine.controlIsEnabled = false;
 				Destroythings1.ispressed = false;
 				Destroythings1.powering = true;
 				Destroys1.pauseable = false;

@@ -252,7 +252,7 @@ public class Controlingamemenu105 : MonoBehaviour
       // This level treats a time scale of 5 as normal speed. Time.timeScale is global and carries
       // over into the loaded scene, so it has to be restored here. The scene swap happens at the
       // end of the frame, so setting it after LoadLevel still applies.
-      Time.timeScale = checked((float)5);
+      Time.timeScale = 5;
     }
 
     if (!gamesoundmanager.soundon)
@@ -265,7 +265,7 @@ public class Controlingamemenu105 : MonoBehaviour
       used = 0;
       Reload105.actives = false;
       Application.LoadLevel(105);
-      Time.timeScale = checked((float)5);
+      Time.timeScale = 5;
     }
   }
 
@@ -294,7 +294,7 @@ public class Controlingamemenu105 : MonoBehaviour
         Destroythings105.doit = true;
         audio.PlayOneShot(click);
         Application.LoadLevel(106);
-        Time.timeScale = checked((float)5);
+        Time.timeScale = 5;
       }
 
       if (!gamesoundmanager.soundon)
@@ -311,7 +311,7 @@ public class Controlingamemenu105 : MonoBehaviour
         Controlingamemenu106.rockon = false;
         Destroythings105.doit = true;
         Application.LoadLevel(106);
-        Time.timeScale = checked((float)5);
+        Time.timeScale = 5;
       }
     }
 
@@ -338,7 +338,7 @@ public class Controlingamemenu105 : MonoBehaviour
       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
       ingamemenubackground.Hide(true);
       audio.PlayOneShot(click);
-      Time.timeScale = checked((float)5);
+      Time.timeScale = 5;
       Destroythings105.ispressed = false;
       Destroythings105.powering = false;
       Destroys105.pauseable = true;
@@ -349,7 +349,7 @@ public class Controlingamemenu105 : MonoBehaviour
     {
       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
       ingamemenubackground.Hide(true);
-      Time.timeScale = checked((float)5);
+      Time.timeScale = 5;
       Destroythings105.ispressed = false;
       Destroythings105.powering = false;
       Destroys105.pauseable = true;
@@ -624,7 +624,7 @@ public class Controlingamemenu105 : MonoBehaviour
       // Slow motion is a time scale of 1 against the normal 5, so play runs at one fifth speed.
       // Each one-second indicator step in the slowss to slows5 chain then takes one real second,
       // about five seconds in all.
-      Time.timeScale = checked((float)1);
+      Time.timeScale = 1;
       Destroythings105.destroyable = true;
       slow = true;
       Destroythings105.powering = false;
@@ -640,7 +640,7 @@ public class Controlingamemenu105 : MonoBehaviour
     {
       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
       ingamemenubackground.Hide(true);
-      Time.timeScale = checked((float)1);
+      Time.timeScale = 1;
       Destroythings105.destroyable = true;
       slow = true;
       Destroythings105.powering = false;
@@ -693,7 +693,7 @@ public class Controlingamemenu105 : MonoBehaviour
       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
       ingamemenubackground.Hide(true);
       audio.PlayOneShot(click);
-      Time.timeScale = checked((float)5);
+      Time.timeScale = 5;
       cheating = true;
       Destroythings105.destroyable = true;
       Destroythings105.powering = false;
@@ -708,7 +708,7 @@ public class Controlingamemenu105 : MonoBehaviour
     {
       panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
       ingamemenubackground.Hide(true);
-      Time.timeScale = checked((float)5);
+      Time.timeScale = 5;
       cheating = true;
       Destroythings105.destroyable = true;
       Destroythings105.powering = false;
@@ -762,7 +762,7 @@ public class Controlingamemenu105 : MonoBehaviour
     if (!Reload105.land)
     {
       slowIndicator5.Hide(false);
-      yield return new WaitForSeconds((float)1);
+      yield return new WaitForSeconds(1);
       slo1done = true;
     }
 
@@ -773,7 +773,7 @@ public class Controlingamemenu105 : MonoBehaviour
       slowIndicator3.Hide(true);
       slowIndicator2.Hide(true);
       slowIndicator1.Hide(true);
-      yield return new WaitForSeconds((float)1);
+      yield return new WaitForSeconds(1);
       slo1done = true;
     }
   }
@@ -784,7 +784,7 @@ public class Controlingamemenu105 : MonoBehaviour
     {
       slowIndicator5.Hide(true);
       slowIndicator4.Hide(false);
-      yield return new WaitForSeconds((float)1);
+      yield return new WaitForSeconds(1);
       slo2done = true;
     }
 
@@ -795,7 +795,7 @@ public class Controlingamemenu105 : MonoBehaviour
       slowIndicator3.Hide(true);
       slowIndicator2.Hide(true);
       slowIndicator1.Hide(true);
-      yield return new WaitForSeconds((float)1);
+      yield return new WaitForSeconds(1);
       slo2done = true;
     }
   }
@@ -806,7 +806,7 @@ public class Controlingamemenu105 : MonoBehaviour
     {
       slowIndicator4.Hide(true);
       slowIndicator3.Hide(false);
-      yield return new WaitForSeconds((float)1);
+      yield return new WaitForSeconds(1);
       slo3done = true;
     }
 
@@ -817,7 +817,7 @@ public class Controlingamemenu105 : MonoBehaviour
       slowIndicator3.Hide(true);
       slowIndicator2.Hide(true);
       slowIndicator1.Hide(true);
-      yield return new WaitForSeconds((float)1);
+      yield return new WaitForSeconds(1);
       slo3done = true;
     }
   }
@@ -828,7 +828,7 @@ public class Controlingamemenu105 : MonoBehaviour
     {
       slowIndicator3.Hide(true);
       slowIndicator2.Hide(false);
-      yield return new WaitForSeconds((float)1);
+      yield return new WaitForSeconds(1);
       slo4done = true;
     }
 
@@ -839,7 +839,7 @@ public class Controlingamemenu105 : MonoBehaviour
       slowIndicator3.Hide(true);
       slowIndicator2.Hide(true);
       slowIndicator1.Hide(true);
-      yield return new WaitForSeconds((float)1);
+      yield return new WaitForSeconds(1);
       slo4done = true;
     }
   }
@@ -857,7 +857,7 @@ public class Controlingamemenu105 : MonoBehaviour
       slowIndicator3.Hide(true);
       slowIndicator2.Hide(true);
       slowIndicator1.Hide(false);
-      yield return new WaitForSeconds((float)1);
+      yield return new WaitForSeconds(1);
       slowIndicator1.Hide(true);
       odestroybox.Hide(false);
       edestroybox.Hide(true);
@@ -867,12 +867,12 @@ public class Controlingamemenu105 : MonoBehaviour
       slo3done = false;
       slo4done = false;
       Destroys105.pauseable = true;
-      Time.timeScale = checked((float)5);
+      Time.timeScale = 5;
       if (Reload105.land)
       {
         edestroybox.Hide(false);
         odestroybox.Hide(true);
-        yield return new WaitForSeconds((float)0.1F);
+        yield return new WaitForSeconds(0.1F);
         slowIndicator5.Hide(true);
         slowIndicator4.Hide(true);
         slowIndicator3.Hide(true);
@@ -884,7 +884,7 @@ public class Controlingamemenu105 : MonoBehaviour
         slo3done = false;
         slo4done = false;
         Destroys105.pauseable = true;
-        Time.timeScale = checked((float)5);
+        Time.timeScale = 5;
       }
     }
 
@@ -892,7 +892,7 @@ public class Controlingamemenu105 : MonoBehaviour
     // without showing the final indicator.
     if (Reload105.land)
     {
-      yield return new WaitForSeconds((float)1);
+      yield return new WaitForSeconds(1);
       slowIndicator5.Hide(true);
       slowIndicator4.Hide(true);
       slowIndicator3.Hide(true);
@@ -906,7 +906,7 @@ public class Controlingamemenu105 : MonoBehaviour
       slo3done = false;
       slo4done = false;
       Destroys105.pauseable = true;
-      Time.timeScale = checked((float)5);
+      Time.timeScale = 5;
     }
   }
 
@@ -919,7 +919,7 @@ public class Controlingamemenu105 : MonoBehaviour
   {
     if (Destroythings105.destroyenough == 2)
     {
-      Time.timeScale = checked((float)5);
+      Time.timeScale = 5;
       Destroythings105.destroyenough = 0;
       Destroys105.pauseable = true;
       timing = false;
@@ -927,8 +927,8 @@ public class Controlingamemenu105 : MonoBehaviour
 
     if (Destroythings105.destroyenough != 2)
     {
-      yield return new WaitForSeconds((float)0.0002F);
-      Time.timeScale = checked((float)5);
+      yield return new WaitForSeconds(0.0002F);
+      Time.timeScale = 5;
       Destroythings105.destroyenough = 0;
       Destroys105.pauseable = true;
       timing = false;

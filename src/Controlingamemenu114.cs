@@ -40,7 +40,7 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
             // it back.
             UnityEngine.Time.timeScale = 0f;
             panel.BringIn("powerup");
-            ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+            ingamemenubackground.Hide(false);
             EnablePowerupButtons();
         }
     }
@@ -75,7 +75,7 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
         ResetLevelState();
         displaythegoal = true;
         Destroythings114.doit = true;
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
         // Scenes are loaded by build index; these indices must match the build settings.
         UnityEngine.Application.LoadLevel(129);
     }
@@ -83,14 +83,14 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
         ResetLevelState();
         displaythegoal = true;
         Destroythings114.doit = true;
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
         UnityEngine.Application.LoadLevel(135);
     }
     public virtual void playagain() {
         Destroythings114.powering = false;
         AdMobAndroid.hideBanner(false);
         ResetLevelState();
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
         UnityEngine.Application.LoadLevel(114);
         // This is set after LoadLevel; LoadLevel is deferred to the end of the frame, and
         // Time.timeScale is global, so the value carries into the new scene.
@@ -103,14 +103,14 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
         Controlingamemenu115.displaythegoal = true;
         Controlingamemenu115.rockon = false;
         Destroythings114.doit = true;
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
         UnityEngine.Application.LoadLevel(115);
         UnityEngine.Time.timeScale = 5f;
     }
     public virtual void resumes() {
         panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-        ((AutoSpriteControlBase)ingamemenubackground).Hide(true);
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
+        ingamemenubackground.Hide(true);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
         // The game's normal speed here is a timeScale of 5, not 1. Every path that ends a pause or
         // power-up restores 5.
         UnityEngine.Time.timeScale = 5f;
@@ -120,15 +120,15 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
         Destroythings114.destroyable = true;
     }
     public virtual void turnonmusic() {
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
-        ((AutoSpriteControlBase)musicons).Hide(false);
-        ((AutoSpriteControlBase)musicoffs).Hide(true);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
+        musicons.Hide(false);
+        musicoffs.Hide(true);
         gamemusicmanager.musicon = true;
     }
     public virtual void turnoffmusic() {
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
-        ((AutoSpriteControlBase)musicons).Hide(true);
-        ((AutoSpriteControlBase)musicoffs).Hide(false);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
+        musicons.Hide(true);
+        musicoffs.Hide(false);
         gamemusicmanager.musicon = false;
     }
     /// <summary>
@@ -136,23 +136,23 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
     /// plays no click.
     /// </summary>
     public virtual void turnonsound() {
-        ((UnityEngine.Component)this).audio.PlayOneShot(click);
-        ((AutoSpriteControlBase)soundons).Hide(false);
-        ((AutoSpriteControlBase)soundoffs).Hide(true);
+        audio.PlayOneShot(click);
+        soundons.Hide(false);
+        soundoffs.Hide(true);
         gamesoundmanager.soundon = true;
     }
     public virtual void turnoffsound() {
-        ((AutoSpriteControlBase)soundons).Hide(true);
-        ((AutoSpriteControlBase)soundoffs).Hide(false);
+        soundons.Hide(true);
+        soundoffs.Hide(false);
         gamesoundmanager.soundon = false;
     }
     public virtual void powerups() {
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
         panel.BringIn("powerup");
         EnablePowerupButtons();
     }
     public virtual void backs() {
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
         panel.BringIn("pause menu");
         // ispressed is true only while the pause menu is showing; the other exits from the pause
         // menu clear it.
@@ -171,8 +171,8 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
         timing = false;
         Destroythings114.destroyenough = 0;
         panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-        ((AutoSpriteControlBase)ingamemenubackground).Hide(true);
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
+        ingamemenubackground.Hide(true);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
         UnityEngine.Time.timeScale = 1f;
         Destroythings114.destroyable = true;
         StopCoroutine("slowss");
@@ -194,8 +194,8 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
     }
     public virtual void timemachines() {
         panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-        ((AutoSpriteControlBase)ingamemenubackground).Hide(true);
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
+        ingamemenubackground.Hide(true);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
         // A near-zero scale rather than 0, so scaled waits still advance; the wait in timings
         // relies on this.
         UnityEngine.Time.timeScale = 1e-05f;
@@ -209,8 +209,8 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
     }
     public virtual void cheaters() {
         panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-        ((AutoSpriteControlBase)ingamemenubackground).Hide(true);
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
+        ingamemenubackground.Hide(true);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
         // This power-up does not slow time; it sets the static cheating flag and resumes at normal
         // speed.
         UnityEngine.Time.timeScale = 5f;
@@ -249,73 +249,73 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
     /// after one second of scaled time.
     /// </summary>
     public virtual System.Collections.IEnumerator slowss() {
-        ((AutoSpriteControlBase)edestroybox).Hide(false);
-        ((AutoSpriteControlBase)odestroybox).Hide(true);
+        edestroybox.Hide(false);
+        odestroybox.Hide(true);
         if (!Reload114.land) {
-            ((AutoSpriteControlBase)SlowStageFiveButton).Hide(false);
+            SlowStageFiveButton.Hide(false);
             // WaitForSeconds uses scaled time, so at the timeScale of 1 set by slowmotions this is
             // one real second.
-            yield return new UnityEngine.WaitForSeconds((float)1);
+            yield return new UnityEngine.WaitForSeconds(1);
             slo1done = true;
         }
         if (Reload114.land) {
-            ((AutoSpriteControlBase)SlowStageFiveButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageFourButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageThreeButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageTwoButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageOneButton).Hide(true);
-            yield return new UnityEngine.WaitForSeconds((float)1);
+            SlowStageFiveButton.Hide(true);
+            SlowStageFourButton.Hide(true);
+            SlowStageThreeButton.Hide(true);
+            SlowStageTwoButton.Hide(true);
+            SlowStageOneButton.Hide(true);
+            yield return new UnityEngine.WaitForSeconds(1);
             slo1done = true;
         }
     }
     public virtual System.Collections.IEnumerator slows2() {
         if (!Reload114.land) {
-            ((AutoSpriteControlBase)SlowStageFiveButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageFourButton).Hide(false);
-            yield return new UnityEngine.WaitForSeconds((float)1);
+            SlowStageFiveButton.Hide(true);
+            SlowStageFourButton.Hide(false);
+            yield return new UnityEngine.WaitForSeconds(1);
             slo2done = true;
         }
         if (Reload114.land) {
-            ((AutoSpriteControlBase)SlowStageFiveButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageFourButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageThreeButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageTwoButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageOneButton).Hide(true);
-            yield return new UnityEngine.WaitForSeconds((float)1);
+            SlowStageFiveButton.Hide(true);
+            SlowStageFourButton.Hide(true);
+            SlowStageThreeButton.Hide(true);
+            SlowStageTwoButton.Hide(true);
+            SlowStageOneButton.Hide(true);
+            yield return new UnityEngine.WaitForSeconds(1);
             slo2done = true;
         }
     }
     public virtual System.Collections.IEnumerator slows3() {
         if (!Reload114.land) {
-            ((AutoSpriteControlBase)SlowStageFourButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageThreeButton).Hide(false);
-            yield return new UnityEngine.WaitForSeconds((float)1);
+            SlowStageFourButton.Hide(true);
+            SlowStageThreeButton.Hide(false);
+            yield return new UnityEngine.WaitForSeconds(1);
             slo3done = true;
         }
         if (Reload114.land) {
-            ((AutoSpriteControlBase)SlowStageFiveButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageFourButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageThreeButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageTwoButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageOneButton).Hide(true);
-            yield return new UnityEngine.WaitForSeconds((float)1);
+            SlowStageFiveButton.Hide(true);
+            SlowStageFourButton.Hide(true);
+            SlowStageThreeButton.Hide(true);
+            SlowStageTwoButton.Hide(true);
+            SlowStageOneButton.Hide(true);
+            yield return new UnityEngine.WaitForSeconds(1);
             slo3done = true;
         }
     }
     public virtual System.Collections.IEnumerator slows4() {
         if (!Reload114.land) {
-            ((AutoSpriteControlBase)SlowStageThreeButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageTwoButton).Hide(false);
-            yield return new UnityEngine.WaitForSeconds((float)1);
+            SlowStageThreeButton.Hide(true);
+            SlowStageTwoButton.Hide(false);
+            yield return new UnityEngine.WaitForSeconds(1);
             slo4done = true;
         }
         if (Reload114.land) {
-            ((AutoSpriteControlBase)SlowStageFiveButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageFourButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageThreeButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageTwoButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageOneButton).Hide(true);
-            yield return new UnityEngine.WaitForSeconds((float)1);
+            SlowStageFiveButton.Hide(true);
+            SlowStageFourButton.Hide(true);
+            SlowStageThreeButton.Hide(true);
+            SlowStageTwoButton.Hide(true);
+            SlowStageOneButton.Hide(true);
+            yield return new UnityEngine.WaitForSeconds(1);
             slo4done = true;
         }
     }
@@ -326,60 +326,60 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
     /// </summary>
     public virtual System.Collections.IEnumerator slows5() {
         if (!Reload114.land) {
-            ((AutoSpriteControlBase)SlowStageFiveButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageFourButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageThreeButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageTwoButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageOneButton).Hide(false);
-            yield return new UnityEngine.WaitForSeconds((float)1);
-            ((AutoSpriteControlBase)SlowStageOneButton).Hide(true);
-            ((AutoSpriteControlBase)odestroybox).Hide(false);
-            ((AutoSpriteControlBase)edestroybox).Hide(true);
+            SlowStageFiveButton.Hide(true);
+            SlowStageFourButton.Hide(true);
+            SlowStageThreeButton.Hide(true);
+            SlowStageTwoButton.Hide(true);
+            SlowStageOneButton.Hide(false);
+            yield return new UnityEngine.WaitForSeconds(1);
+            SlowStageOneButton.Hide(true);
+            odestroybox.Hide(false);
+            edestroybox.Hide(true);
             slow = false;
             slo1done = false;
             slo2done = false;
             slo3done = false;
             slo4done = false;
             Destroys114.pauseable = true;
-            UnityEngine.Time.timeScale = (float)5;
+            UnityEngine.Time.timeScale = 5;
             // This land check runs after the one-second wait, so it catches a landing that happens
             // during the final stage.
             if (Reload114.land) {
-                ((AutoSpriteControlBase)edestroybox).Hide(false);
-                ((AutoSpriteControlBase)odestroybox).Hide(true);
+                edestroybox.Hide(false);
+                odestroybox.Hide(true);
                 yield return new UnityEngine.WaitForSeconds(0.1f);
-                ((AutoSpriteControlBase)SlowStageFiveButton).Hide(true);
-                ((AutoSpriteControlBase)SlowStageFourButton).Hide(true);
-                ((AutoSpriteControlBase)SlowStageThreeButton).Hide(true);
-                ((AutoSpriteControlBase)SlowStageTwoButton).Hide(true);
-                ((AutoSpriteControlBase)SlowStageOneButton).Hide(true);
+                SlowStageFiveButton.Hide(true);
+                SlowStageFourButton.Hide(true);
+                SlowStageThreeButton.Hide(true);
+                SlowStageTwoButton.Hide(true);
+                SlowStageOneButton.Hide(true);
                 slow = false;
                 slo1done = false;
                 slo2done = false;
                 slo3done = false;
                 slo4done = false;
                 Destroys114.pauseable = true;
-                UnityEngine.Time.timeScale = (float)5;
+                UnityEngine.Time.timeScale = 5;
             }
         }
         // Reload114.land is read again after the first branch may already have reset everything,
         // so both branches can run in one pass.
         if (Reload114.land) {
-            yield return new UnityEngine.WaitForSeconds((float)1);
-            ((AutoSpriteControlBase)SlowStageFiveButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageFourButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageThreeButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageTwoButton).Hide(true);
-            ((AutoSpriteControlBase)SlowStageOneButton).Hide(true);
-            ((AutoSpriteControlBase)edestroybox).Hide(false);
-            ((AutoSpriteControlBase)odestroybox).Hide(true);
+            yield return new UnityEngine.WaitForSeconds(1);
+            SlowStageFiveButton.Hide(true);
+            SlowStageFourButton.Hide(true);
+            SlowStageThreeButton.Hide(true);
+            SlowStageTwoButton.Hide(true);
+            SlowStageOneButton.Hide(true);
+            edestroybox.Hide(false);
+            odestroybox.Hide(true);
             slow = false;
             slo1done = false;
             slo2done = false;
             slo3done = false;
             slo4done = false;
             Destroys114.pauseable = true;
-            UnityEngine.Time.timeScale = (float)5;
+            UnityEngine.Time.timeScale = 5;
         }
     }
     /// <summary>
@@ -389,7 +389,7 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
     public virtual System.Collections.IEnumerator timings() {
         // When destroyenough is 2, the freeze ends at once, with no wait.
         if (Destroythings114.destroyenough == 2) {
-            UnityEngine.Time.timeScale = (float)5;
+            UnityEngine.Time.timeScale = 5;
             Destroythings114.destroyenough = 0;
             Destroys114.pauseable = true;
             timing = false;
@@ -397,7 +397,7 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
         if (Destroythings114.destroyenough != 2) {
             // At timeScale 1e-05 this scaled wait lasts about 0.0002 / 0.00001 = 20 real seconds.
             yield return new UnityEngine.WaitForSeconds(0.0002f);
-            UnityEngine.Time.timeScale = (float)5;
+            UnityEngine.Time.timeScale = 5;
             Destroythings114.destroyenough = 0;
             Destroys114.pauseable = true;
             timing = false;
@@ -410,16 +410,16 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
     public virtual void Start() {
         slow = false;
         if (displaythegoal) {
-            ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+            ingamemenubackground.Hide(false);
             panel.BringIn("primary goals");
         }
     }
     public virtual void ConfirmGoal() {
         AdMobAndroid.hideBanner(false);
         Destroythings114.powering = false;
-        if (gamesoundmanager.soundon) ((UnityEngine.Component)this).audio.PlayOneShot(click);
+        if (gamesoundmanager.soundon) audio.PlayOneShot(click);
         panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-        ((AutoSpriteControlBase)ingamemenubackground).Hide(true);
+        ingamemenubackground.Hide(true);
         displaythegoal = false;
         // rockon is static; nextlevel clears level 115's copy before loading that level.
         rockon = true;
@@ -428,21 +428,21 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
     public virtual void goal() {
         if (gamesoundmanager.soundon) {
             panel.BringIn("primary goal");
-            ((UnityEngine.Component)this).audio.PlayOneShot(click);
+            audio.PlayOneShot(click);
         }
         if (!gamesoundmanager.soundon) panel.BringIn("primary goal");
     }
     public virtual void backgoal() {
         if (gamesoundmanager.soundon) {
             panel.BringIn("pause menu");
-            ((UnityEngine.Component)this).audio.PlayOneShot(click);
+            audio.PlayOneShot(click);
         }
         if (!gamesoundmanager.soundon) panel.BringIn("pause menu");
     }
     public virtual void backoption() {
         if (gamesoundmanager.soundon) {
             panel.BringIn("pause menu");
-            ((UnityEngine.Component)this).audio.PlayOneShot(click);
+            audio.PlayOneShot(click);
         }
         if (!gamesoundmanager.soundon) panel.BringIn("pause menu");
     }
@@ -454,41 +454,41 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
     public virtual void optionss() {
         if (gamesoundmanager.soundon) {
             panel.BringIn("options");
-            ((UnityEngine.Component)this).audio.PlayOneShot(click);
+            audio.PlayOneShot(click);
             if (gamesoundmanager.soundon && gamemusicmanager.musicon) {
-                ((AutoSpriteControlBase)musicoffs).Hide(true);
-                ((AutoSpriteControlBase)soundoffs).Hide(true);
+                musicoffs.Hide(true);
+                soundoffs.Hide(true);
             }
             if (!gamesoundmanager.soundon && !gamemusicmanager.musicon) {
-                ((AutoSpriteControlBase)soundons).Hide(true);
-                ((AutoSpriteControlBase)musicons).Hide(true);
+                soundons.Hide(true);
+                musicons.Hide(true);
             }
             if (gamesoundmanager.soundon && !gamemusicmanager.musicon) {
-                ((AutoSpriteControlBase)soundoffs).Hide(true);
-                ((AutoSpriteControlBase)musicons).Hide(true);
+                soundoffs.Hide(true);
+                musicons.Hide(true);
             }
             if (!gamesoundmanager.soundon && gamemusicmanager.musicon) {
-                ((AutoSpriteControlBase)soundons).Hide(true);
-                ((AutoSpriteControlBase)musicoffs).Hide(true);
+                soundons.Hide(true);
+                musicoffs.Hide(true);
             }
         }
         if (!gamesoundmanager.soundon) {
             panel.BringIn("options");
             if (gamesoundmanager.soundon && gamemusicmanager.musicon) {
-                ((AutoSpriteControlBase)musicoffs).Hide(true);
-                ((AutoSpriteControlBase)soundoffs).Hide(true);
+                musicoffs.Hide(true);
+                soundoffs.Hide(true);
             }
             if (!gamesoundmanager.soundon && !gamemusicmanager.musicon) {
-                ((AutoSpriteControlBase)soundons).Hide(true);
-                ((AutoSpriteControlBase)musicons).Hide(true);
+                soundons.Hide(true);
+                musicons.Hide(true);
             }
             if (gamesoundmanager.soundon && !gamemusicmanager.musicon) {
-                ((AutoSpriteControlBase)soundoffs).Hide(true);
-                ((AutoSpriteControlBase)musicons).Hide(true);
+                soundoffs.Hide(true);
+                musicons.Hide(true);
             }
             if (!gamesoundmanager.soundon && gamemusicmanager.musicon) {
-                ((AutoSpriteControlBase)soundons).Hide(true);
-                ((AutoSpriteControlBase)musicoffs).Hide(true);
+                soundons.Hide(true);
+                musicoffs.Hide(true);
             }
         }
     }
@@ -498,7 +498,7 @@ public class Controlingamemenu114 : UnityEngine.MonoBehaviour {
         timemachine.controlIsEnabled = numbers.timenum > 0;
         if (gamesoundmanager.soundon) {
             panel.BringIn("powerup");
-            ((UnityEngine.Component)this).audio.PlayOneShot(click);
+            audio.PlayOneShot(click);
         }
         if (!gamesoundmanager.soundon) panel.BringIn("powerup");
     }

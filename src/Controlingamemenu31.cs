@@ -64,7 +64,7 @@ public UIButton musicons;
  virtual public void quick (){
 // This caps power-ups at two per level visit. Each power-up adds 1 to used, and it is only reset
 // to 0 when the player leaves or reloads the level.
-if(used<(int)2)
+if(used<2)
 {
 Destroythings31.destroyable=false;
 // A timeScale of 0 pauses the game while the power-up panel is open. resumes() and each power-up
@@ -75,7 +75,7 @@ ingamemenubackground.Hide(false);
 // These eight branches cover every mix of each count being zero or above zero, and they set the
 // same three flags each time. Only the enabled buttons differ. A negative count matches no branch,
 // which leaves the buttons and flags as they were.
-if(((int)numbers.slownum>(int)0)&&((int)numbers.timenum>(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum>0)&&(numbers.timenum>0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=true;
@@ -84,7 +84,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum==(int)0)&&((int)numbers.timenum>(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum==0)&&(numbers.timenum>0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=false;
@@ -93,7 +93,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum>(int)0)&&((int)numbers.timenum==(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum>0)&&(numbers.timenum==0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=true;
@@ -102,7 +102,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum>(int)0)&&((int)numbers.timenum>(int)0)&&((int)numbers.cheatnum==(int)0))
+if((numbers.slownum>0)&&(numbers.timenum>0)&&(numbers.cheatnum==0))
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=true;
@@ -111,7 +111,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if((numbers.slownum==(int)0)&&(numbers.timenum==(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum==0)&&(numbers.timenum==0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=false;
@@ -120,7 +120,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if((numbers.slownum==(int)0)&&((int)numbers.timenum>(int)0)&&numbers.cheatnum==(int)0)
+if((numbers.slownum==0)&&(numbers.timenum>0)&&numbers.cheatnum==0)
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=false;
@@ -129,7 +129,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum>(int)0)&&numbers.timenum==(int)0&&numbers.cheatnum==(int)0)
+if((numbers.slownum>0)&&numbers.timenum==0&&numbers.cheatnum==0)
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=true;
@@ -138,7 +138,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if((numbers.slownum==(int)0)&&numbers.timenum==(int)0&&numbers.cheatnum==(int)0)
+if((numbers.slownum==0)&&numbers.timenum==0&&numbers.cheatnum==0)
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=false;
@@ -148,7 +148,7 @@ Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
 }
-}virtual public void levelselect (){if(((bool)(gamesoundmanager.soundon)))
+}virtual public void levelselect (){if(gamesoundmanager.soundon)
 {
 Destroythings31.ispressed=false;
 Destroys31.pauseable=true;
@@ -165,7 +165,7 @@ audio.PlayOneShot(click);
 // Loads scene index 124. The statics reset above carry over into that scene.
 Application.LoadLevel(124);
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
 Destroythings31.ispressed=false;
 Destroys31.pauseable=true;
@@ -178,7 +178,7 @@ displaythegoal=true;;
 Destroythings31.doit=true;;
 Application.LoadLevel(124);
 }
-}virtual public void GoToMainMenu (){if(((bool)(gamesoundmanager.soundon)))
+}virtual public void GoToMainMenu (){if(gamesoundmanager.soundon)
 {
 Destroythings31.ispressed=false;
 Destroys31.pauseable=true;
@@ -193,7 +193,7 @@ audio.PlayOneShot(click);
 // Loads scene index 135 after the same static reset as levelselect.
 Application.LoadLevel(135);
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
 Destroythings31.ispressed=false;
 Destroys31.pauseable=true;
@@ -208,7 +208,7 @@ Application.LoadLevel(135);
 }
 }virtual public void playagain (){Destroythings31.powering=false;
 AdMobAndroid.hideBanner(false);
-if(((bool)(gamesoundmanager.soundon)))
+if(gamesoundmanager.soundon)
 {
 Destroythings31.ispressed=false;
 Destroys31.pauseable=true;
@@ -223,7 +223,7 @@ Application.LoadLevel(31);
 // this line still runs and the reloaded level starts at the normal speed of 5.
 Time.timeScale=5;;
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
 Destroythings31.ispressed=false;
 Destroys31.pauseable=true;
@@ -235,7 +235,7 @@ Reload31.actives=false;;
 Application.LoadLevel(31);
 Time.timeScale=5;;
 }
-}virtual public void nextlevel (){if(((bool)(gamesoundmanager.soundon)))
+}virtual public void nextlevel (){if(gamesoundmanager.soundon)
 {
 Destroythings31.ispressed=false;
 Destroys31.pauseable=true;
@@ -254,7 +254,7 @@ audio.PlayOneShot(click);
 Application.LoadLevel(32);;
 Time.timeScale=5;;
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
 Destroythings31.ispressed=false;
 Destroys31.pauseable=true;
@@ -270,7 +270,7 @@ Destroythings31.doit=true;;
 Application.LoadLevel(32);;
 Time.timeScale=5;;
 }
-}virtual public void resumes (){if(((bool)(gamesoundmanager.soundon)))
+}virtual public void resumes (){if(gamesoundmanager.soundon)
 {
 // Closing the menu restores normal speed and lets the player pause and destroy again.
 panel.Dismiss( UIPanelManager.MENU_DIRECTION.Forwards );
@@ -283,7 +283,7 @@ Destroys31.pauseable=true;
 // destroyable was set to false when quick() opened the panel.
 Destroythings31.destroyable=true;
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
 panel.Dismiss( UIPanelManager.MENU_DIRECTION.Forwards );
 ingamemenubackground.Hide(true);
@@ -293,27 +293,27 @@ Destroythings31.powering=false;
 Destroys31.pauseable=true;
 Destroythings31.destroyable=true;
 }
-}virtual public void turnonmusic (){if(((bool)(gamesoundmanager.soundon)))
+}virtual public void turnonmusic (){if(gamesoundmanager.soundon)
 {
  audio.PlayOneShot(click);
  musicons.Hide(false);;
  musicoffs.Hide (true);
  gamemusicmanager.musicon=true;;
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
  musicons.Hide(false);;
  musicoffs.Hide (true);
  gamemusicmanager.musicon=true;;
 }
-}virtual public void turnoffmusic (){if(((bool)(gamesoundmanager.soundon)))
+}virtual public void turnoffmusic (){if(gamesoundmanager.soundon)
 {
  audio.PlayOneShot(click);
  musicons.Hide(true);;
  musicoffs.Hide (false);
  gamemusicmanager.musicon=false;;
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
  musicons.Hide(true);;
  musicoffs.Hide (false);
@@ -335,11 +335,11 @@ if(((bool)(!gamesoundmanager.soundon)))
   /// This matches quick() but leaves timeScale and the background as they are, since it is reached
   /// from within the pause menu.
   /// </summary>
-  virtual public void powerups (){if(((bool)(gamesoundmanager.soundon)))
+  virtual public void powerups (){if(gamesoundmanager.soundon)
 {
 audio.PlayOneShot(click);
 panel.BringIn("powerup");
-if(((int)numbers.slownum>(int)0)&&((int)numbers.timenum>(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum>0)&&(numbers.timenum>0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=true;
@@ -348,7 +348,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum==(int)0)&&((int)numbers.timenum>(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum==0)&&(numbers.timenum>0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=false;
@@ -357,7 +357,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum>(int)0)&&((int)numbers.timenum==(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum>0)&&(numbers.timenum==0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=true;
@@ -366,7 +366,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum>(int)0)&&((int)numbers.timenum>(int)0)&&((int)numbers.cheatnum==(int)0))
+if((numbers.slownum>0)&&(numbers.timenum>0)&&(numbers.cheatnum==0))
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=true;
@@ -375,7 +375,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if((numbers.slownum==(int)0)&&(numbers.timenum==(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum==0)&&(numbers.timenum==0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=false;
@@ -384,7 +384,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if((numbers.slownum==(int)0)&&((int)numbers.timenum>(int)0)&&numbers.cheatnum==(int)0)
+if((numbers.slownum==0)&&(numbers.timenum>0)&&numbers.cheatnum==0)
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=false;
@@ -393,7 +393,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum>(int)0)&&numbers.timenum==(int)0&&numbers.cheatnum==(int)0)
+if((numbers.slownum>0)&&numbers.timenum==0&&numbers.cheatnum==0)
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=true;
@@ -402,7 +402,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if((numbers.slownum==(int)0)&&numbers.timenum==(int)0&&numbers.cheatnum==(int)0)
+if((numbers.slownum==0)&&numbers.timenum==0&&numbers.cheatnum==0)
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=false;
@@ -412,10 +412,10 @@ Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
 panel.BringIn("powerup");
-if(((int)numbers.slownum>(int)0)&&((int)numbers.timenum>(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum>0)&&(numbers.timenum>0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=true;
@@ -424,7 +424,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum==(int)0)&&((int)numbers.timenum>(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum==0)&&(numbers.timenum>0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=false;
@@ -433,7 +433,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum>(int)0)&&((int)numbers.timenum==(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum>0)&&(numbers.timenum==0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=true;
@@ -442,7 +442,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum>(int)0)&&((int)numbers.timenum>(int)0)&&((int)numbers.cheatnum==(int)0))
+if((numbers.slownum>0)&&(numbers.timenum>0)&&(numbers.cheatnum==0))
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=true;
@@ -451,7 +451,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if((numbers.slownum==(int)0)&&(numbers.timenum==(int)0)&&((int)numbers.cheatnum>(int)0))
+if((numbers.slownum==0)&&(numbers.timenum==0)&&(numbers.cheatnum>0))
 {
 cheater.controlIsEnabled=true;
  slowmotion.controlIsEnabled=false;
@@ -460,7 +460,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if((numbers.slownum==(int)0)&&((int)numbers.timenum>(int)0)&&numbers.cheatnum==(int)0)
+if((numbers.slownum==0)&&(numbers.timenum>0)&&numbers.cheatnum==0)
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=false;
@@ -469,7 +469,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if(((int)numbers.slownum>(int)0)&&numbers.timenum==(int)0&&numbers.cheatnum==(int)0)
+if((numbers.slownum>0)&&numbers.timenum==0&&numbers.cheatnum==0)
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=true;
@@ -478,7 +478,7 @@ Destroythings31.ispressed=false;
 Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
-if((numbers.slownum==(int)0)&&numbers.timenum==(int)0&&numbers.cheatnum==(int)0)
+if((numbers.slownum==0)&&numbers.timenum==0&&numbers.cheatnum==0)
 {
 cheater.controlIsEnabled=false;
  slowmotion.controlIsEnabled=false;
@@ -488,7 +488,7 @@ Destroythings31.powering=true;
 Destroys31.pauseable=false;
 }
 }
-}virtual public void backs (){if(((bool)(gamesoundmanager.soundon)))
+}virtual public void backs (){if(gamesoundmanager.soundon)
 {
 audio.PlayOneShot(click);
 panel.BringIn("pause menu");;
@@ -497,7 +497,7 @@ Destroythings31.ispressed=true;;
 Destroythings31.powering=false;
 Destroys31.pauseable=false;
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
 panel.BringIn("pause menu");;
 Destroythings31.ispressed=true;;
@@ -510,7 +510,7 @@ Destroys31.pauseable=false;
 StopCoroutine("timings");
 timing = false;
 Destroythings31.destroyenough = 0;
-if(((bool)(gamesoundmanager.soundon)))
+if(gamesoundmanager.soundon)
 {
   panel.Dismiss( UIPanelManager.MENU_DIRECTION.Forwards );
 ingamemenubackground.Hide(true);
@@ -518,7 +518,7 @@ audio.PlayOneShot(click);;
 // Normal play speed in this level is a timeScale of 5, not 1, so slow motion runs at 1/5 of the
 // usual pace. The slow stages each wait 1 scaled second, which at this scale is 1 real second
 // each, about 5 seconds for the whole chain.
-Time.timeScale=(float)((float)1);;
+Time.timeScale=1;;
 Destroythings31.destroyable=true;;
 slow=true;;
 Destroythings31.powering=false;
@@ -528,11 +528,11 @@ Destroys31.pauseable=false;
 numbers.slownum-=1;;
 used+=1;;
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
   panel.Dismiss( UIPanelManager.MENU_DIRECTION.Forwards );
 ingamemenubackground.Hide(true);
-Time.timeScale=(float)((float)1);;
+Time.timeScale=1;;
 Destroythings31.destroyable=true;;
 slow=true;;
 Destroythings31.powering=false;
@@ -544,14 +544,14 @@ used+=1;;
 // applies to the freeze and skip counts below.
 EasySave.saveInt(numbers.slownum,"calnenor/other/slowmo.tion");
 }
-  virtual public void timemachines (){if(((bool)(gamesoundmanager.soundon)))
+  virtual public void timemachines (){if(gamesoundmanager.soundon)
 {
   panel.Dismiss( UIPanelManager.MENU_DIRECTION.Forwards );
 ingamemenubackground.Hide(true);
 audio.PlayOneShot(click);;
 // Time freeze. At a scale of 0.00001, scaled waits barely advance. timings() waits 0.0002 scaled
 // seconds, which is 0.0002 / 0.00001 = 20 real seconds before normal speed returns.
-Time.timeScale=(float)((float)0.00001);;
+Time.timeScale=0.00001f;;
 timing=true;;
 Destroythings31.destroyable=true;;
 Destroythings31.powering=false;
@@ -559,11 +559,11 @@ Destroys31.pauseable=false;
 numbers.timenum-=1;;
 used+=1;;
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
   panel.Dismiss( UIPanelManager.MENU_DIRECTION.Forwards );
 ingamemenubackground.Hide(true);
-Time.timeScale=(float)((float)0.00001);;
+Time.timeScale=0.00001f;;
 timing=true;;
 Destroythings31.destroyable=true;;
 Destroythings31.powering=false;
@@ -573,12 +573,12 @@ used+=1;;
 }
 EasySave.saveInt(numbers.timenum,"calnenor/other/free.ze");
 }
-  virtual public void cheaters (){if(((bool)(gamesoundmanager.soundon)))
+  virtual public void cheaters (){if(gamesoundmanager.soundon)
 {
   panel.Dismiss( UIPanelManager.MENU_DIRECTION.Forwards );
 ingamemenubackground.Hide(true);
 audio.PlayOneShot(click);;
-Time.timeScale=(float)((float)5);;
+Time.timeScale=5;;
 cheating=true;;
 Destroythings31.destroyable=true;;
 Destroythings31.powering=false;
@@ -588,11 +588,11 @@ Destroys31.pauseable=true;
 numbers.cheatnum-=1;;
 used+=1;;
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
   panel.Dismiss( UIPanelManager.MENU_DIRECTION.Forwards );
 ingamemenubackground.Hide(true);
-Time.timeScale=(float)((float)5);;
+Time.timeScale=5;;
 cheating=true;;
 Destroythings31.destroyable=true;;
 Destroythings31.powering=false;
@@ -604,26 +604,26 @@ EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 }
 private int slostage= 0;
 
-public virtual void Update (){if(((bool)slow))
+public virtual void Update (){if(slow)
 {
 if(slostage<1){slostage=1;StartCoroutine("slowss");}
-if(((bool)slo1done))
+if(slo1done)
 {
 if(slostage<2){slostage=2;StartCoroutine("slows2");}
-if(((bool)slo2done))
+if(slo2done)
 {
 if(slostage<3){slostage=3;StartCoroutine("slows3");}
-if(((bool)slo3done))
+if(slo3done)
 {
 if(slostage<4){slostage=4;StartCoroutine("slows4");}
-if(((bool)slo4done)&&slostage<5)
+if(slo4done&&slostage<5)
 {slostage=5;StartCoroutine("slows5");}
 }
 }
 }
 }
 else slostage=0;
-if(((bool)timing))
+if(timing)
 StartCoroutine("timings");;
 }
  /// <summary>
@@ -636,17 +636,17 @@ odestroybox.Hide (true);;
 if(!Reload31.land)
 {
 SlowSegment5.Hide(false);;
-yield return new WaitForSeconds((float)1);;
+yield return new WaitForSeconds(1);;
 slo1done=true;;
 }
-if(((bool)Reload31.land))
+if(Reload31.land)
 {
 SlowSegment5.Hide(true);;
 SlowSegment4.Hide(true);;
 SlowSegment3.Hide(true);;
 SlowSegment2.Hide(true);;
 SlowSegment1.Hide(true);;
-yield return new WaitForSeconds((float)1);;
+yield return new WaitForSeconds(1);;
 slo1done=true;;
 }
 }
@@ -654,17 +654,17 @@ slo1done=true;;
 {
 SlowSegment5.Hide(true);;
 SlowSegment4.Hide(false);;
-yield return new WaitForSeconds((float)1);;
+yield return new WaitForSeconds(1);;
 slo2done=true;;
 }
-if(((bool)Reload31.land))
+if(Reload31.land)
 {
 SlowSegment5.Hide(true);;
 SlowSegment4.Hide(true);;
 SlowSegment3.Hide(true);;
 SlowSegment2.Hide(true);;
 SlowSegment1.Hide(true);;
-yield return new WaitForSeconds((float)1);;
+yield return new WaitForSeconds(1);;
 slo2done=true;;
 }
 }
@@ -672,17 +672,17 @@ slo2done=true;;
 {
 SlowSegment4.Hide(true);;
 SlowSegment3.Hide(false);;
-yield return new WaitForSeconds((float)1);;
+yield return new WaitForSeconds(1);;
 slo3done=true;;
 }
-if(((bool)Reload31.land))
+if(Reload31.land)
 {
 SlowSegment5.Hide(true);;
 SlowSegment4.Hide(true);;
 SlowSegment3.Hide(true);;
 SlowSegment2.Hide(true);;
 SlowSegment1.Hide(true);;
-yield return new WaitForSeconds((float)1);;
+yield return new WaitForSeconds(1);;
 slo3done=true;;
 }
 }
@@ -690,17 +690,17 @@ slo3done=true;;
 {
 SlowSegment3.Hide(true);;
 SlowSegment2.Hide(false);;
-yield return new WaitForSeconds((float)1);;
+yield return new WaitForSeconds(1);;
 slo4done=true;;
 }
-if(((bool)Reload31.land))
+if(Reload31.land)
 {
 SlowSegment5.Hide(true);;
 SlowSegment4.Hide(true);;
 SlowSegment3.Hide(true);;
 SlowSegment2.Hide(true);;
 SlowSegment1.Hide(true);;
-yield return new WaitForSeconds((float)1);;
+yield return new WaitForSeconds(1);;
 slo4done=true;;
 }
 }
@@ -716,7 +716,7 @@ SlowSegment4.Hide(true);;
 SlowSegment3.Hide(true);;
 SlowSegment2.Hide(true);;
 SlowSegment1.Hide(false);;
-yield return new WaitForSeconds((float)1);;
+yield return new WaitForSeconds(1);;
 SlowSegment1.Hide(true);;
 odestroybox.Hide(false);;
 edestroybox.Hide(true);;
@@ -728,11 +728,11 @@ slo3done=false;;
 slo4done=false;;
 Destroys31.pauseable=true;;
 Time.timeScale=5f;;
-if(((bool)Reload31.land))
+if(Reload31.land)
 {
 edestroybox.Hide(false);;
 odestroybox.Hide(true);;
-yield return new WaitForSeconds((float)0.1f);;
+yield return new WaitForSeconds(0.1f);;
 SlowSegment5.Hide(true);;
 SlowSegment4.Hide(true);;
 SlowSegment3.Hide(true);;
@@ -747,9 +747,9 @@ Destroys31.pauseable=true;;
 Time.timeScale=5f;;
 }
 }
-if(((bool)Reload31.land))
+if(Reload31.land)
 {
-yield return new WaitForSeconds((float)1);;
+yield return new WaitForSeconds(1);;
 SlowSegment5.Hide(true);;
 SlowSegment4.Hide(true);;
 SlowSegment3.Hide(true);;
@@ -771,16 +771,16 @@ Time.timeScale=5f;;
  /// wait. Either way destroyenough is reset to 0 and timing is cleared, so Update() stops starting
  /// this coroutine.
  /// </summary>
- virtual public IEnumerator  timings (){if(((int)Destroythings31.destroyenough==(int)2))
+ virtual public IEnumerator  timings (){if((Destroythings31.destroyenough==2))
 {
 Time.timeScale=5f;;
 Destroythings31.destroyenough=0;;
 Destroys31.pauseable=true;;
 timing=false;;
 }
-if(((int)Destroythings31.destroyenough!=(int)2))
+if((Destroythings31.destroyenough!=2))
 {
-yield return new WaitForSeconds((float)0.0002f);;
+yield return new WaitForSeconds(0.0002f);;
 Time.timeScale=5f;;
 Destroythings31.destroyenough=0;;
 Destroys31.pauseable=true;;
@@ -792,7 +792,7 @@ public virtual void  Start ()
 slow=false;
 // The goal panel only appears on entry when displaythegoal is set. ConfirmGoal() clears it, so a
 // plain restart through playagain(), which never sets it, goes straight into play.
-if(((bool)displaythegoal))
+if(displaythegoal)
 {
  ingamemenubackground.Hide(false);;
 panel.BringIn("primary goals");;
@@ -803,7 +803,7 @@ panel.BringIn("primary goals");;
  /// </summary>
  virtual public void ConfirmGoal (){AdMobAndroid.hideBanner(false);
 Destroythings31.powering=false;;
-if(((bool)(gamesoundmanager.soundon)))
+if(gamesoundmanager.soundon)
 {
 audio.PlayOneShot(click);;
 panel.Dismiss( UIPanelManager.MENU_DIRECTION.Forwards );
@@ -813,7 +813,7 @@ displaythegoal=false;;
 rockon=true;;
 Destroythings31.doit=false;;
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
 panel.Dismiss( UIPanelManager.MENU_DIRECTION.Forwards );
 ingamemenubackground.Hide(true);;
@@ -822,80 +822,80 @@ rockon=true;;
 Destroythings31.doit=false;;
 }
 }
-public virtual void OpenGoal (){if(((bool)(gamesoundmanager.soundon)))
+public virtual void OpenGoal (){if(gamesoundmanager.soundon)
 {
 panel.BringIn("primary goal");;
 audio.PlayOneShot(click);
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 panel.BringIn("primary goal");;
 }
- virtual public void backgoal (){if(((bool)(gamesoundmanager.soundon)))
+ virtual public void backgoal (){if(gamesoundmanager.soundon)
 {
 panel.BringIn("pause menu");;
 audio.PlayOneShot(click);
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 panel.BringIn("pause menu");;
 }
- virtual public void backoption (){if(((bool)(gamesoundmanager.soundon)))
+ virtual public void backoption (){if(gamesoundmanager.soundon)
 {
 panel.BringIn("pause menu");;
 audio.PlayOneShot(click);
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 panel.BringIn("pause menu");;
 }
  /// <summary>
  /// Opens the options panel and shows the sound and music buttons that match the current settings.
  /// </summary>
- virtual public void optionss (){if(((bool)(gamesoundmanager.soundon)))
+ virtual public void optionss (){if(gamesoundmanager.soundon)
 {
 panel.BringIn("options");;
 audio.PlayOneShot(click);
 // Only the button for the state that is not current is hidden. The visible button is left as
 // earlier toggles set it. Inside each outer branch, two of these four checks can never match,
 // because soundon is already known.
-if(((bool)(gamesoundmanager.soundon))&&((bool)(gamemusicmanager.musicon)))
+if((gamesoundmanager.soundon)&&(gamemusicmanager.musicon))
 {
 musicoffs.Hide(true);;
 soundoffs.Hide(true);;
 }
-if(((bool)(!gamesoundmanager.soundon))&&((bool)(!gamemusicmanager.musicon)))
+if((!gamesoundmanager.soundon)&&(!gamemusicmanager.musicon))
 {
 soundons.Hide(true);;
 musicons.Hide(true);;
 }
-if(((bool)(gamesoundmanager.soundon))&&((bool)(!gamemusicmanager.musicon)))
+if((gamesoundmanager.soundon)&&(!gamemusicmanager.musicon))
 {
 soundoffs.Hide(true);;
 musicons.Hide(true);;
 }
-if(((bool)(!gamesoundmanager.soundon))&&((bool)(gamemusicmanager.musicon)))
+if((!gamesoundmanager.soundon)&&(gamemusicmanager.musicon))
 {
 soundons.Hide(true);;
 musicoffs.Hide(true);;
 }
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 {
 panel.BringIn("options");;
-if(((bool)(gamesoundmanager.soundon))&&((bool)(gamemusicmanager.musicon)))
+if((gamesoundmanager.soundon)&&(gamemusicmanager.musicon))
 {
 musicoffs.Hide(true);;
 soundoffs.Hide(true);;
 }
-if(((bool)(!gamesoundmanager.soundon))&&((bool)(!gamemusicmanager.musicon)))
+if((!gamesoundmanager.soundon)&&(!gamemusicmanager.musicon))
 {
 soundons.Hide(true);;
 musicons.Hide(true);;
 }
-if(((bool)(gamesoundmanager.soundon))&&((bool)(!gamemusicmanager.musicon)))
+if((gamesoundmanager.soundon)&&(!gamemusicmanager.musicon))
 {
 soundoffs.Hide(true);;
 musicons.Hide(true);;
 }
-if(((bool)(!gamesoundmanager.soundon))&&((bool)(gamemusicmanager.musicon)))
+if((!gamesoundmanager.soundon)&&(gamemusicmanager.musicon))
 {
 soundons.Hide(true);;
 musicoffs.Hide(true);;
@@ -906,12 +906,12 @@ musicoffs.Hide(true);;
 cheater.controlIsEnabled=numbers.cheatnum>0;
 slowmotion.controlIsEnabled=numbers.slownum>0;
 timemachine.controlIsEnabled=numbers.timenum>0;
-if(((bool)(gamesoundmanager.soundon)))
+if(gamesoundmanager.soundon)
 {
 panel.BringIn("powerup");;
 audio.PlayOneShot(click);
 }
-if(((bool)(!gamesoundmanager.soundon)))
+if(!gamesoundmanager.soundon)
 panel.BringIn("powerup");;
 }
 

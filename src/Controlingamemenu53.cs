@@ -78,7 +78,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			Destroythings53.destroyable = false;
 			// timeScale 0 stops scaled time while the power-up panel is open. Picking a power-up
 			// or resuming sets a nonzero scale again.
-			UnityEngine.Time.timeScale = (float)0;
+			UnityEngine.Time.timeScale = 0;
 			panel.BringIn("powerup");
 			ingamemenubackground.Hide(false);
 			// The eight branches cover every mix of zero and positive counts. Each power-up button
@@ -248,7 +248,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			UnityEngine.Application.LoadLevel(53);
 			// LoadLevel finishes at the end of the frame, and timeScale is global. So normal speed
 			// 5 set here is still in effect in the reloaded scene.
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 		}
 		if (!gamesoundmanager.soundon)
 		{
@@ -260,7 +260,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			used = 0;
 			Reload53.actives = false;
 			UnityEngine.Application.LoadLevel(53);
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 		}
 	}
 
@@ -283,7 +283,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			Destroythings53.doit = true;
 			base.audio.PlayOneShot(click);
 			UnityEngine.Application.LoadLevel(54);
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 		}
 		if (!gamesoundmanager.soundon)
 		{
@@ -299,7 +299,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			Controlingamemenu54.rockon = false;
 			Destroythings53.doit = true;
 			UnityEngine.Application.LoadLevel(54);
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 		}
 	}
 
@@ -314,7 +314,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			panel.Dismiss();
 			ingamemenubackground.Hide(true);
 			base.audio.PlayOneShot(click);
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 			Destroythings53.ispressed = false;
 			Destroythings53.powering = false;
 			Destroys53.pauseable = true;
@@ -324,7 +324,7 @@ public class Controlingamemenu53 : MonoBehaviour
 		{
 			panel.Dismiss();
 			ingamemenubackground.Hide(true);
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 			Destroythings53.ispressed = false;
 			Destroythings53.powering = false;
 			Destroys53.pauseable = true;
@@ -583,7 +583,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			base.audio.PlayOneShot(click);
 			// 1 is the slowed speed here; 5 is the normal play speed this menu restores everywhere
 			// else.
-			UnityEngine.Time.timeScale = (float)1;
+			UnityEngine.Time.timeScale = 1;
 			Destroythings53.destroyable = true;
 			slow = true;
 			Destroythings53.powering = false;
@@ -597,7 +597,7 @@ public class Controlingamemenu53 : MonoBehaviour
 		{
 			panel.Dismiss();
 			ingamemenubackground.Hide(true);
-			UnityEngine.Time.timeScale = (float)1;
+			UnityEngine.Time.timeScale = 1;
 			Destroythings53.destroyable = true;
 			slow = true;
 			Destroythings53.powering = false;
@@ -619,7 +619,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			base.audio.PlayOneShot(click);
 			// This is near-frozen time, not zero, so scaled coroutine waits still finish (see
 			// timings).
-			UnityEngine.Time.timeScale = (float)1 / 100000f;
+			UnityEngine.Time.timeScale = 1f / 100000f;
 			timing = true;
 			Destroythings53.destroyable = true;
 			Destroythings53.powering = false;
@@ -631,7 +631,7 @@ public class Controlingamemenu53 : MonoBehaviour
 		{
 			panel.Dismiss();
 			ingamemenubackground.Hide(true);
-			UnityEngine.Time.timeScale = (float)1 / 100000f;
+			UnityEngine.Time.timeScale = 1f / 100000f;
 			timing = true;
 			Destroythings53.destroyable = true;
 			Destroythings53.powering = false;
@@ -650,7 +650,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			panel.Dismiss();
 			ingamemenubackground.Hide(true);
 			base.audio.PlayOneShot(click);
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 			cheating = true;
 			Destroythings53.destroyable = true;
 			Destroythings53.powering = false;
@@ -664,7 +664,7 @@ public class Controlingamemenu53 : MonoBehaviour
 		{
 			panel.Dismiss();
 			ingamemenubackground.Hide(true);
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 			cheating = true;
 			Destroythings53.destroyable = true;
 			Destroythings53.powering = false;
@@ -749,7 +749,7 @@ public class Controlingamemenu53 : MonoBehaviour
 		if (!Reload53.land)
 		{
 			SlowIcon5.Hide(false);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo1done = true;
 		}
 		if (Reload53.land)
@@ -759,7 +759,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			SlowIcon3.Hide(true);
 			SlowIcon2.Hide(true);
 			SlowIcon1.Hide(true);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo1done = true;
 		}
 	}
@@ -770,7 +770,7 @@ public class Controlingamemenu53 : MonoBehaviour
 		{
 			SlowIcon5.Hide(true);
 			SlowIcon4.Hide(false);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo2done = true;
 		}
 		if (Reload53.land)
@@ -780,7 +780,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			SlowIcon3.Hide(true);
 			SlowIcon2.Hide(true);
 			SlowIcon1.Hide(true);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo2done = true;
 		}
 	}
@@ -791,7 +791,7 @@ public class Controlingamemenu53 : MonoBehaviour
 		{
 			SlowIcon4.Hide(true);
 			SlowIcon3.Hide(false);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo3done = true;
 		}
 		if (Reload53.land)
@@ -801,7 +801,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			SlowIcon3.Hide(true);
 			SlowIcon2.Hide(true);
 			SlowIcon1.Hide(true);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo3done = true;
 		}
 	}
@@ -812,7 +812,7 @@ public class Controlingamemenu53 : MonoBehaviour
 		{
 			SlowIcon3.Hide(true);
 			SlowIcon2.Hide(false);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo4done = true;
 		}
 		if (Reload53.land)
@@ -822,7 +822,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			SlowIcon3.Hide(true);
 			SlowIcon2.Hide(true);
 			SlowIcon1.Hide(true);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo4done = true;
 		}
 	}
@@ -840,7 +840,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			SlowIcon3.Hide(true);
 			SlowIcon2.Hide(true);
 			SlowIcon1.Hide(false);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			SlowIcon1.Hide(true);
 			odestroybox.Hide(false);
 			edestroybox.Hide(true);
@@ -850,7 +850,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			slo3done = false;
 			slo4done = false;
 			Destroys53.pauseable = true;
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 			if (Reload53.land)
 			{
 				edestroybox.Hide(false);
@@ -867,14 +867,14 @@ public class Controlingamemenu53 : MonoBehaviour
 				slo3done = false;
 				slo4done = false;
 				Destroys53.pauseable = true;
-				UnityEngine.Time.timeScale = (float)5;
+				UnityEngine.Time.timeScale = 5;
 			}
 		}
 		// When the level has landed, the countdown is cut short: all icons are hidden, the destroy
 		// boxes are swapped back, the flags are cleared and normal speed 5 returns.
 		if (Reload53.land)
 		{
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			SlowIcon5.Hide(true);
 			SlowIcon4.Hide(true);
 			SlowIcon3.Hide(true);
@@ -888,7 +888,7 @@ public class Controlingamemenu53 : MonoBehaviour
 			slo3done = false;
 			slo4done = false;
 			Destroys53.pauseable = true;
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 		}
 	}
 
@@ -901,7 +901,7 @@ public class Controlingamemenu53 : MonoBehaviour
 	{
 		if (Destroythings53.destroyenough == 2)
 		{
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 			Destroythings53.destroyenough = 0;
 			Destroys53.pauseable = true;
 			timing = false;
@@ -909,7 +909,7 @@ public class Controlingamemenu53 : MonoBehaviour
 		if (Destroythings53.destroyenough != 2)
 		{
 			yield return new WaitForSeconds(0.0002f);
-			UnityEngine.Time.timeScale = (float)5;
+			UnityEngine.Time.timeScale = 5;
 			Destroythings53.destroyenough = 0;
 			Destroys53.pauseable = true;
 			timing = false;

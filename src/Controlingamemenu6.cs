@@ -53,7 +53,7 @@ public class Controlingamemenu6 : MonoBehaviour
     /// </summary>
     public virtual void levelselect()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             // These statics survive Application.LoadLevel. Without this reset, the next scene
             // would start paused, mid-power-up or with old destroy counts.
@@ -88,7 +88,7 @@ public class Controlingamemenu6 : MonoBehaviour
     
     public virtual void menu()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             Destroythings6.ispressed = false;
             Destroys6.pauseable = true;
@@ -127,7 +127,7 @@ public class Controlingamemenu6 : MonoBehaviour
         Destroythings6.powering = false;
         // Passes false to hideBanner, the same call oks makes when play starts.
         AdMobAndroid.hideBanner(false);
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             Destroythings6.ispressed = false;
             Destroys6.pauseable = true;
@@ -160,7 +160,7 @@ public class Controlingamemenu6 : MonoBehaviour
     
     public virtual void nextlevel()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             Destroythings6.ispressed = false;
             Destroys6.pauseable = true;
@@ -206,7 +206,7 @@ public class Controlingamemenu6 : MonoBehaviour
     /// </summary>
     public virtual void resumes()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
@@ -233,7 +233,7 @@ public class Controlingamemenu6 : MonoBehaviour
     
     public virtual void turnonmusic()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             GetComponent<AudioSource>().PlayOneShot(click);
             musicons.Hide(false);
@@ -250,7 +250,7 @@ public class Controlingamemenu6 : MonoBehaviour
     
     public virtual void turnoffmusic()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             GetComponent<AudioSource>().PlayOneShot(click);
             musicons.Hide(true);
@@ -293,7 +293,7 @@ public class Controlingamemenu6 : MonoBehaviour
     /// </summary>
     public virtual void powerups()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             GetComponent<AudioSource>().PlayOneShot(click);
             panel.BringIn("powerup");
@@ -489,7 +489,7 @@ public class Controlingamemenu6 : MonoBehaviour
     /// </summary>
     public virtual void backs()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             GetComponent<AudioSource>().PlayOneShot(click);
             panel.BringIn("pause menu");
@@ -516,7 +516,7 @@ public class Controlingamemenu6 : MonoBehaviour
         StopCoroutine("timings");
         timing = false;
         Destroythings6.destroyenough = 0;
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
@@ -558,7 +558,7 @@ public class Controlingamemenu6 : MonoBehaviour
     /// </summary>
     public virtual void timemachines()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
@@ -594,7 +594,7 @@ public class Controlingamemenu6 : MonoBehaviour
     /// </summary>
     public virtual void cheaters()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             ingamemenubackground.Hide(true);
@@ -888,7 +888,7 @@ public class Controlingamemenu6 : MonoBehaviour
     {
         AdMobAndroid.hideBanner(false);
         Destroythings6.powering = false;
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             GetComponent<AudioSource>().PlayOneShot(click);
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
@@ -909,7 +909,7 @@ public class Controlingamemenu6 : MonoBehaviour
     
     public virtual void goal()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             // This panel is "primary goal", singular. It is a different panel name from "primary
             // goals", which wait and okay open.
@@ -924,7 +924,7 @@ public class Controlingamemenu6 : MonoBehaviour
     
     public virtual void backgoal()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             panel.BringIn("pause menu");
             GetComponent<AudioSource>().PlayOneShot(click);
@@ -937,7 +937,7 @@ public class Controlingamemenu6 : MonoBehaviour
     
     public virtual void backoption()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             panel.BringIn("pause menu");
             GetComponent<AudioSource>().PlayOneShot(click);
@@ -954,7 +954,7 @@ public class Controlingamemenu6 : MonoBehaviour
     /// </summary>
     public virtual void optionss()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             panel.BringIn("options");
             GetComponent<AudioSource>().PlayOneShot(click);
@@ -1021,7 +1021,7 @@ public class Controlingamemenu6 : MonoBehaviour
         cheater.controlIsEnabled = numbers.cheatnum > 0;
         slowmotion.controlIsEnabled = numbers.slownum > 0;
         timemachine.controlIsEnabled = numbers.timenum > 0;
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             panel.BringIn("powerup");
             GetComponent<AudioSource>().PlayOneShot(click);
@@ -1034,7 +1034,7 @@ public class Controlingamemenu6 : MonoBehaviour
     
     public virtual void okay()
     {
-        if ((gamesoundmanager.soundon))
+        if (gamesoundmanager.soundon)
         {
             panel.BringIn("primary goals");
             GetComponent<AudioSource>().PlayOneShot(click);

@@ -67,7 +67,7 @@ using UnityEngine;
                 // therefore runs with gameplay stopped until resumes() or a power-up sets the time
                 // scale again.
                 Destroythings61.destroyable = false;
-                Time.timeScale = (float) 0;
+                Time.timeScale = 0;
                 panel.BringIn("powerup");
                 ingamemenubackground.Hide(false);
                 // The eight branches below cover every mix of zero and non-zero counts, so exactly
@@ -250,7 +250,7 @@ using UnityEngine;
                 // Set after LoadLevel on purpose. The load finishes at the end of the frame, and
                 // Time.timeScale is global, so the new scene starts at 5. 5 is the speed that
                 // every resume and every end of a power-up returns to.
-                Time.timeScale = (float) 5;
+                Time.timeScale = 5;
             }
 
             if (!gamesoundmanager.soundon)
@@ -263,7 +263,7 @@ using UnityEngine;
                 used = 0;
                 Reload61.actives = false;
                 Application.LoadLevel(61);
-                Time.timeScale = (float) 5;
+                Time.timeScale = 5;
             }
         }
 
@@ -286,7 +286,7 @@ using UnityEngine;
                 Destroythings61.doit = true;
                 audio.PlayOneShot(click);
                 Application.LoadLevel(62);
-                Time.timeScale = (float) 5;
+                Time.timeScale = 5;
             }
 
             if (!gamesoundmanager.soundon)
@@ -303,7 +303,7 @@ using UnityEngine;
                 Controlingamemenu62.rockon = false;
                 Destroythings61.doit = true;
                 Application.LoadLevel(62);
-                Time.timeScale = (float) 5;
+                Time.timeScale = 5;
             }
         }
 
@@ -319,7 +319,7 @@ using UnityEngine;
                 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
                 ingamemenubackground.Hide(true);
                 audio.PlayOneShot(click);
-                Time.timeScale = (float) 5;
+                Time.timeScale = 5;
                 Destroythings61.ispressed = false;
                 Destroythings61.powering = false;
                 Destroys61.pauseable = true;
@@ -330,7 +330,7 @@ using UnityEngine;
             {
                 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
                 ingamemenubackground.Hide(true);
-                Time.timeScale = (float) 5;
+                Time.timeScale = 5;
                 Destroythings61.ispressed = false;
                 Destroythings61.powering = false;
                 Destroys61.pauseable = true;
@@ -612,7 +612,7 @@ using UnityEngine;
                 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
                 ingamemenubackground.Hide(true);
                 audio.PlayOneShot(click);
-                Time.timeScale = (float) 1;
+                Time.timeScale = 1;
                 Destroythings61.destroyable = true;
                 slow = true;
                 Destroythings61.powering = false;
@@ -628,7 +628,7 @@ using UnityEngine;
             {
                 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
                 ingamemenubackground.Hide(true);
-                Time.timeScale = (float) 1;
+                Time.timeScale = 1;
                 Destroythings61.destroyable = true;
                 slow = true;
                 Destroythings61.powering = false;
@@ -653,7 +653,7 @@ using UnityEngine;
                 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
                 ingamemenubackground.Hide(true);
                 audio.PlayOneShot(click);
-                Time.timeScale = (float) 0.00001;
+                Time.timeScale = 0.00001f;
                 timing = true;
                 Destroythings61.destroyable = true;
                 Destroythings61.powering = false;
@@ -666,7 +666,7 @@ using UnityEngine;
             {
                 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
                 ingamemenubackground.Hide(true);
-                Time.timeScale = (float) 0.00001;
+                Time.timeScale = 0.00001f;
                 timing = true;
                 Destroythings61.destroyable = true;
                 Destroythings61.powering = false;
@@ -690,7 +690,7 @@ using UnityEngine;
                 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
                 ingamemenubackground.Hide(true);
                 audio.PlayOneShot(click);
-                Time.timeScale = (float) 5;
+                Time.timeScale = 5;
                 cheating = true;
                 Destroythings61.destroyable = true;
                 Destroythings61.powering = false;
@@ -703,7 +703,7 @@ using UnityEngine;
             {
                 panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
                 ingamemenubackground.Hide(true);
-                Time.timeScale = (float) 5;
+                Time.timeScale = 5;
                 cheating = true;
                 Destroythings61.destroyable = true;
                 Destroythings61.powering = false;
@@ -767,7 +767,7 @@ using UnityEngine;
             if (!Reload61.land)
             {
                 SlowIndicator5.Hide(false);
-                yield return new WaitForSeconds((float) 1);
+                yield return new WaitForSeconds(1);
                 slo1done = true;
             }
 
@@ -778,7 +778,7 @@ using UnityEngine;
                 SlowIndicator3.Hide(true);
                 SlowIndicator2.Hide(true);
                 SlowIndicator1.Hide(true);
-                yield return new WaitForSeconds((float) 1);
+                yield return new WaitForSeconds(1);
                 slo1done = true;
             }
         }
@@ -793,7 +793,7 @@ using UnityEngine;
             {
                 SlowIndicator5.Hide(true);
                 SlowIndicator4.Hide(false);
-                yield return new WaitForSeconds((float) 1);
+                yield return new WaitForSeconds(1);
                 slo2done = true;
             }
 
@@ -804,7 +804,7 @@ using UnityEngine;
                 SlowIndicator3.Hide(true);
                 SlowIndicator2.Hide(true);
                 SlowIndicator1.Hide(true);
-                yield return new WaitForSeconds((float) 1);
+                yield return new WaitForSeconds(1);
                 slo2done = true;
             }
         }
@@ -815,7 +815,7 @@ using UnityEngine;
             {
                 SlowIndicator4.Hide(true);
                 SlowIndicator3.Hide(false);
-                yield return new WaitForSeconds((float) 1);
+                yield return new WaitForSeconds(1);
                 slo3done = true;
             }
 
@@ -826,7 +826,7 @@ using UnityEngine;
                 SlowIndicator3.Hide(true);
                 SlowIndicator2.Hide(true);
                 SlowIndicator1.Hide(true);
-                yield return new WaitForSeconds((float) 1);
+                yield return new WaitForSeconds(1);
                 slo3done = true;
             }
         }
@@ -837,7 +837,7 @@ using UnityEngine;
             {
                 SlowIndicator3.Hide(true);
                 SlowIndicator2.Hide(false);
-                yield return new WaitForSeconds((float) 1);
+                yield return new WaitForSeconds(1);
                 slo4done = true;
             }
 
@@ -848,7 +848,7 @@ using UnityEngine;
                 SlowIndicator3.Hide(true);
                 SlowIndicator2.Hide(true);
                 SlowIndicator1.Hide(true);
-                yield return new WaitForSeconds((float) 1);
+                yield return new WaitForSeconds(1);
                 slo4done = true;
             }
         }
@@ -867,7 +867,7 @@ using UnityEngine;
                 SlowIndicator3.Hide(true);
                 SlowIndicator2.Hide(true);
                 SlowIndicator1.Hide(false);
-                yield return new WaitForSeconds((float) 1);
+                yield return new WaitForSeconds(1);
                 SlowIndicator1.Hide(true);
                 odestroybox.Hide(false);
                 edestroybox.Hide(true);
@@ -877,7 +877,7 @@ using UnityEngine;
                 slo3done = false;
                 slo4done = false;
                 Destroys61.pauseable = true;
-                Time.timeScale = (float) 5;
+                Time.timeScale = 5;
                 // land is checked again after the wait, because it may have become true during
                 // that second. In that case the box swap is reversed and the same reset repeats
                 // after a further 0.1 seconds.
@@ -885,7 +885,7 @@ using UnityEngine;
                 {
                     edestroybox.Hide(false);
                     odestroybox.Hide(true);
-                    yield return new WaitForSeconds((float) 0.1f);
+                    yield return new WaitForSeconds(0.1f);
                     SlowIndicator5.Hide(true);
                     SlowIndicator4.Hide(true);
                     SlowIndicator3.Hide(true);
@@ -897,7 +897,7 @@ using UnityEngine;
                     slo3done = false;
                     slo4done = false;
                     Destroys61.pauseable = true;
-                    Time.timeScale = (float) 5;
+                    Time.timeScale = 5;
                 }
             }
 
@@ -905,7 +905,7 @@ using UnityEngine;
             // second, hides every indicator and does the same reset as above.
             if (Reload61.land)
             {
-                yield return new WaitForSeconds((float) 1);
+                yield return new WaitForSeconds(1);
                 SlowIndicator5.Hide(true);
                 SlowIndicator4.Hide(true);
                 SlowIndicator3.Hide(true);
@@ -919,7 +919,7 @@ using UnityEngine;
                 slo3done = false;
                 slo4done = false;
                 Destroys61.pauseable = true;
-                Time.timeScale = (float) 5;
+                Time.timeScale = 5;
             }
         }
 
@@ -932,7 +932,7 @@ using UnityEngine;
         {
             if (Destroythings61.destroyenough == 2)
             {
-                Time.timeScale = (float) 5;
+                Time.timeScale = 5;
                 Destroythings61.destroyenough = 0;
                 Destroys61.pauseable = true;
                 timing = false;
@@ -940,8 +940,8 @@ using UnityEngine;
 
             if (Destroythings61.destroyenough != 2)
             {
-                yield return new WaitForSeconds((float) 0.0002f);
-                Time.timeScale = (float) 5;
+                yield return new WaitForSeconds(0.0002f);
+                Time.timeScale = 5;
                 Destroythings61.destroyenough = 0;
                 Destroys61.pauseable = true;
                 timing = false;

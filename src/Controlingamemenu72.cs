@@ -48,7 +48,7 @@ public class Controlingamemenu72 : MonoBehaviour
 				// sets the scale again.
 				Time.timeScale = 0.00f;
 			   this.panel.BringIn("powerup");
-				((AutoSpriteControlBase)this.ingamemenubackground).Hide(false);
+				this.ingamemenubackground.Hide(false);
 				// These eight branches cover every zero/positive mix of the three counts. Each
 				// button is enabled only if its count is above 0. A negative count matches no
 				// branch, so the buttons and flags keep their previous state.
@@ -319,7 +319,7 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == true)
 				{
 					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
-					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+					this.ingamemenubackground.Hide(true);
 					this.audio.PlayOneShot(this.click);
 			// 5.0 is this level's normal play speed. Every path that ends a pause or power-up
 			// restores it.
@@ -332,7 +332,7 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == false)
 				{
 					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
-					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+					this.ingamemenubackground.Hide(true);
 			Time.timeScale = 5.00f;
 				Destroythings72.ispressed = false;
 				Destroythings72.powering = false;
@@ -352,14 +352,14 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == true)
 				{
 					this.audio.PlayOneShot(this.click);
-					((AutoSpriteControlBase)this.musicons).Hide(false);
-					((AutoSpriteControlBase)this.musicoffs).Hide(true);
+					this.musicons.Hide(false);
+					this.musicoffs.Hide(true);
 					gamemusicmanager.musicon = true;
 				}
 		if(gamesoundmanager.soundon == false)
 				{
-					((AutoSpriteControlBase)this.musicons).Hide(false);
-					((AutoSpriteControlBase)this.musicoffs).Hide(true);
+					this.musicons.Hide(false);
+					this.musicoffs.Hide(true);
 					gamemusicmanager.musicon = true;
 				}
 		
@@ -376,14 +376,14 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == true)
 				{
 					this.audio.PlayOneShot(this.click);
-			((AutoSpriteControlBase)this.musicons).Hide(true);
-			((AutoSpriteControlBase)this.musicoffs).Hide(false);
+			this.musicons.Hide(true);
+			this.musicoffs.Hide(false);
 			gamemusicmanager.musicon = false;
 				}
 		if(gamesoundmanager.soundon == false)
 				{
-					((AutoSpriteControlBase)this.musicons).Hide(true);
-					((AutoSpriteControlBase)this.musicoffs).Hide(false);
+					this.musicons.Hide(true);
+					this.musicoffs.Hide(false);
 					gamemusicmanager.musicon = false;
 				}
 		
@@ -399,8 +399,8 @@ public class Controlingamemenu72 : MonoBehaviour
 	{
 		// The click plays regardless of the old setting, because sound is being turned on.
 		this.audio.PlayOneShot(this.click);
-		((AutoSpriteControlBase)this.soundons).Hide(false);
-		((AutoSpriteControlBase)this.soundoffs).Hide(true);
+		this.soundons.Hide(false);
+		this.soundoffs.Hide(true);
 		gamesoundmanager.soundon = true;
 		
 	}
@@ -411,8 +411,8 @@ public class Controlingamemenu72 : MonoBehaviour
 	
 	public virtual void turnoffsound()
 	{
-		((AutoSpriteControlBase)this.soundons).Hide(true);
-		((AutoSpriteControlBase)this.soundoffs).Hide(false);
+		this.soundons.Hide(true);
+		this.soundoffs.Hide(false);
 		// No click here, since sound is being turned off.
 		gamesoundmanager.soundon = false;
 		
@@ -661,7 +661,7 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == true)
 				{
 			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
-					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+					this.ingamemenubackground.Hide(true);
 					this.audio.PlayOneShot(this.click);
 					// 1.0 against normal play at 5.0 runs the game at one fifth speed. Each
 					// one-second countdown step is then one real second.
@@ -680,7 +680,7 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == false)
 				{
 					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
-					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+					this.ingamemenubackground.Hide(true);
 					Time.timeScale = 1.00f;
 					Destroythings72.destroyable = true;
 					Controlingamemenu72.slow = true;
@@ -700,7 +700,7 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == true)
 				{
 			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
-					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+					this.ingamemenubackground.Hide(true);
 					this.audio.PlayOneShot(this.click);
 					// 0.00001 against normal play at 5.0 is 1/500000 of normal speed. Scaled waits
 					// stretch by the same factor, which timings relies on.
@@ -715,7 +715,7 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == false)
 				{
 			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
-					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+					this.ingamemenubackground.Hide(true);
 					Time.timeScale = 0.00001f;
 					Controlingamemenu72.timing = true;
 					Destroythings72.destroyable = true;
@@ -732,7 +732,7 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == true)
 				{
 			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
-					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+					this.ingamemenubackground.Hide(true);
 					this.audio.PlayOneShot(this.click);
 					Time.timeScale = 5.00f;
 					Controlingamemenu72.cheating = true;
@@ -747,7 +747,7 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == false)
 				{
 			this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
-					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+					this.ingamemenubackground.Hide(true);
 					Time.timeScale = 5.00f;
 					Controlingamemenu72.cheating = true;
 					Destroythings72.destroyable = true;
@@ -799,22 +799,22 @@ public class Controlingamemenu72 : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator slowss()
 	{
-		((AutoSpriteControlBase)this.edestroybox).Hide(false);
-		((AutoSpriteControlBase)this.odestroybox).Hide(true);
+		this.edestroybox.Hide(false);
+		this.odestroybox.Hide(true);
 		{
 			if(Reload72.land == false)
 					{
-						((AutoSpriteControlBase)this.SlowIndicator5).Hide(false);
+						this.SlowIndicator5.Hide(false);
 						yield return new WaitForSeconds(1.0f);
 						this.slo1done = true;
 					}
 			if(Reload72.land == true)
 					{
-						((AutoSpriteControlBase)this.SlowIndicator5).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator4).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator3).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator2).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator1).Hide(true);
+						this.SlowIndicator5.Hide(true);
+						this.SlowIndicator4.Hide(true);
+						this.SlowIndicator3.Hide(true);
+						this.SlowIndicator2.Hide(true);
+						this.SlowIndicator1.Hide(true);
 						yield return new WaitForSeconds(1.0f);
 						this.slo1done = true;
 					}
@@ -826,18 +826,18 @@ public class Controlingamemenu72 : MonoBehaviour
 		{
 			if(Reload72.land == false)
 					{
-						((AutoSpriteControlBase)this.SlowIndicator5).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator4).Hide(false);
+						this.SlowIndicator5.Hide(true);
+						this.SlowIndicator4.Hide(false);
 						yield return new WaitForSeconds(1.0f);
 						this.slo2done = true;
 					}
 			if(Reload72.land == true)
 					{
-						((AutoSpriteControlBase)this.SlowIndicator5).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator4).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator3).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator2).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator1).Hide(true);
+						this.SlowIndicator5.Hide(true);
+						this.SlowIndicator4.Hide(true);
+						this.SlowIndicator3.Hide(true);
+						this.SlowIndicator2.Hide(true);
+						this.SlowIndicator1.Hide(true);
 						yield return new WaitForSeconds(1.0f);
 						this.slo2done = true;
 					}
@@ -849,18 +849,18 @@ public class Controlingamemenu72 : MonoBehaviour
 		{
 			if(Reload72.land == false)
 					{
-						((AutoSpriteControlBase)this.SlowIndicator4).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator3).Hide(false);
+						this.SlowIndicator4.Hide(true);
+						this.SlowIndicator3.Hide(false);
 						yield return new WaitForSeconds(1.0f);
 						this.slo3done = true;
 					}
 			if(Reload72.land == true)
 					{
-						((AutoSpriteControlBase)this.SlowIndicator5).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator4).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator3).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator2).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator1).Hide(true);
+						this.SlowIndicator5.Hide(true);
+						this.SlowIndicator4.Hide(true);
+						this.SlowIndicator3.Hide(true);
+						this.SlowIndicator2.Hide(true);
+						this.SlowIndicator1.Hide(true);
 						yield return new WaitForSeconds(1.0f);
 						this.slo3done = true;
 					}
@@ -872,18 +872,18 @@ public class Controlingamemenu72 : MonoBehaviour
 		{
 			if(Reload72.land == false)
 					{
-						((AutoSpriteControlBase)this.SlowIndicator3).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator2).Hide(false);
+						this.SlowIndicator3.Hide(true);
+						this.SlowIndicator2.Hide(false);
 						yield return new WaitForSeconds(1.0f);
 						this.slo4done = true;
 					}
 			if(Reload72.land == true)
 					{
-						((AutoSpriteControlBase)this.SlowIndicator5).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator4).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator3).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator2).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator1).Hide(true);
+						this.SlowIndicator5.Hide(true);
+						this.SlowIndicator4.Hide(true);
+						this.SlowIndicator3.Hide(true);
+						this.SlowIndicator2.Hide(true);
+						this.SlowIndicator1.Hide(true);
 						yield return new WaitForSeconds(1.0f);
 						this.slo4done = true;
 					}
@@ -901,15 +901,15 @@ public class Controlingamemenu72 : MonoBehaviour
 		{
 			if(Reload72.land == false)
 					{
-						((AutoSpriteControlBase)this.SlowIndicator5).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator4).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator3).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator2).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator1).Hide(false);
+						this.SlowIndicator5.Hide(true);
+						this.SlowIndicator4.Hide(true);
+						this.SlowIndicator3.Hide(true);
+						this.SlowIndicator2.Hide(true);
+						this.SlowIndicator1.Hide(false);
 						yield return new WaitForSeconds(1.0f);
-						((AutoSpriteControlBase)this.SlowIndicator1).Hide(true);
-						((AutoSpriteControlBase)this.odestroybox).Hide(false);
-						((AutoSpriteControlBase)this.edestroybox).Hide(true);
+						this.SlowIndicator1.Hide(true);
+						this.odestroybox.Hide(false);
+						this.edestroybox.Hide(true);
 						this.slostarted = 0;
 						Controlingamemenu72.slow = false;
 						this.slo1done = false;
@@ -922,14 +922,14 @@ public class Controlingamemenu72 : MonoBehaviour
 						// applied again with the landed sprite state.
 						if(Reload72.land == true)
 								{
-									((AutoSpriteControlBase)this.edestroybox).Hide(false);
-									((AutoSpriteControlBase)this.odestroybox).Hide(true);
+									this.edestroybox.Hide(false);
+									this.odestroybox.Hide(true);
 									yield return new WaitForSeconds(0.1f);
-									((AutoSpriteControlBase)this.SlowIndicator5).Hide(true);
-									((AutoSpriteControlBase)this.SlowIndicator4).Hide(true);
-									((AutoSpriteControlBase)this.SlowIndicator3).Hide(true);
-									((AutoSpriteControlBase)this.SlowIndicator2).Hide(true);
-									((AutoSpriteControlBase)this.SlowIndicator1).Hide(true);
+									this.SlowIndicator5.Hide(true);
+									this.SlowIndicator4.Hide(true);
+									this.SlowIndicator3.Hide(true);
+									this.SlowIndicator2.Hide(true);
+									this.SlowIndicator1.Hide(true);
 									Controlingamemenu72.slow = false;
 									this.slo1done = false;
 									this.slo2done = false;
@@ -942,13 +942,13 @@ public class Controlingamemenu72 : MonoBehaviour
 			if(Reload72.land == true)
 					{
 						yield return new WaitForSeconds(1.0f);
-						((AutoSpriteControlBase)this.SlowIndicator5).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator4).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator3).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator2).Hide(true);
-						((AutoSpriteControlBase)this.SlowIndicator1).Hide(true);
-						((AutoSpriteControlBase)this.edestroybox).Hide(false);
-						((AutoSpriteControlBase)this.odestroybox).Hide(true);
+						this.SlowIndicator5.Hide(true);
+						this.SlowIndicator4.Hide(true);
+						this.SlowIndicator3.Hide(true);
+						this.SlowIndicator2.Hide(true);
+						this.SlowIndicator1.Hide(true);
+						this.edestroybox.Hide(false);
+						this.odestroybox.Hide(true);
 						this.slostarted = 0;
 						Controlingamemenu72.slow = false;
 						this.slo1done = false;
@@ -996,7 +996,7 @@ public class Controlingamemenu72 : MonoBehaviour
 		// oks. The goal panel therefore shows on first entry, but not after a restart.
 		if(Controlingamemenu72.displaythegoal == true)
 				{
-					((AutoSpriteControlBase)this.ingamemenubackground).Hide(false);
+					this.ingamemenubackground.Hide(false);
 					this.panel.BringIn("primary goals");
 				}
 	}
@@ -1013,7 +1013,7 @@ public class Controlingamemenu72 : MonoBehaviour
 				{
 					this.audio.PlayOneShot(this.click);
 					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
-					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+					this.ingamemenubackground.Hide(true);
 					Controlingamemenu72.displaythegoal = false;
 					// Marks play as started once the goal panel is closed.
 					Controlingamemenu72.rockon = true;
@@ -1022,7 +1022,7 @@ public class Controlingamemenu72 : MonoBehaviour
 		if(gamesoundmanager.soundon == false)
 				{
 					this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.None);
-					((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+					this.ingamemenubackground.Hide(true);
 					Controlingamemenu72.displaythegoal = false;
 					Controlingamemenu72.rockon = true;
 					Destroythings72.doit = false;
@@ -1101,26 +1101,26 @@ public class Controlingamemenu72 : MonoBehaviour
 					if((gamesoundmanager.soundon == true) 
 						&& (gamemusicmanager.musicon == true))
 							{
-								((AutoSpriteControlBase)this.musicoffs).Hide(true);
-								((AutoSpriteControlBase)this.soundoffs).Hide(true);
+								this.musicoffs.Hide(true);
+								this.soundoffs.Hide(true);
 							}
 					if((gamesoundmanager.soundon == false)
 						&& (gamemusicmanager.musicon == false))
 							{
-								((AutoSpriteControlBase)this.soundons).Hide(true);
-								((AutoSpriteControlBase)this.musicons).Hide(true);
+								this.soundons.Hide(true);
+								this.musicons.Hide(true);
 							}
 					if((gamesoundmanager.soundon == true)
 						&& (gamemusicmanager.musicon == false))
 							{
-								((AutoSpriteControlBase)this.soundoffs).Hide(true);
-								((AutoSpriteControlBase)this.musicons).Hide(true);
+								this.soundoffs.Hide(true);
+								this.musicons.Hide(true);
 							}
 					if((gamesoundmanager.soundon == false)
 						&& (gamemusicmanager.musicon == true))
 							{
-								((AutoSpriteControlBase)this.soundons).Hide(true);
-								((AutoSpriteControlBase)this.musicoffs).Hide(true);
+								this.soundons.Hide(true);
+								this.musicoffs.Hide(true);
 							}
 				}
 		if(gamesoundmanager.soundon == false)
@@ -1129,26 +1129,26 @@ public class Controlingamemenu72 : MonoBehaviour
 					if((gamesoundmanager.soundon == true) 
 						&& (gamemusicmanager.musicon == true))
 							{
-								((AutoSpriteControlBase)this.musicoffs).Hide(true);
-								((AutoSpriteControlBase)this.soundoffs).Hide(true);
+								this.musicoffs.Hide(true);
+								this.soundoffs.Hide(true);
 							}
 					if((gamesoundmanager.soundon == false)
 						&& (gamemusicmanager.musicon == false))
 							{
-								((AutoSpriteControlBase)this.soundons).Hide(true);
-								((AutoSpriteControlBase)this.musicons).Hide(true);
+								this.soundons.Hide(true);
+								this.musicons.Hide(true);
 							}
 					if((gamesoundmanager.soundon == true)
 						&& (gamemusicmanager.musicon == false))
 							{
-								((AutoSpriteControlBase)this.soundoffs).Hide(true);
-								((AutoSpriteControlBase)this.musicons).Hide(true);
+								this.soundoffs.Hide(true);
+								this.musicons.Hide(true);
 							}
 					if((gamesoundmanager.soundon == false)
 						&& (gamemusicmanager.musicon == true))
 							{
-								((AutoSpriteControlBase)this.soundons).Hide(true);
-								((AutoSpriteControlBase)this.musicoffs).Hide(true);
+								this.soundons.Hide(true);
+								this.musicoffs.Hide(true);
 							}		
 				}
 		

@@ -92,7 +92,7 @@ public class Controlingamemenu77 : MonoBehaviour
             // power-up handler or resumes sets it back.
             global::UnityEngine.Time.timeScale = 0f;
             this.panel.BringIn("powerup");
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(false);
+            this.ingamemenubackground.Hide(false);
             // These eight branches cover every mix of zero and positive counts. Only power-ups
             // with a count above 0 are enabled. A count below 0 matches no branch, and then the
             // buttons keep their previous state. All branches set the same three gameplay flags.
@@ -185,7 +185,7 @@ public class Controlingamemenu77 : MonoBehaviour
             // Goal panel shows again the next time this scene starts, as checked in Start.
             global::Controlingamemenu77.displaythegoal = true;
             global::Destroythings77.doit = true;
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
             // LoadLevel takes a build index, so this depends on the scene order in the build
             // settings.
             global::UnityEngine.Application.LoadLevel(127);
@@ -220,7 +220,7 @@ public class Controlingamemenu77 : MonoBehaviour
             global::Reload77.actives = false;
             global::Controlingamemenu77.displaythegoal = true;
             global::Destroythings77.doit = true;
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
             global::UnityEngine.Application.LoadLevel(135);
         }
         if ((global::gamesoundmanager.soundon == false))
@@ -256,7 +256,7 @@ public class Controlingamemenu77 : MonoBehaviour
             global::Destroythings77.destroynum = 0;
             global::Controlingamemenu77.used = 0;
             global::Reload77.actives = false;
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
             // Reloads by build index. Statics such as used and cheating survive a scene load, so
             // they are reset first by hand. Setting the time scale after LoadLevel still works,
             // because the load is not finished until the end of this frame.
@@ -294,7 +294,7 @@ public class Controlingamemenu77 : MonoBehaviour
             global::Controlingamemenu78.displaythegoal = true;
             global::Controlingamemenu78.rockon = false;
             global::Destroythings77.doit = true;
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
             global::UnityEngine.Application.LoadLevel(78);
             global::UnityEngine.Time.timeScale = 5f;
         }
@@ -321,8 +321,8 @@ public class Controlingamemenu77 : MonoBehaviour
         if (global::gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
-            ((Component)this).audio.PlayOneShot(this.click);
+            this.ingamemenubackground.Hide(true);
+            audio.PlayOneShot(this.click);
             // Normal play speed in this scene is a time scale of 5. Every path that returns to
             // play restores 5, not 1.
             global::UnityEngine.Time.timeScale = 5f;
@@ -334,7 +334,7 @@ public class Controlingamemenu77 : MonoBehaviour
         if ((global::gamesoundmanager.soundon == false))
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+            this.ingamemenubackground.Hide(true);
             global::UnityEngine.Time.timeScale = 5f;
             global::Destroythings77.ispressed = false;
             global::Destroythings77.powering = false;
@@ -351,15 +351,15 @@ public class Controlingamemenu77 : MonoBehaviour
     {
         if (global::gamesoundmanager.soundon)
         {
-            ((Component)this).audio.PlayOneShot(this.click);
-            ((AutoSpriteControlBase)this.musicons).Hide(false);
-            ((AutoSpriteControlBase)this.musicoffs).Hide(true);
+            audio.PlayOneShot(this.click);
+            this.musicons.Hide(false);
+            this.musicoffs.Hide(true);
             global::gamemusicmanager.musicon = true;
         }
         if ((global::gamesoundmanager.soundon == false))
         {
-            ((AutoSpriteControlBase)this.musicons).Hide(false);
-            ((AutoSpriteControlBase)this.musicoffs).Hide(true);
+            this.musicons.Hide(false);
+            this.musicoffs.Hide(true);
             global::gamemusicmanager.musicon = true;
         }
     }
@@ -368,15 +368,15 @@ public class Controlingamemenu77 : MonoBehaviour
     {
         if (global::gamesoundmanager.soundon)
         {
-            ((Component)this).audio.PlayOneShot(this.click);
-            ((AutoSpriteControlBase)this.musicons).Hide(true);
-            ((AutoSpriteControlBase)this.musicoffs).Hide(false);
+            audio.PlayOneShot(this.click);
+            this.musicons.Hide(true);
+            this.musicoffs.Hide(false);
             global::gamemusicmanager.musicon = false;
         }
         if ((global::gamesoundmanager.soundon == false))
         {
-            ((AutoSpriteControlBase)this.musicons).Hide(true);
-            ((AutoSpriteControlBase)this.musicoffs).Hide(false);
+            this.musicons.Hide(true);
+            this.musicoffs.Hide(false);
             global::gamemusicmanager.musicon = false;
         }
     }
@@ -386,9 +386,9 @@ public class Controlingamemenu77 : MonoBehaviour
     /// </summary>
     public virtual void turnonsound()
     {
-        ((Component)this).audio.PlayOneShot(this.click);
-        ((AutoSpriteControlBase)this.soundons).Hide(false);
-        ((AutoSpriteControlBase)this.soundoffs).Hide(true);
+        audio.PlayOneShot(this.click);
+        this.soundons.Hide(false);
+        this.soundoffs.Hide(true);
         global::gamesoundmanager.soundon = true;
     }
 
@@ -397,8 +397,8 @@ public class Controlingamemenu77 : MonoBehaviour
     /// </summary>
     public virtual void turnoffsound()
     {
-        ((AutoSpriteControlBase)this.soundons).Hide(true);
-        ((AutoSpriteControlBase)this.soundoffs).Hide(false);
+        this.soundons.Hide(true);
+        this.soundoffs.Hide(false);
         global::gamesoundmanager.soundon = false;
     }
 
@@ -406,7 +406,7 @@ public class Controlingamemenu77 : MonoBehaviour
     {
         if (global::gamesoundmanager.soundon)
         {
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
             this.panel.BringIn("powerup");
             // Same enable rules as in quick. A negative count matches no branch, so the button
             // states are left as they were.
@@ -569,7 +569,7 @@ public class Controlingamemenu77 : MonoBehaviour
     {
         if (global::gamesoundmanager.soundon)
         {
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
             this.panel.BringIn("pause menu");
             global::Destroythings77.ispressed = true;
             global::Destroythings77.powering = false;
@@ -593,8 +593,8 @@ public class Controlingamemenu77 : MonoBehaviour
         if (global::gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
-            ((Component)this).audio.PlayOneShot(this.click);
+            this.ingamemenubackground.Hide(true);
+            audio.PlayOneShot(this.click);
             // Slow motion is a scale of 1, not a fraction of 1. Normal play in this scene runs at
             // 5, so this is one fifth of normal speed.
             global::UnityEngine.Time.timeScale = 1f;
@@ -612,7 +612,7 @@ public class Controlingamemenu77 : MonoBehaviour
         if ((global::gamesoundmanager.soundon == false))
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+            this.ingamemenubackground.Hide(true);
             global::UnityEngine.Time.timeScale = 1f;
             global::Destroythings77.destroyable = true;
             global::Controlingamemenu77.slow = true;
@@ -631,8 +631,8 @@ public class Controlingamemenu77 : MonoBehaviour
         if (global::gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
-            ((Component)this).audio.PlayOneShot(this.click);
+            this.ingamemenubackground.Hide(true);
+            audio.PlayOneShot(this.click);
             // Freeze: 1E-05 against the normal play scale of 5 makes the game 500,000 times
             // slower. timings, started from Update, brings the speed back.
             global::UnityEngine.Time.timeScale = 1E-05f;
@@ -647,7 +647,7 @@ public class Controlingamemenu77 : MonoBehaviour
         if ((global::gamesoundmanager.soundon == false))
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+            this.ingamemenubackground.Hide(true);
             global::UnityEngine.Time.timeScale = 1E-05f;
             global::Controlingamemenu77.timing = true;
             global::Destroythings77.destroyable = true;
@@ -665,8 +665,8 @@ public class Controlingamemenu77 : MonoBehaviour
         if (global::gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
-            ((Component)this).audio.PlayOneShot(this.click);
+            this.ingamemenubackground.Hide(true);
+            audio.PlayOneShot(this.click);
             // Unlike slow motion and freeze, cheat resumes at normal speed right away and makes
             // pausing possible again at the same time.
             global::UnityEngine.Time.timeScale = 5f;
@@ -680,7 +680,7 @@ public class Controlingamemenu77 : MonoBehaviour
         if ((global::gamesoundmanager.soundon == false))
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+            this.ingamemenubackground.Hide(true);
             global::UnityEngine.Time.timeScale = 5f;
             global::Controlingamemenu77.cheating = true;
             global::Destroythings77.destroyable = true;
@@ -738,23 +738,23 @@ public class Controlingamemenu77 : MonoBehaviour
     /// </summary>
     public virtual IEnumerator slowss()
     {
-        ((AutoSpriteControlBase)this.edestroybox).Hide(false);
-        ((AutoSpriteControlBase)this.odestroybox).Hide(true);
+        this.edestroybox.Hide(false);
+        this.odestroybox.Hide(true);
         // Both tests read land only once, before the wait. A change to land during the wait does
         // not switch branches.
         if (!global::Reload77.land)
         {
-            ((AutoSpriteControlBase)this.SlowBar5).Hide(false);
+            this.SlowBar5.Hide(false);
             yield return new WaitForSeconds(1f);
             this.slo1done = true;
         }
         if (global::Reload77.land)
         {
-            ((AutoSpriteControlBase)this.SlowBar5).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar4).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar3).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar2).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar1).Hide(true);
+            this.SlowBar5.Hide(true);
+            this.SlowBar4.Hide(true);
+            this.SlowBar3.Hide(true);
+            this.SlowBar2.Hide(true);
+            this.SlowBar1.Hide(true);
             yield return new WaitForSeconds(1f);
             this.slo1done = true;
         }
@@ -764,18 +764,18 @@ public class Controlingamemenu77 : MonoBehaviour
     {
         if (!global::Reload77.land)
         {
-            ((AutoSpriteControlBase)this.SlowBar5).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar4).Hide(false);
+            this.SlowBar5.Hide(true);
+            this.SlowBar4.Hide(false);
             yield return new WaitForSeconds(1f);
             this.slo2done = true;
         }
         if (global::Reload77.land)
         {
-            ((AutoSpriteControlBase)this.SlowBar5).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar4).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar3).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar2).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar1).Hide(true);
+            this.SlowBar5.Hide(true);
+            this.SlowBar4.Hide(true);
+            this.SlowBar3.Hide(true);
+            this.SlowBar2.Hide(true);
+            this.SlowBar1.Hide(true);
             yield return new WaitForSeconds(1f);
             this.slo2done = true;
         }
@@ -785,18 +785,18 @@ public class Controlingamemenu77 : MonoBehaviour
     {
         if (!global::Reload77.land)
         {
-            ((AutoSpriteControlBase)this.SlowBar4).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar3).Hide(false);
+            this.SlowBar4.Hide(true);
+            this.SlowBar3.Hide(false);
             yield return new WaitForSeconds(1f);
             this.slo3done = true;
         }
         if (global::Reload77.land)
         {
-            ((AutoSpriteControlBase)this.SlowBar5).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar4).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar3).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar2).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar1).Hide(true);
+            this.SlowBar5.Hide(true);
+            this.SlowBar4.Hide(true);
+            this.SlowBar3.Hide(true);
+            this.SlowBar2.Hide(true);
+            this.SlowBar1.Hide(true);
             yield return new WaitForSeconds(1f);
             this.slo3done = true;
         }
@@ -806,18 +806,18 @@ public class Controlingamemenu77 : MonoBehaviour
     {
         if (!global::Reload77.land)
         {
-            ((AutoSpriteControlBase)this.SlowBar3).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar2).Hide(false);
+            this.SlowBar3.Hide(true);
+            this.SlowBar2.Hide(false);
             yield return new WaitForSeconds(1f);
             this.slo4done = true;
         }
         if (global::Reload77.land)
         {
-            ((AutoSpriteControlBase)this.SlowBar5).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar4).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar3).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar2).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar1).Hide(true);
+            this.SlowBar5.Hide(true);
+            this.SlowBar4.Hide(true);
+            this.SlowBar3.Hide(true);
+            this.SlowBar2.Hide(true);
+            this.SlowBar1.Hide(true);
             yield return new WaitForSeconds(1f);
             this.slo4done = true;
         }
@@ -831,15 +831,15 @@ public class Controlingamemenu77 : MonoBehaviour
     {
         if (!global::Reload77.land)
         {
-            ((AutoSpriteControlBase)this.SlowBar5).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar4).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar3).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar2).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar1).Hide(false);
+            this.SlowBar5.Hide(true);
+            this.SlowBar4.Hide(true);
+            this.SlowBar3.Hide(true);
+            this.SlowBar2.Hide(true);
+            this.SlowBar1.Hide(false);
             yield return new WaitForSeconds(1f);
-            ((AutoSpriteControlBase)this.SlowBar1).Hide(true);
-            ((AutoSpriteControlBase)this.odestroybox).Hide(false);
-            ((AutoSpriteControlBase)this.edestroybox).Hide(true);
+            this.SlowBar1.Hide(true);
+            this.odestroybox.Hide(false);
+            this.edestroybox.Hide(true);
             global::Controlingamemenu77.slow = false;
             this.slo1done = false;
             this.slo2done = false;
@@ -851,14 +851,14 @@ public class Controlingamemenu77 : MonoBehaviour
             // hides the bars.
             if (global::Reload77.land)
             {
-                ((AutoSpriteControlBase)this.edestroybox).Hide(false);
-                ((AutoSpriteControlBase)this.odestroybox).Hide(true);
+                this.edestroybox.Hide(false);
+                this.odestroybox.Hide(true);
                 yield return new WaitForSeconds(0.1f);
-                ((AutoSpriteControlBase)this.SlowBar5).Hide(true);
-                ((AutoSpriteControlBase)this.SlowBar4).Hide(true);
-                ((AutoSpriteControlBase)this.SlowBar3).Hide(true);
-                ((AutoSpriteControlBase)this.SlowBar2).Hide(true);
-                ((AutoSpriteControlBase)this.SlowBar1).Hide(true);
+                this.SlowBar5.Hide(true);
+                this.SlowBar4.Hide(true);
+                this.SlowBar3.Hide(true);
+                this.SlowBar2.Hide(true);
+                this.SlowBar1.Hide(true);
                 global::Controlingamemenu77.slow = false;
                 this.slo1done = false;
                 this.slo2done = false;
@@ -873,13 +873,13 @@ public class Controlingamemenu77 : MonoBehaviour
         if (global::Reload77.land)
         {
             yield return new WaitForSeconds(1f);
-            ((AutoSpriteControlBase)this.SlowBar5).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar4).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar3).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar2).Hide(true);
-            ((AutoSpriteControlBase)this.SlowBar1).Hide(true);
-            ((AutoSpriteControlBase)this.edestroybox).Hide(false);
-            ((AutoSpriteControlBase)this.odestroybox).Hide(true);
+            this.SlowBar5.Hide(true);
+            this.SlowBar4.Hide(true);
+            this.SlowBar3.Hide(true);
+            this.SlowBar2.Hide(true);
+            this.SlowBar1.Hide(true);
+            this.edestroybox.Hide(false);
+            this.odestroybox.Hide(true);
             global::Controlingamemenu77.slow = false;
             this.slo1done = false;
             this.slo2done = false;
@@ -925,7 +925,7 @@ public class Controlingamemenu77 : MonoBehaviour
         global::Controlingamemenu77.slow = false;
         if (global::Controlingamemenu77.displaythegoal)
         {
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(false);
+            this.ingamemenubackground.Hide(false);
             this.panel.BringIn("primary goals");
         }
     }
@@ -939,9 +939,9 @@ public class Controlingamemenu77 : MonoBehaviour
         global::Destroythings77.powering = false;
         if (global::gamesoundmanager.soundon)
         {
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+            this.ingamemenubackground.Hide(true);
             global::Controlingamemenu77.displaythegoal = false;
             global::Controlingamemenu77.rockon = true;
             global::Destroythings77.doit = false;
@@ -949,7 +949,7 @@ public class Controlingamemenu77 : MonoBehaviour
         if ((global::gamesoundmanager.soundon == false))
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
-            ((AutoSpriteControlBase)this.ingamemenubackground).Hide(true);
+            this.ingamemenubackground.Hide(true);
             global::Controlingamemenu77.displaythegoal = false;
             global::Controlingamemenu77.rockon = true;
             global::Destroythings77.doit = false;
@@ -965,7 +965,7 @@ public class Controlingamemenu77 : MonoBehaviour
         if (global::gamesoundmanager.soundon)
         {
             this.panel.BringIn("primary goal");
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
         }
         if ((global::gamesoundmanager.soundon == false))
         {
@@ -978,7 +978,7 @@ public class Controlingamemenu77 : MonoBehaviour
         if (global::gamesoundmanager.soundon)
         {
             this.panel.BringIn("pause menu");
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
         }
         if ((global::gamesoundmanager.soundon == false))
         {
@@ -991,7 +991,7 @@ public class Controlingamemenu77 : MonoBehaviour
         if (global::gamesoundmanager.soundon)
         {
             this.panel.BringIn("pause menu");
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
         }
         if ((global::gamesoundmanager.soundon == false))
         {
@@ -1009,26 +1009,26 @@ public class Controlingamemenu77 : MonoBehaviour
         if (global::gamesoundmanager.soundon)
         {
             this.panel.BringIn("options");
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
             if ((global::gamesoundmanager.soundon && global::gamemusicmanager.musicon))
             {
-                ((AutoSpriteControlBase)this.musicoffs).Hide(true);
-                ((AutoSpriteControlBase)this.soundoffs).Hide(true);
+                this.musicoffs.Hide(true);
+                this.soundoffs.Hide(true);
             }
             if (((global::gamesoundmanager.soundon == false) && (global::gamemusicmanager.musicon == false)))
             {
-                ((AutoSpriteControlBase)this.soundons).Hide(true);
-                ((AutoSpriteControlBase)this.musicons).Hide(true);
+                this.soundons.Hide(true);
+                this.musicons.Hide(true);
             }
             if ((global::gamesoundmanager.soundon && (global::gamemusicmanager.musicon == false)))
             {
-                ((AutoSpriteControlBase)this.soundoffs).Hide(true);
-                ((AutoSpriteControlBase)this.musicons).Hide(true);
+                this.soundoffs.Hide(true);
+                this.musicons.Hide(true);
             }
             if (((global::gamesoundmanager.soundon == false) && global::gamemusicmanager.musicon))
             {
-                ((AutoSpriteControlBase)this.soundons).Hide(true);
-                ((AutoSpriteControlBase)this.musicoffs).Hide(true);
+                this.soundons.Hide(true);
+                this.musicoffs.Hide(true);
             }
         }
         // When sound is off, the two tests that need soundon true cannot match.
@@ -1037,23 +1037,23 @@ public class Controlingamemenu77 : MonoBehaviour
             this.panel.BringIn("options");
             if ((global::gamesoundmanager.soundon && global::gamemusicmanager.musicon))
             {
-                ((AutoSpriteControlBase)this.musicoffs).Hide(true);
-                ((AutoSpriteControlBase)this.soundoffs).Hide(true);
+                this.musicoffs.Hide(true);
+                this.soundoffs.Hide(true);
             }
             if (((global::gamesoundmanager.soundon == false) && (global::gamemusicmanager.musicon == false)))
             {
-                ((AutoSpriteControlBase)this.soundons).Hide(true);
-                ((AutoSpriteControlBase)this.musicons).Hide(true);
+                this.soundons.Hide(true);
+                this.musicons.Hide(true);
             }
             if ((global::gamesoundmanager.soundon && (global::gamemusicmanager.musicon == false)))
             {
-                ((AutoSpriteControlBase)this.soundoffs).Hide(true);
-                ((AutoSpriteControlBase)this.musicons).Hide(true);
+                this.soundoffs.Hide(true);
+                this.musicons.Hide(true);
             }
             if (((global::gamesoundmanager.soundon == false) && global::gamemusicmanager.musicon))
             {
-                ((AutoSpriteControlBase)this.soundons).Hide(true);
-                ((AutoSpriteControlBase)this.musicoffs).Hide(true);
+                this.soundons.Hide(true);
+                this.musicoffs.Hide(true);
             }
         }
     }
@@ -1070,7 +1070,7 @@ public class Controlingamemenu77 : MonoBehaviour
         if (global::gamesoundmanager.soundon)
         {
             this.panel.BringIn("powerup");
-            ((Component)this).audio.PlayOneShot(this.click);
+            audio.PlayOneShot(this.click);
         }
         if ((global::gamesoundmanager.soundon == false))
         {

@@ -50,13 +50,13 @@ public class Controlingamemenu88 : MonoBehaviour
 
   public bool slo4done;
 
-  public static int used = default(int);
+  public static int used = 0;
 
   public UIButton ingamemenubackground;
 
-  public static bool rockon = default(bool);
+  public static bool rockon = false;
 
-  public static bool displaythegoal = default(bool);
+  public static bool displaythegoal = false;
 
   public UIPanelManager panel;
 

@@ -610,7 +610,7 @@ public class Controlingamemenu92 : MonoBehaviour
 			audio.PlayOneShot(click);
 			// Play is nearly stopped but not fully, so WaitForSeconds in timings still finishes. A
 			// timeScale of 0 would never let scaled time pass.
-			Time.timeScale = (float)0.00001;
+			Time.timeScale = 0.00001f;
 			Controlingamemenu92.timing = true;
 			Destroythings92.destroyable = true;
 			Destroythings92.powering = false;
@@ -622,7 +622,7 @@ public class Controlingamemenu92 : MonoBehaviour
 		{
 			panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
 			ingamemenubackground.Hide(true);
-			Time.timeScale = (float)0.00001;
+			Time.timeScale = 0.00001f;
 			Controlingamemenu92.timing = true;
 			Destroythings92.destroyable = true;
 			Destroythings92.powering = false;
@@ -718,7 +718,7 @@ public class Controlingamemenu92 : MonoBehaviour
 		if (!Reload92.land)
 		{
 			SlowStepIcon5.Hide(false);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo1done = true;
 		}
 		if (Reload92.land)
@@ -728,7 +728,7 @@ public class Controlingamemenu92 : MonoBehaviour
 			SlowStepIcon3.Hide(true);
 			SlowStepIcon2.Hide(true);
 			SlowStepIcon1.Hide(true);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo1done = true;
 		}
 	}
@@ -739,7 +739,7 @@ public class Controlingamemenu92 : MonoBehaviour
 		{
 			SlowStepIcon5.Hide(true);
 			SlowStepIcon4.Hide(false);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo2done = true;
 		}
 		if (Reload92.land)
@@ -749,7 +749,7 @@ public class Controlingamemenu92 : MonoBehaviour
 			SlowStepIcon3.Hide(true);
 			SlowStepIcon2.Hide(true);
 			SlowStepIcon1.Hide(true);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo2done = true;
 		}
 	}
@@ -760,7 +760,7 @@ public class Controlingamemenu92 : MonoBehaviour
 		{
 			SlowStepIcon4.Hide(true);
 			SlowStepIcon3.Hide(false);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo3done = true;
 		}
 		if (Reload92.land)
@@ -770,7 +770,7 @@ public class Controlingamemenu92 : MonoBehaviour
 			SlowStepIcon3.Hide(true);
 			SlowStepIcon2.Hide(true);
 			SlowStepIcon1.Hide(true);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo3done = true;
 		}
 	}
@@ -781,7 +781,7 @@ public class Controlingamemenu92 : MonoBehaviour
 		{
 			SlowStepIcon3.Hide(true);
 			SlowStepIcon2.Hide(false);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo4done = true;
 		}
 		if (Reload92.land)
@@ -791,7 +791,7 @@ public class Controlingamemenu92 : MonoBehaviour
 			SlowStepIcon3.Hide(true);
 			SlowStepIcon2.Hide(true);
 			SlowStepIcon1.Hide(true);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			slo4done = true;
 		}
 	}
@@ -809,7 +809,7 @@ public class Controlingamemenu92 : MonoBehaviour
 			SlowStepIcon3.Hide(true);
 			SlowStepIcon2.Hide(true);
 			SlowStepIcon1.Hide(false);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			SlowStepIcon1.Hide(true);
 			odestroybox.Hide(false);
 			edestroybox.Hide(true);
@@ -826,7 +826,7 @@ public class Controlingamemenu92 : MonoBehaviour
 			{
 				edestroybox.Hide(false);
 				odestroybox.Hide(true);
-				yield return new WaitForSeconds((float)0.1f);
+				yield return new WaitForSeconds(0.1f);
 				SlowStepIcon5.Hide(true);
 				SlowStepIcon4.Hide(true);
 				SlowStepIcon3.Hide(true);
@@ -845,7 +845,7 @@ public class Controlingamemenu92 : MonoBehaviour
 		// cleanup pass.
 		if (Reload92.land)
 		{
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			SlowStepIcon5.Hide(true);
 			SlowStepIcon4.Hide(true);
 			SlowStepIcon3.Hide(true);
@@ -880,7 +880,7 @@ public class Controlingamemenu92 : MonoBehaviour
 		}
 		if (Destroythings92.destroyenough != 2)
 		{
-			yield return new WaitForSeconds((float)0.0002f);
+			yield return new WaitForSeconds(0.0002f);
 			Time.timeScale = 5;
 			Destroythings92.destroyenough = 0;
 			Destroys92.pauseable = true;

@@ -932,7 +932,7 @@ public class Controlingamemenu99 : MonoBehaviour {
 		if(Reload99.land){;
 		edestroybox.Hide(false);
 		odestroybox.Hide(true);
-		yield return new WaitForSeconds((float)0.1);
+		yield return new WaitForSeconds(0.1f);
 		SlowStepButton5.Hide(true);
 		SlowStepButton4.Hide(true);
 		SlowStepButton3.Hide(true);
@@ -979,7 +979,7 @@ public class Controlingamemenu99 : MonoBehaviour {
 		Destroys99.pauseable = true;
 		timing = false;}
 		if(Destroythings99.destroyenough!=2){;
-		yield return new WaitForSeconds((float)0.0002);
+		yield return new WaitForSeconds(0.0002f);
 		Time.timeScale = 5;
 		Destroythings99.destroyenough = 0;
 		Destroys99.pauseable = true;

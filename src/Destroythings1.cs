@@ -41,20 +41,20 @@ public class Destroythings1 : MonoBehaviour
 				
                 // Only objects tagged "1" can be destroyed. A ray that hits nothing, or hits
                 // another tag, changes no state.
-                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit) && ((Component)hit.transform).gameObject.tag == "1"){
-					((Component)this).audio.PlayOneShot(destroyobject);
-					UnityEngine.Object.Destroy(((Component)hit.transform).gameObject);
+                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit) && hit.transform.gameObject.tag == "1"){
+					audio.PlayOneShot(destroyobject);
+					UnityEngine.Object.Destroy(hit.transform.gameObject);
 					// The counter is static, so it persists across scene loads unless something
 					// resets it.
 					destroynum = destroynum + 1;
                 								
-					((AutoSpriteControlBase)arrow1).Hide(true);
-					((AutoSpriteControlBase)arrow2).Hide(true);
+					arrow1.Hide(true);
+					arrow2.Hide(true);
 					destroy1.Hide(true);
 							
-					((AutoSpriteControlBase)arrow3).Hide(false);
-					((AutoSpriteControlBase)thecounter).Hide(false);
-					((AutoSpriteControlBase)arrow4).Hide(false);
+					arrow3.Hide(false);
+					thecounter.Hide(false);
+					arrow4.Hide(false);
 					landourstar.Hide(false);
 				}
 			}
@@ -66,17 +66,17 @@ public class Destroythings1 : MonoBehaviour
             {
                 RaycastHit hit3 = new RaycastHit();
 				
-                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit3) && ((Component)hit3.transform).gameObject.tag == "1"){
-					UnityEngine.Object.Destroy(((Component)hit3.transform).gameObject);
+                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit3) && hit3.transform.gameObject.tag == "1"){
+					UnityEngine.Object.Destroy(hit3.transform.gameObject);
 					destroynum = destroynum + 1;
                 								
-					((AutoSpriteControlBase)arrow1).Hide(true);
-					((AutoSpriteControlBase)arrow2).Hide(true);
+					arrow1.Hide(true);
+					arrow2.Hide(true);
 					destroy1.Hide(true);
 							
-					((AutoSpriteControlBase)arrow3).Hide(false);
-					((AutoSpriteControlBase)thecounter).Hide(false);
-					((AutoSpriteControlBase)arrow4).Hide(false);
+					arrow3.Hide(false);
+					thecounter.Hide(false);
+					arrow4.Hide(false);
 					landourstar.Hide(false);
 				}
             }
@@ -88,19 +88,19 @@ public class Destroythings1 : MonoBehaviour
             {
                 RaycastHit hit5 = new RaycastHit();
 
-                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit5) && ((Component)hit5.transform).gameObject.tag == "1"){
-					((Component)this).audio.PlayOneShot(destroyobject);
-					UnityEngine.Object.Destroy(((Component)hit5.transform).gameObject);
+                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit5) && hit5.transform.gameObject.tag == "1"){
+					audio.PlayOneShot(destroyobject);
+					UnityEngine.Object.Destroy(hit5.transform.gameObject);
 					// destroyenough counts only taps made while timing is on.
 					destroyenough = destroyenough + 1;
 					destroynum = destroynum + 1;
-					((AutoSpriteControlBase)arrow1).Hide(true);
-					((AutoSpriteControlBase)arrow2).Hide(true);
+					arrow1.Hide(true);
+					arrow2.Hide(true);
 					destroy1.Hide(true);
 							
-					((AutoSpriteControlBase)arrow3).Hide(false);
-					((AutoSpriteControlBase)thecounter).Hide(false);
-					((AutoSpriteControlBase)arrow4).Hide(false);
+					arrow3.Hide(false);
+					thecounter.Hide(false);
+					arrow4.Hide(false);
 					landourstar.Hide(false);
 				}
 			}
@@ -111,17 +111,17 @@ public class Destroythings1 : MonoBehaviour
             {
                 RaycastHit hit7 = new RaycastHit();
 
-                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit7) && ((Component)hit7.transform).gameObject.tag == "1"){
-					UnityEngine.Object.Destroy(((Component)hit7.transform).gameObject);
+                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit7) && hit7.transform.gameObject.tag == "1"){
+					UnityEngine.Object.Destroy(hit7.transform.gameObject);
 					destroyenough = destroyenough + 1;
 					destroynum = destroynum + 1;
-					((AutoSpriteControlBase)arrow1).Hide(true);
-					((AutoSpriteControlBase)arrow2).Hide(true);
+					arrow1.Hide(true);
+					arrow2.Hide(true);
 					destroy1.Hide(true);
 							
-					((AutoSpriteControlBase)arrow3).Hide(false);
-					((AutoSpriteControlBase)thecounter).Hide(false);
-					((AutoSpriteControlBase)arrow4).Hide(false);
+					arrow3.Hide(false);
+					thecounter.Hide(false);
+					arrow4.Hide(false);
 					landourstar.Hide(false);
 				}
 			}
@@ -135,16 +135,16 @@ public class Destroythings1 : MonoBehaviour
             {
                 RaycastHit hit9 = new RaycastHit();
 
-                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit9) && ((Component)hit9.transform).gameObject.tag == "1"){
-					((Component)this).audio.PlayOneShot(destroyobject);
-					UnityEngine.Object.Destroy(((Component)hit9.transform).gameObject);
-					((AutoSpriteControlBase)arrow1).Hide(true);
-					((AutoSpriteControlBase)arrow2).Hide(true);
+                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit9) && hit9.transform.gameObject.tag == "1"){
+					audio.PlayOneShot(destroyobject);
+					UnityEngine.Object.Destroy(hit9.transform.gameObject);
+					arrow1.Hide(true);
+					arrow2.Hide(true);
 					destroy1.Hide(true);
 							
-					((AutoSpriteControlBase)arrow3).Hide(false);
-					((AutoSpriteControlBase)thecounter).Hide(false);
-					((AutoSpriteControlBase)arrow4).Hide(false);
+					arrow3.Hide(false);
+					thecounter.Hide(false);
+					arrow4.Hide(false);
 					landourstar.Hide(false);
 				}
             }
@@ -154,15 +154,15 @@ public class Destroythings1 : MonoBehaviour
             if(!ispressed && Input.GetButtonDown("Fire1"))
             {
 				RaycastHit hit11 = new RaycastHit();
-                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit11) && ((Component)hit11.transform).gameObject.tag == "1"){
-					UnityEngine.Object.Destroy(((Component)hit11.transform).gameObject);
-					((AutoSpriteControlBase)arrow1).Hide(true);
-					((AutoSpriteControlBase)arrow2).Hide(true);
+                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit11) && hit11.transform.gameObject.tag == "1"){
+					UnityEngine.Object.Destroy(hit11.transform.gameObject);
+					arrow1.Hide(true);
+					arrow2.Hide(true);
 					destroy1.Hide(true);
 							
-					((AutoSpriteControlBase)arrow3).Hide(false);
-					((AutoSpriteControlBase)thecounter).Hide(false);
-					((AutoSpriteControlBase)arrow4).Hide(false);
+					arrow3.Hide(false);
+					thecounter.Hide(false);
+					arrow4.Hide(false);
 					landourstar.Hide(false);
 				}
 			}
@@ -174,17 +174,17 @@ public class Destroythings1 : MonoBehaviour
             if(!ispressed && Input.GetButtonDown("Fire1"))
             {
 				RaycastHit hit13 = new RaycastHit();
-                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit13) && ((Component)hit13.transform).gameObject.tag == "1"){
-					((Component)this).audio.PlayOneShot(destroyobject);
-					UnityEngine.Object.Destroy(((Component)hit13.transform).gameObject);
+                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit13) && hit13.transform.gameObject.tag == "1"){
+					audio.PlayOneShot(destroyobject);
+					UnityEngine.Object.Destroy(hit13.transform.gameObject);
 					destroyenough = destroyenough + 1;
-					((AutoSpriteControlBase)arrow1).Hide(true);
-					((AutoSpriteControlBase)arrow2).Hide(true);
+					arrow1.Hide(true);
+					arrow2.Hide(true);
 					destroy1.Hide(true);
 							
-					((AutoSpriteControlBase)arrow3).Hide(false);
-					((AutoSpriteControlBase)thecounter).Hide(false);
-					((AutoSpriteControlBase)arrow4).Hide(false);
+					arrow3.Hide(false);
+					thecounter.Hide(false);
+					arrow4.Hide(false);
 					landourstar.Hide(false);
 				}
 			}
@@ -194,16 +194,16 @@ public class Destroythings1 : MonoBehaviour
             if(!ispressed && Input.GetButtonDown("Fire1"))
             {
                 RaycastHit hit15 = new RaycastHit();
-                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit15) && ((Component)hit15.transform).gameObject.tag == "1"){
-					UnityEngine.Object.Destroy(((Component)hit15.transform).gameObject);
+                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit15) && hit15.transform.gameObject.tag == "1"){
+					UnityEngine.Object.Destroy(hit15.transform.gameObject);
 					destroyenough = destroyenough + 1;
-					((AutoSpriteControlBase)arrow1).Hide(true);
-					((AutoSpriteControlBase)arrow2).Hide(true);
+					arrow1.Hide(true);
+					arrow2.Hide(true);
 					destroy1.Hide(true);
 							
-					((AutoSpriteControlBase)arrow3).Hide(false);
-					((AutoSpriteControlBase)thecounter).Hide(false);
-					((AutoSpriteControlBase)arrow4).Hide(false);
+					arrow3.Hide(false);
+					thecounter.Hide(false);
+					arrow4.Hide(false);
 					landourstar.Hide(false);
 				}
 			}
@@ -218,10 +218,10 @@ public class Destroythings1 : MonoBehaviour
 	/// </summary>
 	public IEnumerator enable ()
 	{
-		((AutoSpriteControlBase)edestroycount).Hide(true);
+		edestroycount.Hide(true);
 		// This is scaled time, so it does not advance while the pause sets the time scale to zero.
 		yield return new WaitForSeconds(1f);
-		((AutoSpriteControlBase)destroycount).Hide(false);
+		destroycount.Hide(false);
 
         // Without rockon, this coroutine never sets destroyable. Start's enabledestroy or other
         // code must set it.
@@ -249,9 +249,9 @@ public class Destroythings1 : MonoBehaviour
 	}
 	public IEnumerator enables ()
 	{
-		((AutoSpriteControlBase)edestroycount).Hide(true);
+		edestroycount.Hide(true);
 		yield return new WaitForSeconds(1f);
-		((AutoSpriteControlBase)destroycount).Hide(false);
+		destroycount.Hide(false);
 	}
 	/// <summary>
 	/// Destroying is enabled four seconds or more after Start, counting this wait and any pause.

@@ -31,9 +31,9 @@ public class Destroythings100 : MonoBehaviour
             RaycastHit hit = new RaycastHit();
 				
             // Only objects tagged "1" qualify. A miss or a different tag changes nothing.
-            if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit) && ((Component)hit.transform).gameObject.tag == "1"){
-					((Component)this).audio.PlayOneShot(destroyobject);
-					UnityEngine.Object.Destroy(((Component)hit.transform).gameObject);
+            if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit) && hit.transform.gameObject.tag == "1"){
+					audio.PlayOneShot(destroyobject);
+					UnityEngine.Object.Destroy(hit.transform.gameObject);
 					destroynum = destroynum + 1;
                 								
 			}
@@ -46,8 +46,8 @@ public class Destroythings100 : MonoBehaviour
         	{
             RaycastHit hit3 = new RaycastHit();
 				
-            if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit3) && ((Component)hit3.transform).gameObject.tag == "1"){
-					UnityEngine.Object.Destroy(((Component)hit3.transform).gameObject);
+            if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit3) && hit3.transform.gameObject.tag == "1"){
+					UnityEngine.Object.Destroy(hit3.transform.gameObject);
 					destroynum = destroynum + 1;
                 								
 			}
@@ -60,9 +60,9 @@ public class Destroythings100 : MonoBehaviour
         	{
             RaycastHit hit5 = new RaycastHit();
 
-            if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit5) && ((Component)hit5.transform).gameObject.tag == "1"){
-					((Component)this).audio.PlayOneShot(destroyobject);
-					UnityEngine.Object.Destroy(((Component)hit5.transform).gameObject);
+            if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit5) && hit5.transform.gameObject.tag == "1"){
+					audio.PlayOneShot(destroyobject);
+					UnityEngine.Object.Destroy(hit5.transform.gameObject);
 					destroyenough = destroyenough + 1;
 					destroynum = destroynum + 1;
 			}
@@ -75,8 +75,8 @@ public class Destroythings100 : MonoBehaviour
         	{
             RaycastHit hit7 = new RaycastHit();
 
-            if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit7) && ((Component)hit7.transform).gameObject.tag == "1"){
-					UnityEngine.Object.Destroy(((Component)hit7.transform).gameObject);
+            if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit7) && hit7.transform.gameObject.tag == "1"){
+					UnityEngine.Object.Destroy(hit7.transform.gameObject);
 					destroyenough = destroyenough + 1;
 					destroynum = destroynum + 1;
 								
@@ -92,9 +92,9 @@ public class Destroythings100 : MonoBehaviour
         	{
             RaycastHit hit9 = new RaycastHit();
 
-            if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit9) && ((Component)hit9.transform).gameObject.tag == "1"){
-					((Component)this).audio.PlayOneShot(destroyobject);
-					UnityEngine.Object.Destroy(((Component)hit9.transform).gameObject);
+            if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit9) && hit9.transform.gameObject.tag == "1"){
+					audio.PlayOneShot(destroyobject);
+					UnityEngine.Object.Destroy(hit9.transform.gameObject);
 			}
             }
         }
@@ -103,8 +103,8 @@ public class Destroythings100 : MonoBehaviour
         	if(!ispressed && Input.GetButtonDown("Fire1"))
         	{
 			RaycastHit hit11 = new RaycastHit();
-                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit11) && ((Component)hit11.transform).gameObject.tag == "1")
-				UnityEngine.Object.Destroy(((Component)hit11.transform).gameObject);
+                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit11) && hit11.transform.gameObject.tag == "1")
+				UnityEngine.Object.Destroy(hit11.transform.gameObject);
             }
         }
         // When cheating in timed play, only destroyenough is counted. It runs alongside the branch
@@ -113,9 +113,9 @@ public class Destroythings100 : MonoBehaviour
         	if(!ispressed && Input.GetButtonDown("Fire1"))
         	{
 			RaycastHit hit13 = new RaycastHit();
-                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit13) && ((Component)hit13.transform).gameObject.tag == "1"){
-						((Component)this).audio.PlayOneShot(destroyobject);
-						UnityEngine.Object.Destroy(((Component)hit13.transform).gameObject);
+                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit13) && hit13.transform.gameObject.tag == "1"){
+						audio.PlayOneShot(destroyobject);
+						UnityEngine.Object.Destroy(hit13.transform.gameObject);
 						destroyenough = destroyenough + 1;
 				}
             }
@@ -125,8 +125,8 @@ public class Destroythings100 : MonoBehaviour
         	if(!ispressed && Input.GetButtonDown("Fire1"))
         	{
             RaycastHit hit15 = new RaycastHit();
-                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit15) && ((Component)hit15.transform).gameObject.tag == "1"){
-						UnityEngine.Object.Destroy(((Component)hit15.transform).gameObject);
+                if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out hit15) && hit15.transform.gameObject.tag == "1"){
+						UnityEngine.Object.Destroy(hit15.transform.gameObject);
 						destroyenough = destroyenough + 1;
 				}
             }
@@ -141,9 +141,9 @@ public class Destroythings100 : MonoBehaviour
 	/// it enables destroying three seconds after that.
 	/// </summary>
 	public IEnumerator enable (){
-		((AutoSpriteControlBase)edestroycount).Hide(true);
+		edestroycount.Hide(true);
 		yield return new WaitForSeconds(1f);
-		((AutoSpriteControlBase)destroycount).Hide(false);
+		destroycount.Hide(false);
 
 
         // Without rockon, this coroutine leaves destroyable unchanged.
@@ -169,9 +169,9 @@ public class Destroythings100 : MonoBehaviour
 			StartCoroutine("enabledestroy");
 	}
 	public IEnumerator enables (){
-		((AutoSpriteControlBase)edestroycount).Hide(true);
+		edestroycount.Hide(true);
 		yield return new WaitForSeconds(1f);
-		((AutoSpriteControlBase)destroycount).Hide(false);
+		destroycount.Hide(false);
 	}
 	/// <summary>
 	/// The wait is in scaled time, so pausing delays it.

@@ -38,7 +38,7 @@ public class Destroythings7 : MonoBehaviour {
  				Destroy(hit.transform.gameObject);
  				// checked makes an increment past int.MaxValue throw an OverflowException instead
  				// of wrapping to a negative value.
- 				destroynum=checked((int)(destroynum+1));
+ 				destroynum=checked(destroynum+1);
  			}
  		
  		}
@@ -51,7 +51,7 @@ public class Destroythings7 : MonoBehaviour {
  			{
  				Destroy(hit.transform.gameObject);
  				
- 				destroynum=checked((int)(destroynum+1));
+ 				destroynum=checked(destroynum+1);
  			}
  		
  		}
@@ -66,8 +66,8 @@ public class Destroythings7 : MonoBehaviour {
  				this.GetComponent<AudioSource>().PlayOneShot(destroyobject);
  				
  				Destroy(hit.transform.gameObject);
- 				destroyenough=checked((int)(destroyenough+1));
- 				destroynum=checked((int)(destroynum+1));
+ 				destroyenough=checked(destroyenough+1);
+ 				destroynum=checked(destroynum+1);
  			}
  		
  		}
@@ -79,8 +79,8 @@ public class Destroythings7 : MonoBehaviour {
  			if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit) &&hit.transform.gameObject.tag=="1")
  			{
  				Destroy(hit.transform.gameObject);
- 				destroyenough=checked((int)(destroyenough+1));
- 				destroynum=checked((int)(destroynum+1));
+ 				destroyenough=checked(destroyenough+1);
+ 				destroynum=checked(destroynum+1);
  			}
  		
  		}
@@ -117,7 +117,7 @@ public class Destroythings7 : MonoBehaviour {
  				this.GetComponent<AudioSource>().PlayOneShot(destroyobject);
  				Destroy(hit.transform.gameObject);
  				
- 				destroyenough=checked((int)(destroyenough+1));
+ 				destroyenough=checked(destroyenough+1);
  			}
  		
  		}
@@ -129,7 +129,7 @@ public class Destroythings7 : MonoBehaviour {
  			if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit) &&hit.transform.gameObject.tag=="1")
  			{
  				Destroy(hit.transform.gameObject);
- 				destroyenough=checked((int)(destroyenough+1));
+ 				destroyenough=checked(destroyenough+1);
  			}
  		
  		}

@@ -61,11 +61,11 @@ public class Destroythings79 : MonoBehaviour
             RaycastHit raycastHit = default(RaycastHit);
             // Only the nearest collider under the pointer is tested, and only an exact tag of "1"
             // qualifies. An object in front with another tag blocks one behind it.
-            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit) && ((Component)raycastHit.transform).gameObject.tag == "1")
+            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit) && raycastHit.transform.gameObject.tag == "1")
             {
 
-                ((Component)this).audio.PlayOneShot(destroyobject);
-                UnityEngine.Object.Destroy(((Component)raycastHit.transform).gameObject);
+                audio.PlayOneShot(destroyobject);
+                UnityEngine.Object.Destroy(raycastHit.transform.gameObject);
                 // checked makes the increment throw OverflowException past int.MaxValue instead of
                 // wrapping to a negative count.
                 destroynum = checked(destroynum + 1);
@@ -74,19 +74,19 @@ public class Destroythings79 : MonoBehaviour
         if (!Controlingamemenu79.cheating && !Controlingamemenu79.timing && !powering && destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
         {
             RaycastHit raycastHit2 = default(RaycastHit);
-            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit2) && ((Component)raycastHit2.transform).gameObject.tag == "1")
+            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit2) && raycastHit2.transform.gameObject.tag == "1")
             {
-                UnityEngine.Object.Destroy(((Component)raycastHit2.transform).gameObject);
+                UnityEngine.Object.Destroy(raycastHit2.transform.gameObject);
                 destroynum = checked(destroynum + 1);
             }
         }
         if (!Controlingamemenu79.cheating && Controlingamemenu79.timing && !powering && destroyable && gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
         {
             RaycastHit raycastHit3 = default(RaycastHit);
-            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit3) && ((Component)raycastHit3.transform).gameObject.tag == "1")
+            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit3) && raycastHit3.transform.gameObject.tag == "1")
             {
-                ((Component)this).audio.PlayOneShot(destroyobject);
-                UnityEngine.Object.Destroy(((Component)raycastHit3.transform).gameObject);
+                audio.PlayOneShot(destroyobject);
+                UnityEngine.Object.Destroy(raycastHit3.transform.gameObject);
                 destroyenough = checked(destroyenough + 1);
                 destroynum = checked(destroynum + 1);
             }
@@ -94,9 +94,9 @@ public class Destroythings79 : MonoBehaviour
         if (!Controlingamemenu79.cheating && Controlingamemenu79.timing && !powering && destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
         {
             RaycastHit raycastHit4 = default(RaycastHit);
-            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit4) && ((Component)raycastHit4.transform).gameObject.tag == "1")
+            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit4) && raycastHit4.transform.gameObject.tag == "1")
             {
-                UnityEngine.Object.Destroy(((Component)raycastHit4.transform).gameObject);
+                UnityEngine.Object.Destroy(raycastHit4.transform.gameObject);
                 destroyenough = checked(destroyenough + 1);
                 destroynum = checked(destroynum + 1);
             }
@@ -105,36 +105,36 @@ public class Destroythings79 : MonoBehaviour
         if (Controlingamemenu79.cheating && !powering && destroyable && gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
         {
             RaycastHit raycastHit5 = default(RaycastHit);
-            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit5) && ((Component)raycastHit5.transform).gameObject.tag == "1")
+            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit5) && raycastHit5.transform.gameObject.tag == "1")
             {
-                ((Component)this).audio.PlayOneShot(destroyobject);
-                UnityEngine.Object.Destroy(((Component)raycastHit5.transform).gameObject);
+                audio.PlayOneShot(destroyobject);
+                UnityEngine.Object.Destroy(raycastHit5.transform.gameObject);
             }
         }
         if (Controlingamemenu79.cheating && !powering && destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
         {
             RaycastHit raycastHit6 = default(RaycastHit);
-            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit6) && ((Component)raycastHit6.transform).gameObject.tag == "1")
+            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit6) && raycastHit6.transform.gameObject.tag == "1")
             {
-                UnityEngine.Object.Destroy(((Component)raycastHit6.transform).gameObject);
+                UnityEngine.Object.Destroy(raycastHit6.transform.gameObject);
             }
         }
         if (Controlingamemenu79.cheating && Controlingamemenu79.timing && !powering && destroyable && gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
         {
             RaycastHit raycastHit7 = default(RaycastHit);
-            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit7) && ((Component)raycastHit7.transform).gameObject.tag == "1")
+            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit7) && raycastHit7.transform.gameObject.tag == "1")
             {
-                ((Component)this).audio.PlayOneShot(destroyobject);
-                UnityEngine.Object.Destroy(((Component)raycastHit7.transform).gameObject);
+                audio.PlayOneShot(destroyobject);
+                UnityEngine.Object.Destroy(raycastHit7.transform.gameObject);
                 destroyenough = checked(destroyenough + 1);
             }
         }
         if (Controlingamemenu79.cheating && Controlingamemenu79.timing && !powering && destroyable && !gamesoundmanager.soundon && !ispressed && Input.GetButtonDown("Fire1"))
         {
             RaycastHit raycastHit8 = default(RaycastHit);
-            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit8) && ((Component)raycastHit8.transform).gameObject.tag == "1")
+            if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out raycastHit8) && raycastHit8.transform.gameObject.tag == "1")
             {
-                UnityEngine.Object.Destroy(((Component)raycastHit8.transform).gameObject);
+                UnityEngine.Object.Destroy(raycastHit8.transform.gameObject);
                 destroyenough = checked(destroyenough + 1);
             }
         }
@@ -149,14 +149,14 @@ public class Destroythings79 : MonoBehaviour
     //Public Methods
     public virtual IEnumerator enable()
     {
-        ((AutoSpriteControlBase)edestroycount).Hide(true);
+        edestroycount.Hide(true);
         // Example: edestroycount hides at once, and destroycount shows 1 second later.
-        yield return new WaitForSeconds((float)1);
-        ((AutoSpriteControlBase)destroycount).Hide(false);
+        yield return new WaitForSeconds(1);
+        destroycount.Hide(false);
         if (Controlingamemenu79.rockon)
         {
             // With rockon, destroying unlocks 1 + 3 = 4 seconds after the coroutine starts.
-            yield return new WaitForSeconds((float)3);
+            yield return new WaitForSeconds(3);
             destroyable = true;
         }
     }
@@ -176,16 +176,16 @@ public class Destroythings79 : MonoBehaviour
     //Public Methods
     public virtual IEnumerator enables()
     {
-        ((AutoSpriteControlBase)edestroycount).Hide(true);
-        yield return new WaitForSeconds((float)1);
-        ((AutoSpriteControlBase)destroycount).Hide(false);
+        edestroycount.Hide(true);
+        yield return new WaitForSeconds(1);
+        destroycount.Hide(false);
     }
 
     //Public Methods
     public virtual IEnumerator enabledestroy()
     {
         // Destroying unlocks 3 seconds after Start.
-        yield return new WaitForSeconds((float)3);
+        yield return new WaitForSeconds(3);
         destroyable = true;
     }
 

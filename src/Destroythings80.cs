@@ -35,9 +35,9 @@ public class Destroythings80 : MonoBehaviour {
    if ((!Controlingamemenu80.cheating) && (!Controlingamemenu80.timing) && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit)) {
-         if (((GameObject)((Component)hit.transform).gameObject).tag == "1") {
-         (((Component)this).audio).PlayOneShot(destroyobject);
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit.transform).gameObject);
+         if (hit.transform.gameObject.tag == "1") {
+         audio.PlayOneShot(destroyobject);
+                  GameObject.Destroy(hit.transform.gameObject);
                   destroynum += 1;
                }
             }
@@ -46,8 +46,8 @@ public class Destroythings80 : MonoBehaviour {
    if ((!Controlingamemenu80.cheating) && (!Controlingamemenu80.timing) && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit2 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit2)) {
-         if (((GameObject)((Component)hit2.transform).gameObject).tag == "1") {
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit2.transform).gameObject);
+         if (hit2.transform.gameObject.tag == "1") {
+                  GameObject.Destroy(hit2.transform.gameObject);
                   destroynum += 1;
                }
             }
@@ -56,9 +56,9 @@ public class Destroythings80 : MonoBehaviour {
    if ((!Controlingamemenu80.cheating) && Controlingamemenu80.timing && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit3 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit3)) {
-         if (((GameObject)((Component)hit3.transform).gameObject).tag == "1") {
-         (((Component)this).audio).PlayOneShot(destroyobject);
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit3.transform).gameObject);
+         if (hit3.transform.gameObject.tag == "1") {
+         audio.PlayOneShot(destroyobject);
+                  GameObject.Destroy(hit3.transform.gameObject);
                   destroyenough += 1;
                   destroynum += 1;
                }
@@ -67,8 +67,8 @@ public class Destroythings80 : MonoBehaviour {
    if ((!Controlingamemenu80.cheating) && Controlingamemenu80.timing && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit4 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit4)) {
-         if (((GameObject)((Component)hit4.transform).gameObject).tag == "1") {
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit4.transform).gameObject);
+         if (hit4.transform.gameObject.tag == "1") {
+                  GameObject.Destroy(hit4.transform.gameObject);
                   destroyenough += 1;
                   destroynum += 1;
                }
@@ -78,16 +78,16 @@ public class Destroythings80 : MonoBehaviour {
    if (Controlingamemenu80.cheating && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit5 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit5)) {
-         if (((GameObject)((Component)hit5.transform).gameObject).tag == "1") {
-         (((Component)this).audio).PlayOneShot(destroyobject);
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit5.transform).gameObject);
+         if (hit5.transform.gameObject.tag == "1") {
+         audio.PlayOneShot(destroyobject);
+                  GameObject.Destroy(hit5.transform.gameObject);
                }
             }
          }
    if (Controlingamemenu80.cheating && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit6 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit6)) {
-         if (((GameObject)((Component)hit6.transform).gameObject).tag == "1") GameObject.Destroy((UnityEngine.Object)((Component)hit6.transform).gameObject);
+         if (hit6.transform.gameObject.tag == "1") GameObject.Destroy(hit6.transform.gameObject);
             }
          }
    // This guard overlaps with the cheating block above, so one click runs both: the second raycast
@@ -96,9 +96,9 @@ public class Destroythings80 : MonoBehaviour {
    if (Controlingamemenu80.cheating && Controlingamemenu80.timing && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit7 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit7)) {
-         if (((GameObject)((Component)hit7.transform).gameObject).tag == "1") {
-         (((Component)this).audio).PlayOneShot(destroyobject);
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit7.transform).gameObject);
+         if (hit7.transform.gameObject.tag == "1") {
+         audio.PlayOneShot(destroyobject);
+                  GameObject.Destroy(hit7.transform.gameObject);
                   destroyenough += 1;
                }
             }
@@ -106,8 +106,8 @@ public class Destroythings80 : MonoBehaviour {
    if (Controlingamemenu80.cheating && Controlingamemenu80.timing && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit8 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit8)) {
-         if (((GameObject)((Component)hit8.transform).gameObject).tag == "1") {
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit8.transform).gameObject);
+         if (hit8.transform.gameObject.tag == "1") {
+                  GameObject.Destroy(hit8.transform.gameObject);
                   destroyenough += 1;
                }
             }
@@ -123,10 +123,10 @@ public class Destroythings80 : MonoBehaviour {
    /// destroying after three more seconds, four seconds in all.
    /// </summary>
    public virtual IEnumerator enable() {
-   ((AutoSpriteControlBase)edestroycount).Hide(true);
+   edestroycount.Hide(true);
       yield return 
       new UnityEngine.WaitForSeconds(1);
-      ((AutoSpriteControlBase)destroycount).Hide(false);
+      destroycount.Hide(false);
    if (Controlingamemenu80.rockon) {
          yield return 
          new UnityEngine.WaitForSeconds(3);
@@ -143,10 +143,10 @@ public class Destroythings80 : MonoBehaviour {
       }
    }
    public virtual IEnumerator enables() {
-   ((AutoSpriteControlBase)edestroycount).Hide(true);
+   edestroycount.Hide(true);
       yield return 
       new UnityEngine.WaitForSeconds(1);
-      ((AutoSpriteControlBase)destroycount).Hide(false);
+      destroycount.Hide(false);
    }
    /// <summary>
    /// Destroying becomes possible three seconds after Start, unless destroyable was already set to

@@ -33,9 +33,9 @@ public class Destroythings83 : MonoBehaviour {
    if ((!Controlingamemenu83.cheating) && (!Controlingamemenu83.timing) && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit)) {
-         if (((GameObject)((Component)hit.transform).gameObject).tag == "1") {
-         (((Component)this).audio).PlayOneShot(destroyobject);
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit.transform).gameObject);
+         if (hit.transform.gameObject.tag == "1") {
+         audio.PlayOneShot(destroyobject);
+                  GameObject.Destroy(hit.transform.gameObject);
                   destroynum += 1;
                }
             }
@@ -43,8 +43,8 @@ public class Destroythings83 : MonoBehaviour {
    if ((!Controlingamemenu83.cheating) && (!Controlingamemenu83.timing) && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit2 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit2)) {
-         if (((GameObject)((Component)hit2.transform).gameObject).tag == "1") {
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit2.transform).gameObject);
+         if (hit2.transform.gameObject.tag == "1") {
+                  GameObject.Destroy(hit2.transform.gameObject);
                   destroynum += 1;
                }
             }
@@ -53,9 +53,9 @@ public class Destroythings83 : MonoBehaviour {
    if ((!Controlingamemenu83.cheating) && Controlingamemenu83.timing && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit3 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit3)) {
-         if (((GameObject)((Component)hit3.transform).gameObject).tag == "1") {
-         (((Component)this).audio).PlayOneShot(destroyobject);
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit3.transform).gameObject);
+         if (hit3.transform.gameObject.tag == "1") {
+         audio.PlayOneShot(destroyobject);
+                  GameObject.Destroy(hit3.transform.gameObject);
                   destroyenough += 1;
                   destroynum += 1;
                }
@@ -64,8 +64,8 @@ public class Destroythings83 : MonoBehaviour {
    if ((!Controlingamemenu83.cheating) && Controlingamemenu83.timing && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit4 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit4)) {
-         if (((GameObject)((Component)hit4.transform).gameObject).tag == "1") {
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit4.transform).gameObject);
+         if (hit4.transform.gameObject.tag == "1") {
+                  GameObject.Destroy(hit4.transform.gameObject);
                   destroyenough += 1;
                   destroynum += 1;
                }
@@ -75,16 +75,16 @@ public class Destroythings83 : MonoBehaviour {
    if (Controlingamemenu83.cheating && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit5 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit5)) {
-         if (((GameObject)((Component)hit5.transform).gameObject).tag == "1") {
-         (((Component)this).audio).PlayOneShot(destroyobject);
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit5.transform).gameObject);
+         if (hit5.transform.gameObject.tag == "1") {
+         audio.PlayOneShot(destroyobject);
+                  GameObject.Destroy(hit5.transform.gameObject);
                }
             }
          }
    if (Controlingamemenu83.cheating && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit6 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit6)) {
-         if (((GameObject)((Component)hit6.transform).gameObject).tag == "1") GameObject.Destroy((UnityEngine.Object)((Component)hit6.transform).gameObject);
+         if (hit6.transform.gameObject.tag == "1") GameObject.Destroy(hit6.transform.gameObject);
             }
          }
    // This overlaps the cheating block above, so one click runs both and adds 1 to destroyenough
@@ -92,9 +92,9 @@ public class Destroythings83 : MonoBehaviour {
    if (Controlingamemenu83.cheating && Controlingamemenu83.timing && (!powering) && destroyable && gamesoundmanager.soundon && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit7 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit7)) {
-         if (((GameObject)((Component)hit7.transform).gameObject).tag == "1") {
-         (((Component)this).audio).PlayOneShot(destroyobject);
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit7.transform).gameObject);
+         if (hit7.transform.gameObject.tag == "1") {
+         audio.PlayOneShot(destroyobject);
+                  GameObject.Destroy(hit7.transform.gameObject);
                   destroyenough += 1;
                }
             }
@@ -102,8 +102,8 @@ public class Destroythings83 : MonoBehaviour {
    if (Controlingamemenu83.cheating && Controlingamemenu83.timing && (!powering) && destroyable && (!gamesoundmanager.soundon) && (!ispressed) && Input.GetButtonDown("Fire1")) {
          RaycastHit hit8 = default(RaycastHit);
          if (Physics.Raycast(Camera.main.ScreenPointToRay((Vector3)Input.mousePosition), out hit8)) {
-         if (((GameObject)((Component)hit8.transform).gameObject).tag == "1") {
-                  GameObject.Destroy((UnityEngine.Object)((Component)hit8.transform).gameObject);
+         if (hit8.transform.gameObject.tag == "1") {
+                  GameObject.Destroy(hit8.transform.gameObject);
                   destroyenough += 1;
                }
             }
@@ -118,10 +118,10 @@ public class Destroythings83 : MonoBehaviour {
    /// destroying at 4 s.
    /// </summary>
    public virtual IEnumerator enable() {
-   ((AutoSpriteControlBase)edestroycount).Hide(true);
+   edestroycount.Hide(true);
       yield return 
       new UnityEngine.WaitForSeconds(1);
-      ((AutoSpriteControlBase)destroycount).Hide(false);
+      destroycount.Hide(false);
    if (Controlingamemenu83.rockon) {
          yield return 
          new UnityEngine.WaitForSeconds(3);
@@ -138,10 +138,10 @@ public class Destroythings83 : MonoBehaviour {
       }
    }
    public virtual IEnumerator enables() {
-   ((AutoSpriteControlBase)edestroycount).Hide(true);
+   edestroycount.Hide(true);
       yield return 
       new UnityEngine.WaitForSeconds(1);
-      ((AutoSpriteControlBase)destroycount).Hide(false);
+      destroycount.Hide(false);
    }
    /// <summary>
    /// Enables destroying 3 s after Start.

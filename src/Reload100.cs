@@ -32,18 +32,18 @@ public class Reload100 : UnityEngine.MonoBehaviour
 	{
 		// Runs on every collision, not only the base: if the hero is below height 47 at that
 		// moment, the level is lost at once and play is frozen.
-		if ( !(((UnityEngine.Component)this).transform.position.y >= 47) )
+		if ( !(transform.position.y >= 47) )
 		{
-			((AutoSpriteBase)sprite).DoAnim( "lost" );
+			sprite.DoAnim( "lost" );
 			Destroys100.pauseable = false;
 			Destroythings100.destroyable = false;
 			if ( gamesoundmanager.soundon )
-				((UnityEngine.Component)this).audio.PlayOneShot( crowdoh );
+				audio.PlayOneShot( crowdoh );
 			if ( !gamesoundmanager.soundon )
 			{
 			}
-			UnityEngine.Time.timeScale = (float)0;
-			((AutoSpriteControlBase)ingamemenubackground).Hide( false );
+			UnityEngine.Time.timeScale = 0;
+			ingamemenubackground.Hide( false );
 			panel.BringIn( "lost menu" );
 		}
 		// The countdown starts only on the first touch of an object tagged "base"; "again" blocks
@@ -54,72 +54,72 @@ public class Reload100 : UnityEngine.MonoBehaviour
 			// Static, so other scripts can read that the hero has landed without holding a
 			// reference to this component.
 			land = true;
-			((AutoSpriteBase)sprite).DoAnim( "land" );
+			sprite.DoAnim( "land" );
 			// Unity runs this method as a coroutine because it returns IEnumerator. WaitForSeconds
 			// uses scaled time, so the whole countdown (1 + 4×4 + 1 = 18 seconds) stalls while
 			// Time.timeScale is 0.
-			yield return new UnityEngine.WaitForSeconds( (float)1 );
-			((AutoSpriteControlBase)edestroycount).Hide( false );
-			((AutoSpriteControlBase)odestroycount).Hide( true );
-			((AutoSpriteControlBase)countup5).Hide( false );
-			((AutoSpriteControlBase)countup4).Hide( true );
-			((AutoSpriteControlBase)countup3).Hide( true );
-			((AutoSpriteControlBase)countup2).Hide( true );
-			((AutoSpriteControlBase)countup1).Hide( true );
+			yield return new UnityEngine.WaitForSeconds( 1 );
+			edestroycount.Hide( false );
+			odestroycount.Hide( true );
+			countup5.Hide( false );
+			countup4.Hide( true );
+			countup3.Hide( true );
+			countup2.Hide( true );
+			countup1.Hide( true );
 			// Already set at the first touch, so a base touch within that first second fails the
 			// check above.
 			again = true;
-			yield return new UnityEngine.WaitForSeconds( (float)4 );
-			((AutoSpriteControlBase)countup5).Hide( true );
-			((AutoSpriteControlBase)countup4).Hide( false );
-			((AutoSpriteControlBase)countup3).Hide( true );
-			((AutoSpriteControlBase)countup2).Hide( true );
-			((AutoSpriteControlBase)countup1).Hide( true );
-			yield return new UnityEngine.WaitForSeconds( (float)4 );
-			((AutoSpriteControlBase)countup5).Hide( true );
-			((AutoSpriteControlBase)countup4).Hide( true );
-			((AutoSpriteControlBase)countup3).Hide( false );
-			((AutoSpriteControlBase)countup2).Hide( true );
-			((AutoSpriteControlBase)countup1).Hide( true );
-			yield return new UnityEngine.WaitForSeconds( (float)4 );
-			((AutoSpriteControlBase)countup5).Hide( true );
-			((AutoSpriteControlBase)countup4).Hide( true );
-			((AutoSpriteControlBase)countup3).Hide( true );
-			((AutoSpriteControlBase)countup2).Hide( false );
-			((AutoSpriteControlBase)countup1).Hide( true );
-			yield return new UnityEngine.WaitForSeconds( (float)4 );
-			((AutoSpriteControlBase)countup5).Hide( true );
-			((AutoSpriteControlBase)countup4).Hide( true );
-			((AutoSpriteControlBase)countup3).Hide( true );
-			((AutoSpriteControlBase)countup2).Hide( true );
-			((AutoSpriteControlBase)countup1).Hide( false );
-			yield return new UnityEngine.WaitForSeconds( (float)1 );
+			yield return new UnityEngine.WaitForSeconds( 4 );
+			countup5.Hide( true );
+			countup4.Hide( false );
+			countup3.Hide( true );
+			countup2.Hide( true );
+			countup1.Hide( true );
+			yield return new UnityEngine.WaitForSeconds( 4 );
+			countup5.Hide( true );
+			countup4.Hide( true );
+			countup3.Hide( false );
+			countup2.Hide( true );
+			countup1.Hide( true );
+			yield return new UnityEngine.WaitForSeconds( 4 );
+			countup5.Hide( true );
+			countup4.Hide( true );
+			countup3.Hide( true );
+			countup2.Hide( false );
+			countup1.Hide( true );
+			yield return new UnityEngine.WaitForSeconds( 4 );
+			countup5.Hide( true );
+			countup4.Hide( true );
+			countup3.Hide( true );
+			countup2.Hide( true );
+			countup1.Hide( false );
+			yield return new UnityEngine.WaitForSeconds( 1 );
 			// Decides the result after the countdown. Below 47 loses and above 47 wins; at exactly
 			// 47 neither branch runs and no menu appears.
-			if ( !(((UnityEngine.Component)this).transform.position.y >= 47) )
+			if ( !(transform.position.y >= 47) )
 			{
-				((AutoSpriteBase)sprite).DoAnim( "lost" );
+				sprite.DoAnim( "lost" );
 				Destroys100.pauseable = false;
 				Destroythings100.destroyable = false;
 				lost = true;
 				if ( gamesoundmanager.soundon )
-					((UnityEngine.Component)this).audio.PlayOneShot( crowdoh );
+					audio.PlayOneShot( crowdoh );
 				if ( !gamesoundmanager.soundon )
 				{
 				}
-				UnityEngine.Time.timeScale = (float)0;
-				((AutoSpriteControlBase)ingamemenubackground).Hide( false );
+				UnityEngine.Time.timeScale = 0;
+				ingamemenubackground.Hide( false );
 				panel.BringIn( "lost menu" );
 			}
-			if ( !(((UnityEngine.Component)this).transform.position.y <= 47) )
+			if ( !(transform.position.y <= 47) )
 			{
 				// Immediately replaced by 0 further down, so play ends up fully frozen while the
 				// win menu is shown.
-				UnityEngine.Time.timeScale = (float)0.00001;
+				UnityEngine.Time.timeScale = 0.00001f;
 				if ( gamesoundmanager.soundon )
 				{
-					((UnityEngine.Component)this).audio.PlayOneShot( sweep );
-					((UnityEngine.Component)this).audio.PlayOneShot( childrencheer );
+					audio.PlayOneShot( sweep );
+					audio.PlayOneShot( childrencheer );
 				}
 				if ( !gamesoundmanager.soundon )
 				{
@@ -129,8 +129,8 @@ public class Reload100 : UnityEngine.MonoBehaviour
 				Destroys100.pauseable = false;
 				Destroythings100.destroyable = false;
 				AdMobAndroid.hideBanner( true );
-				UnityEngine.Time.timeScale = (float)0;
-				((AutoSpriteControlBase)ingamemenubackground).Hide( false );
+				UnityEngine.Time.timeScale = 0;
+				ingamemenubackground.Hide( false );
 				panel.BringIn( "win menu" );
 				Gameunlock.done100 = true;
 				// Level completion is saved before stars are worked out, so it persists even if a
@@ -159,11 +159,11 @@ public class Reload100 : UnityEngine.MonoBehaviour
 						RankProgress.rank3lvl100 = true;
 						RankProgress.rank2lvl100 = false;
 						RankProgress.rank1lvl100 = false;
-						((AutoSpriteControlBase)star3win).Hide( false );
+						star3win.Hide( false );
 						// checked: an int overflow throws instead of wrapping. Stars are added to
 						// the running total on every win, not only on the first.
 						score.CurrentScore = checked( score.CurrentScore + 3 );
-						((AutoSpriteControlBase)score3).Hide( false );
+						score3.Hide( false );
 					}
 					else
 					{
@@ -171,8 +171,8 @@ public class Reload100 : UnityEngine.MonoBehaviour
 						RankProgress.rank2lvl100 = false;
 						RankProgress.rank1lvl100 = false;
 						score.CurrentScore = checked( score.CurrentScore + 3 );
-						((AutoSpriteControlBase)star3win).Hide( false );
-						((AutoSpriteControlBase)score3).Hide( false );
+						star3win.Hide( false );
+						score3.Hide( false );
 					}
 				if ( Destroythings100.destroynum < 9 && Destroythings100.destroynum > 7 )
 				{
@@ -180,22 +180,22 @@ public class Reload100 : UnityEngine.MonoBehaviour
 					{
 						RankProgress.rank2lvl100 = true;
 						score.CurrentScore = checked( score.CurrentScore + 2 );
-						((AutoSpriteControlBase)score2).Hide( false );
-						((AutoSpriteControlBase)star2win).Hide( false );
+						score2.Hide( false );
+						star2win.Hide( false );
 					}
 					if ( RankProgress.rank3lvl100 )
 					{
 						score.CurrentScore = checked( score.CurrentScore + 2 );
-						((AutoSpriteControlBase)score2).Hide( false );
-						((AutoSpriteControlBase)star2win).Hide( false );
+						score2.Hide( false );
+						star2win.Hide( false );
 					}
 					if ( RankProgress.rank1lvl100 )
 					{
 						RankProgress.rank2lvl100 = true;
 						RankProgress.rank1lvl100 = false;
 						score.CurrentScore = checked( score.CurrentScore + 2 );
-						((AutoSpriteControlBase)score2).Hide( false );
-						((AutoSpriteControlBase)star2win).Hide( false );
+						score2.Hide( false );
+						star2win.Hide( false );
 					}
 				}
 				if ( Destroythings100.destroynum < 12 && Destroythings100.destroynum > 8 )
@@ -204,14 +204,14 @@ public class Reload100 : UnityEngine.MonoBehaviour
 					{
 						RankProgress.rank1lvl100 = true;
 						score.CurrentScore = checked( score.CurrentScore + 1 );
-						((AutoSpriteControlBase)star1win).Hide( false );
-						((AutoSpriteControlBase)score1).Hide( false );
+						star1win.Hide( false );
+						score1.Hide( false );
 					}
 					if ( RankProgress.rank3lvl100 || RankProgress.rank2lvl100 )
 					{
 						score.CurrentScore = checked( score.CurrentScore + 1 );
-						((AutoSpriteControlBase)star1win).Hide( false );
-						((AutoSpriteControlBase)score1).Hide( false );
+						star1win.Hide( false );
+						score1.Hide( false );
 					}
 				}
 				EasySave.saveBool( RankProgress.rank3lvl100, "calnenor/rank/rank3.lvl100" );

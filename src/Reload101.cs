@@ -32,18 +32,18 @@ public class Reload101 : UnityEngine.MonoBehaviour
 	{
 		// Runs on every collision, not only the base: if the hero is below height 47 at that
 		// moment, the level is lost at once and play is frozen.
-		if ( !(((UnityEngine.Component)this).transform.position.y >= 47) )
+		if ( !(transform.position.y >= 47) )
 		{
-			((AutoSpriteBase)sprite).DoAnim( "lost" );
+			sprite.DoAnim( "lost" );
 			Destroys101.pauseable = false;
 			Destroythings101.destroyable = false;
 			if ( gamesoundmanager.soundon )
-				((UnityEngine.Component)this).audio.PlayOneShot( crowdoh );
+				audio.PlayOneShot( crowdoh );
 			if ( !gamesoundmanager.soundon )
 			{
 			}
-			UnityEngine.Time.timeScale = (float)0;
-			((AutoSpriteControlBase)ingamemenubackground).Hide( false );
+			UnityEngine.Time.timeScale = 0;
+			ingamemenubackground.Hide( false );
 			panel.BringIn( "lost menu" );
 		}
 		// The countdown starts only on the first touch of an object tagged "base"; "again" blocks
@@ -52,71 +52,71 @@ public class Reload101 : UnityEngine.MonoBehaviour
 		{
 			again = true;
 			land = true;
-			((AutoSpriteBase)sprite).DoAnim( "land" );
+			sprite.DoAnim( "land" );
 			// Unity runs this method as a coroutine. The countdown totals 18 seconds of scaled
 			// time and stalls while Time.timeScale is 0.
-			yield return new UnityEngine.WaitForSeconds( (float)1 );
-			((AutoSpriteControlBase)edestroycount).Hide( false );
-			((AutoSpriteControlBase)odestroycount).Hide( true );
-			((AutoSpriteControlBase)countup5).Hide( false );
-			((AutoSpriteControlBase)countup4).Hide( true );
-			((AutoSpriteControlBase)countup3).Hide( true );
-			((AutoSpriteControlBase)countup2).Hide( true );
-			((AutoSpriteControlBase)countup1).Hide( true );
+			yield return new UnityEngine.WaitForSeconds( 1 );
+			edestroycount.Hide( false );
+			odestroycount.Hide( true );
+			countup5.Hide( false );
+			countup4.Hide( true );
+			countup3.Hide( true );
+			countup2.Hide( true );
+			countup1.Hide( true );
 			// Already set at the first touch, so a base touch within that first second fails the
 			// check above.
 			again = true;
-			yield return new UnityEngine.WaitForSeconds( (float)4 );
-			((AutoSpriteControlBase)countup5).Hide( true );
-			((AutoSpriteControlBase)countup4).Hide( false );
-			((AutoSpriteControlBase)countup3).Hide( true );
-			((AutoSpriteControlBase)countup2).Hide( true );
-			((AutoSpriteControlBase)countup1).Hide( true );
-			yield return new UnityEngine.WaitForSeconds( (float)4 );
-			((AutoSpriteControlBase)countup5).Hide( true );
-			((AutoSpriteControlBase)countup4).Hide( true );
-			((AutoSpriteControlBase)countup3).Hide( false );
-			((AutoSpriteControlBase)countup2).Hide( true );
-			((AutoSpriteControlBase)countup1).Hide( true );
-			yield return new UnityEngine.WaitForSeconds( (float)4 );
-			((AutoSpriteControlBase)countup5).Hide( true );
-			((AutoSpriteControlBase)countup4).Hide( true );
-			((AutoSpriteControlBase)countup3).Hide( true );
-			((AutoSpriteControlBase)countup2).Hide( false );
-			((AutoSpriteControlBase)countup1).Hide( true );
-			yield return new UnityEngine.WaitForSeconds( (float)4 );
-			((AutoSpriteControlBase)countup5).Hide( true );
-			((AutoSpriteControlBase)countup4).Hide( true );
-			((AutoSpriteControlBase)countup3).Hide( true );
-			((AutoSpriteControlBase)countup2).Hide( true );
-			((AutoSpriteControlBase)countup1).Hide( false );
-			yield return new UnityEngine.WaitForSeconds( (float)1 );
+			yield return new UnityEngine.WaitForSeconds( 4 );
+			countup5.Hide( true );
+			countup4.Hide( false );
+			countup3.Hide( true );
+			countup2.Hide( true );
+			countup1.Hide( true );
+			yield return new UnityEngine.WaitForSeconds( 4 );
+			countup5.Hide( true );
+			countup4.Hide( true );
+			countup3.Hide( false );
+			countup2.Hide( true );
+			countup1.Hide( true );
+			yield return new UnityEngine.WaitForSeconds( 4 );
+			countup5.Hide( true );
+			countup4.Hide( true );
+			countup3.Hide( true );
+			countup2.Hide( false );
+			countup1.Hide( true );
+			yield return new UnityEngine.WaitForSeconds( 4 );
+			countup5.Hide( true );
+			countup4.Hide( true );
+			countup3.Hide( true );
+			countup2.Hide( true );
+			countup1.Hide( false );
+			yield return new UnityEngine.WaitForSeconds( 1 );
 			// Decides the result after the countdown. Below 47 loses and above 47 wins; at exactly
 			// 47 neither branch runs.
-			if ( !(((UnityEngine.Component)this).transform.position.y >= 47) )
+			if ( !(transform.position.y >= 47) )
 			{
-				((AutoSpriteBase)sprite).DoAnim( "lost" );
+				sprite.DoAnim( "lost" );
 				Destroys101.pauseable = false;
 				Destroythings101.destroyable = false;
 				lost = true;
 				if ( gamesoundmanager.soundon )
-					((UnityEngine.Component)this).audio.PlayOneShot( crowdoh );
+					audio.PlayOneShot( crowdoh );
 				if ( !gamesoundmanager.soundon )
 				{
 				}
-				UnityEngine.Time.timeScale = (float)0;
-				((AutoSpriteControlBase)ingamemenubackground).Hide( false );
+				UnityEngine.Time.timeScale = 0;
+				ingamemenubackground.Hide( false );
 				panel.BringIn( "lost menu" );
 			}
-			if ( !(((UnityEngine.Component)this).transform.position.y <= 47) )
+			if ( !(transform.position.y <= 47) )
 			{
 				// Immediately replaced by 0 further down, so play ends up fully frozen while the
 				// win menu is shown.
-				UnityEngine.Time.timeScale = (float)0.00001;
+				UnityEngine.Time.timeScale = 0.00001f;
 				if ( gamesoundmanager.soundon )
 				{
-					((UnityEngine.Component)this).audio.PlayOneShot( sweep );
-					((UnityEngine.Component)this).audio.PlayOneShot( childrencheer );
+					audio.PlayOneShot( sweep );
+					audio.PlayOneShot( childrencheer );
 				}
 				if ( !gamesoundmanager.soundon )
 				{
@@ -126,8 +126,8 @@ public class Reload101 : UnityEngine.MonoBehaviour
 				Destroys101.pauseable = false;
 				Destroythings101.destroyable = false;
 				AdMobAndroid.hideBanner( true );
-				UnityEngine.Time.timeScale = (float)0;
-				((AutoSpriteControlBase)ingamemenubackground).Hide( false );
+				UnityEngine.Time.timeScale = 0;
+				ingamemenubackground.Hide( false );
 				panel.BringIn( "win menu" );
 				Gameunlock.done101 = true;
 				EasySave.saveBool( Gameunlock.done101, "calnenor/done.101" );
@@ -154,11 +154,11 @@ public class Reload101 : UnityEngine.MonoBehaviour
 						RankProgress.rank3lvl101 = true;
 						RankProgress.rank2lvl101 = false;
 						RankProgress.rank1lvl101 = false;
-						((AutoSpriteControlBase)star3win).Hide( false );
+						star3win.Hide( false );
 						// checked: an int overflow throws instead of wrapping. Stars are added to
 						// the total on every win.
 						score.CurrentScore = checked( score.CurrentScore + 3 );
-						((AutoSpriteControlBase)score3).Hide( false );
+						score3.Hide( false );
 					}
 					else
 					{
@@ -166,8 +166,8 @@ public class Reload101 : UnityEngine.MonoBehaviour
 						RankProgress.rank2lvl101 = false;
 						RankProgress.rank1lvl101 = false;
 						score.CurrentScore = checked( score.CurrentScore + 3 );
-						((AutoSpriteControlBase)star3win).Hide( false );
-						((AutoSpriteControlBase)score3).Hide( false );
+						star3win.Hide( false );
+						score3.Hide( false );
 					}
 				if ( Destroythings101.destroynum < 8 && Destroythings101.destroynum > 6 )
 				{
@@ -175,22 +175,22 @@ public class Reload101 : UnityEngine.MonoBehaviour
 					{
 						RankProgress.rank2lvl101 = true;
 						score.CurrentScore = checked( score.CurrentScore + 2 );
-						((AutoSpriteControlBase)score2).Hide( false );
-						((AutoSpriteControlBase)star2win).Hide( false );
+						score2.Hide( false );
+						star2win.Hide( false );
 					}
 					if ( RankProgress.rank3lvl101 )
 					{
 						score.CurrentScore = checked( score.CurrentScore + 2 );
-						((AutoSpriteControlBase)score2).Hide( false );
-						((AutoSpriteControlBase)star2win).Hide( false );
+						score2.Hide( false );
+						star2win.Hide( false );
 					}
 					if ( RankProgress.rank1lvl101 )
 					{
 						RankProgress.rank2lvl101 = true;
 						RankProgress.rank1lvl101 = false;
 						score.CurrentScore = checked( score.CurrentScore + 2 );
-						((AutoSpriteControlBase)score2).Hide( false );
-						((AutoSpriteControlBase)star2win).Hide( false );
+						score2.Hide( false );
+						star2win.Hide( false );
 					}
 				}
 				if ( Destroythings101.destroynum < 11 && Destroythings101.destroynum > 7 )
@@ -199,14 +199,14 @@ public class Reload101 : UnityEngine.MonoBehaviour
 					{
 						RankProgress.rank1lvl101 = true;
 						score.CurrentScore = checked( score.CurrentScore + 1 );
-						((AutoSpriteControlBase)star1win).Hide( false );
-						((AutoSpriteControlBase)score1).Hide( false );
+						star1win.Hide( false );
+						score1.Hide( false );
 					}
 					if ( RankProgress.rank3lvl101 || RankProgress.rank2lvl101 )
 					{
 						score.CurrentScore = checked( score.CurrentScore + 1 );
-						((AutoSpriteControlBase)star1win).Hide( false );
-						((AutoSpriteControlBase)score1).Hide( false );
+						star1win.Hide( false );
+						score1.Hide( false );
 					}
 				}
 				EasySave.saveBool( RankProgress.rank3lvl101, "calnenor/rank/rank3.lvl101" );

@@ -74,9 +74,9 @@ public class Reload59 : MonoBehaviour
 	{
 		// A hit with the piece below 47 loses at once, even if the other object is not the base,
 		// and the countdown is never reached.
-		if (!(transform.position.y >= (float)47))
+		if (!(transform.position.y >= 47))
 		{
-			((AutoSpriteBase)sprite).DoAnim("lost");
+			sprite.DoAnim("lost");
 			Destroys59.pauseable = false;
 			Destroythings59.destroyable = false;
 			if (gamesoundmanager.soundon)
@@ -85,8 +85,8 @@ public class Reload59 : MonoBehaviour
 			}
 			// A time scale of zero freezes physics. The lost menu is shown after this, so it has
 			// to work without scaled time.
-			Time.timeScale = (float)0;
-			((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+			Time.timeScale = 0;
+			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
 		if (col.gameObject.tag == "base")
@@ -98,51 +98,51 @@ public class Reload59 : MonoBehaviour
 			{
 				again = true;
 				land = true;
-				((AutoSpriteBase)sprite).DoAnim("land");
-				yield return (object)new WaitForSeconds((float)1);
-				((AutoSpriteControlBase)edestroycount).Hide(false);
-				((AutoSpriteControlBase)odestroycount).Hide(true);
-				((AutoSpriteControlBase)countup5).Hide(false);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(true);
+				sprite.DoAnim("land");
+				yield return new WaitForSeconds(1);
+				edestroycount.Hide(false);
+				odestroycount.Hide(true);
+				countup5.Hide(false);
+				countup4.Hide(true);
+				countup3.Hide(true);
+				countup2.Hide(true);
+				countup1.Hide(true);
 				// Already set at the first base contact, so further base contacts are ignored
 				// for the life of this object.
 				again = true;
 				// The countdown shows countup5 down to countup1, four seconds each. Exactly one of
 				// them is visible at each step.
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(false);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(true);
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(false);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(true);
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(false);
-				((AutoSpriteControlBase)countup1).Hide(true);
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(false);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(false);
+				countup3.Hide(true);
+				countup2.Hide(true);
+				countup1.Hide(true);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(true);
+				countup3.Hide(false);
+				countup2.Hide(true);
+				countup1.Hide(true);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(true);
+				countup3.Hide(true);
+				countup2.Hide(false);
+				countup1.Hide(true);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(true);
+				countup3.Hide(true);
+				countup2.Hide(true);
+				countup1.Hide(false);
 				// The piece gets one more second on countup1 before its height is judged: 1 + 4 +
 				// 4 + 4 + 4 + 1 = 18 seconds after landing.
-				yield return (object)new WaitForSeconds((float)1);
+				yield return new WaitForSeconds(1);
 				// This is the final verdict. If the piece ends below 47 the stage is lost.
-				if (!(transform.position.y >= (float)47))
+				if (!(transform.position.y >= 47))
 				{
-					((AutoSpriteBase)sprite).DoAnim("lost");
+					sprite.DoAnim("lost");
 					Destroys59.pauseable = false;
 					Destroythings59.destroyable = false;
 					lost = true;
@@ -150,13 +150,13 @@ public class Reload59 : MonoBehaviour
 					{
 						audio.PlayOneShot(crowdoh);
 					}
-					Time.timeScale = (float)0;
-					((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+					Time.timeScale = 0;
+					ingamemenubackground.Hide(false);
 					panel.BringIn("lost menu");
 				}
 				// If the piece ends exactly at 47 the stage is neither lost nor won, because both
 				// checks are strict. Above 47 it is a win.
-				if (!(transform.position.y <= (float)47))
+				if (!(transform.position.y <= 47))
 				{
 					// This time scale is overwritten with 0 a few lines further down, before the
 					// coroutine next yields.
@@ -171,8 +171,8 @@ public class Reload59 : MonoBehaviour
 					Destroys59.pauseable = false;
 					Destroythings59.destroyable = false;
 					AdMobAndroid.hideBanner(true);
-					Time.timeScale = (float)0;
-					((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+					Time.timeScale = 0;
+					ingamemenubackground.Hide(false);
 					panel.BringIn("win menu");
 					// The first win bumps the stage-4 counter once. plus59 guards it, so replaying
 					// the stage never counts twice. The done check that follows is always true
@@ -199,9 +199,9 @@ public class Reload59 : MonoBehaviour
 							RankProgress.rank3lvl59 = true;
 							RankProgress.rank2lvl59 = false;
 							RankProgress.rank1lvl59 = false;
-							((AutoSpriteControlBase)star3win).Hide(false);
+							star3win.Hide(false);
 							score.CurrentScore = checked(score.CurrentScore + 3);
-							((AutoSpriteControlBase)score3).Hide(false);
+							score3.Hide(false);
 						}
 						else
 						{
@@ -209,8 +209,8 @@ public class Reload59 : MonoBehaviour
 							RankProgress.rank2lvl59 = false;
 							RankProgress.rank1lvl59 = false;
 							score.CurrentScore = checked(score.CurrentScore + 3);
-							((AutoSpriteControlBase)star3win).Hide(false);
-							((AutoSpriteControlBase)score3).Hide(false);
+							star3win.Hide(false);
+							score3.Hide(false);
 						}
 					}
 					// Exactly three destroyed earns two stars.
@@ -220,22 +220,22 @@ public class Reload59 : MonoBehaviour
 						{
 							RankProgress.rank2lvl59 = true;
 							score.CurrentScore = checked(score.CurrentScore + 2);
-							((AutoSpriteControlBase)score2).Hide(false);
-							((AutoSpriteControlBase)star2win).Hide(false);
+							score2.Hide(false);
+							star2win.Hide(false);
 						}
 						if (RankProgress.rank3lvl59)
 						{
 							score.CurrentScore = checked(score.CurrentScore + 2);
-							((AutoSpriteControlBase)score2).Hide(false);
-							((AutoSpriteControlBase)star2win).Hide(false);
+							score2.Hide(false);
+							star2win.Hide(false);
 						}
 						if (RankProgress.rank1lvl59)
 						{
 							RankProgress.rank2lvl59 = true;
 							RankProgress.rank1lvl59 = false;
 							score.CurrentScore = checked(score.CurrentScore + 2);
-							((AutoSpriteControlBase)score2).Hide(false);
-							((AutoSpriteControlBase)star2win).Hide(false);
+							score2.Hide(false);
+							star2win.Hide(false);
 						}
 					}
 					// Four to six destroyed earns one star and 1 point. The two checks are exact
@@ -247,14 +247,14 @@ public class Reload59 : MonoBehaviour
 						{
 							RankProgress.rank1lvl59 = true;
 							score.CurrentScore = checked(score.CurrentScore + 1);
-							((AutoSpriteControlBase)star1win).Hide(false);
-							((AutoSpriteControlBase)score1).Hide(false);
+							star1win.Hide(false);
+							score1.Hide(false);
 						}
 						if (RankProgress.rank3lvl59 || RankProgress.rank2lvl59)
 						{
 							score.CurrentScore = checked(score.CurrentScore + 1);
-							((AutoSpriteControlBase)star1win).Hide(false);
-							((AutoSpriteControlBase)score1).Hide(false);
+							star1win.Hide(false);
+							score1.Hide(false);
 						}
 					}
 					// The rank flags and the shared total score are written under their save keys.

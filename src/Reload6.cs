@@ -72,17 +72,17 @@ public class Reload6 : MonoBehaviour
 	{
 		// If the piece is below 47 on any contact, the stage is lost at once and the countdown is
 		// skipped.
-		if (!(transform.position.y >= (float)47))
+		if (!(transform.position.y >= 47))
 		{
-			((AutoSpriteBase)sprite).DoAnim("lost");
+			sprite.DoAnim("lost");
 			Destroys6.pauseable = false;
 			Destroythings6.destroyable = false;
 			if (gamesoundmanager.soundon)
 			{
 				audio.PlayOneShot(crowdoh);
 			}
-			Time.timeScale = (float)0;
-			((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+			Time.timeScale = 0;
+			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
 		if (col.gameObject.tag == "base")
@@ -93,47 +93,47 @@ public class Reload6 : MonoBehaviour
 			{
 				again = true;
 				land = true;
-				((AutoSpriteBase)sprite).DoAnim("land");
-				yield return (object)new WaitForSeconds((float)1);
-				((AutoSpriteControlBase)edestroycount).Hide(false);
-				((AutoSpriteControlBase)odestroycount).Hide(true);
-				((AutoSpriteControlBase)countup5).Hide(false);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(true);
+				sprite.DoAnim("land");
+				yield return new WaitForSeconds(1);
+				edestroycount.Hide(false);
+				odestroycount.Hide(true);
+				countup5.Hide(false);
+				countup4.Hide(true);
+				countup3.Hide(true);
+				countup2.Hide(true);
+				countup1.Hide(true);
 				again = true;
 				// Each of countup5 to countup1 shows for four seconds. The full wait from landing
 				// to the verdict is 1 + 16 + 1 = 18 seconds.
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(false);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(true);
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(false);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(true);
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(false);
-				((AutoSpriteControlBase)countup1).Hide(true);
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(false);
-				yield return (object)new WaitForSeconds((float)1);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(false);
+				countup3.Hide(true);
+				countup2.Hide(true);
+				countup1.Hide(true);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(true);
+				countup3.Hide(false);
+				countup2.Hide(true);
+				countup1.Hide(true);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(true);
+				countup3.Hide(true);
+				countup2.Hide(false);
+				countup1.Hide(true);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(true);
+				countup3.Hide(true);
+				countup2.Hide(true);
+				countup1.Hide(false);
+				yield return new WaitForSeconds(1);
 				// This is the final verdict. If the piece ends below 47 the stage is lost.
-				if (!(transform.position.y >= (float)47))
+				if (!(transform.position.y >= 47))
 				{
-					((AutoSpriteBase)sprite).DoAnim("lost");
+					sprite.DoAnim("lost");
 					Destroys6.pauseable = false;
 					Destroythings6.destroyable = false;
 					lost = true;
@@ -141,13 +141,13 @@ public class Reload6 : MonoBehaviour
 					{
 						audio.PlayOneShot(crowdoh);
 					}
-					Time.timeScale = (float)0;
-					((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+					Time.timeScale = 0;
+					ingamemenubackground.Hide(false);
 					panel.BringIn("lost menu");
 				}
 				// A height of exactly 47 takes neither branch, because both comparisons are
 				// strict.
-				if (!(transform.position.y <= (float)47))
+				if (!(transform.position.y <= 47))
 				{
 					// This value is replaced by 0 before the next yield, so it never takes effect
 					// for a frame.
@@ -162,8 +162,8 @@ public class Reload6 : MonoBehaviour
 					Destroys6.pauseable = false;
 					Destroythings6.destroyable = false;
 					AdMobAndroid.hideBanner(true);
-					Time.timeScale = (float)0;
-					((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+					Time.timeScale = 0;
+					ingamemenubackground.Hide(false);
 					panel.BringIn("win menu");
 					// Level 7 is unlocked and saved on every win, whatever rank is earned.
 					Gameunlock.level7unlock = true;
@@ -183,9 +183,9 @@ public class Reload6 : MonoBehaviour
 								RankProgress.rank3lvl6 = true;
 								RankProgress.rank2lvl6 = false;
 								RankProgress.rank1lvl6 = false;
-								((AutoSpriteControlBase)star3win).Hide(false);
+								star3win.Hide(false);
 								score.CurrentScore = checked(score.CurrentScore + 3);
-								((AutoSpriteControlBase)score3).Hide(false);
+								score3.Hide(false);
 							}
 							else
 							{
@@ -193,8 +193,8 @@ public class Reload6 : MonoBehaviour
 								RankProgress.rank2lvl6 = false;
 								RankProgress.rank1lvl6 = false;
 								score.CurrentScore = checked(score.CurrentScore + 3);
-								((AutoSpriteControlBase)star3win).Hide(false);
-								((AutoSpriteControlBase)score3).Hide(false);
+								star3win.Hide(false);
+								score3.Hide(false);
 							}
 						}
 						// Exactly four destroyed earns two stars. A stored three-star rank only
@@ -206,22 +206,22 @@ public class Reload6 : MonoBehaviour
 							{
 								RankProgress.rank2lvl6 = true;
 								score.CurrentScore = checked(score.CurrentScore + 2);
-								((AutoSpriteControlBase)score2).Hide(false);
-								((AutoSpriteControlBase)star2win).Hide(false);
+								score2.Hide(false);
+								star2win.Hide(false);
 							}
 							if (RankProgress.rank3lvl6)
 							{
 								score.CurrentScore = checked(score.CurrentScore + 2);
-								((AutoSpriteControlBase)score2).Hide(false);
-								((AutoSpriteControlBase)star2win).Hide(false);
+								score2.Hide(false);
+								star2win.Hide(false);
 							}
 							if (RankProgress.rank1lvl6)
 							{
 								RankProgress.rank2lvl6 = true;
 								RankProgress.rank1lvl6 = false;
 								score.CurrentScore = checked(score.CurrentScore + 2);
-								((AutoSpriteControlBase)score2).Hide(false);
-								((AutoSpriteControlBase)star2win).Hide(false);
+								score2.Hide(false);
+								star2win.Hide(false);
 							}
 						}
 						// Five to eight destroyed earns one star. Nine or more earns nothing. The
@@ -232,14 +232,14 @@ public class Reload6 : MonoBehaviour
 							{
 								RankProgress.rank1lvl6 = true;
 								score.CurrentScore = checked(score.CurrentScore + 1);
-								((AutoSpriteControlBase)star1win).Hide(false);
-								((AutoSpriteControlBase)score1).Hide(false);
+								star1win.Hide(false);
+								score1.Hide(false);
 							}
 							if (RankProgress.rank3lvl6 || RankProgress.rank2lvl6)
 							{
 								score.CurrentScore = checked(score.CurrentScore + 1);
-								((AutoSpriteControlBase)star1win).Hide(false);
-								((AutoSpriteControlBase)score1).Hide(false);
+								star1win.Hide(false);
+								score1.Hide(false);
 							}
 						}
 					}
@@ -255,9 +255,9 @@ public class Reload6 : MonoBehaviour
 								RankProgress.rank3lvl6 = true;
 								RankProgress.rank2lvl6 = false;
 								RankProgress.rank1lvl6 = false;
-								((AutoSpriteControlBase)star3win).Hide(false);
+								star3win.Hide(false);
 								score.CurrentScore = checked(score.CurrentScore + 1);
-								((AutoSpriteControlBase)score1).Hide(false);
+								score1.Hide(false);
 							}
 							else
 							{
@@ -265,8 +265,8 @@ public class Reload6 : MonoBehaviour
 								RankProgress.rank2lvl6 = false;
 								RankProgress.rank1lvl6 = false;
 								score.CurrentScore = checked(score.CurrentScore + 1);
-								((AutoSpriteControlBase)star3win).Hide(false);
-								((AutoSpriteControlBase)score1).Hide(false);
+								star3win.Hide(false);
+								score1.Hide(false);
 							}
 						}
 						// On a replay, exactly four destroyed still shows two stars and adds 1.
@@ -276,22 +276,22 @@ public class Reload6 : MonoBehaviour
 							{
 								RankProgress.rank2lvl6 = true;
 								score.CurrentScore = checked(score.CurrentScore + 1);
-								((AutoSpriteControlBase)score1).Hide(false);
-								((AutoSpriteControlBase)star2win).Hide(false);
+								score1.Hide(false);
+								star2win.Hide(false);
 							}
 							if (RankProgress.rank3lvl6)
 							{
 								score.CurrentScore = checked(score.CurrentScore + 1);
-								((AutoSpriteControlBase)score1).Hide(false);
-								((AutoSpriteControlBase)star2win).Hide(false);
+								score1.Hide(false);
+								star2win.Hide(false);
 							}
 							if (RankProgress.rank1lvl6)
 							{
 								RankProgress.rank2lvl6 = true;
 								RankProgress.rank1lvl6 = false;
 								score.CurrentScore = checked(score.CurrentScore + 1);
-								((AutoSpriteControlBase)score1).Hide(false);
-								((AutoSpriteControlBase)star2win).Hide(false);
+								score1.Hide(false);
+								star2win.Hide(false);
 							}
 						}
 						if (Destroythings6.destroynum < 9 && Destroythings6.destroynum > 4)
@@ -300,14 +300,14 @@ public class Reload6 : MonoBehaviour
 							{
 								RankProgress.rank1lvl6 = true;
 								score.CurrentScore = checked(score.CurrentScore + 1);
-								((AutoSpriteControlBase)star1win).Hide(false);
-								((AutoSpriteControlBase)score1).Hide(false);
+								star1win.Hide(false);
+								score1.Hide(false);
 							}
 							if (RankProgress.rank3lvl6 || RankProgress.rank2lvl6)
 							{
 								score.CurrentScore = checked(score.CurrentScore + 1);
-								((AutoSpriteControlBase)star1win).Hide(false);
-								((AutoSpriteControlBase)score1).Hide(false);
+								star1win.Hide(false);
+								score1.Hide(false);
 							}
 						}
 					}

@@ -70,17 +70,17 @@ public class Reload60 : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnCollisionEnter(Collision col)
 	{
-		if (!(transform.position.y >= (float)47))
+		if (!(transform.position.y >= 47))
 		{
-			((AutoSpriteBase)sprite).DoAnim("lost");
+			sprite.DoAnim("lost");
 			Destroys60.pauseable = false;
 			Destroythings60.destroyable = false;
 			if (gamesoundmanager.soundon)
 			{
 				audio.PlayOneShot(crowdoh);
 			}
-			Time.timeScale = (float)0;
-			((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+			Time.timeScale = 0;
+			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
 		if (col.gameObject.tag == "base")
@@ -91,47 +91,47 @@ public class Reload60 : MonoBehaviour
 			{
 				again = true;
 				land = true;
-				((AutoSpriteBase)sprite).DoAnim("land");
-				yield return (object)new WaitForSeconds((float)1);
-				((AutoSpriteControlBase)edestroycount).Hide(false);
-				((AutoSpriteControlBase)odestroycount).Hide(true);
-				((AutoSpriteControlBase)countup5).Hide(false);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(true);
+				sprite.DoAnim("land");
+				yield return new WaitForSeconds(1);
+				edestroycount.Hide(false);
+				odestroycount.Hide(true);
+				countup5.Hide(false);
+				countup4.Hide(true);
+				countup3.Hide(true);
+				countup2.Hide(true);
+				countup1.Hide(true);
 				again = true;
 				// Each count sprite shows for four seconds, from countup5 down to countup1. The
 				// verdict comes 18 seconds after landing.
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(false);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(true);
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(false);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(true);
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(false);
-				((AutoSpriteControlBase)countup1).Hide(true);
-				yield return (object)new WaitForSeconds((float)4);
-				((AutoSpriteControlBase)countup5).Hide(true);
-				((AutoSpriteControlBase)countup4).Hide(true);
-				((AutoSpriteControlBase)countup3).Hide(true);
-				((AutoSpriteControlBase)countup2).Hide(true);
-				((AutoSpriteControlBase)countup1).Hide(false);
-				yield return (object)new WaitForSeconds((float)1);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(false);
+				countup3.Hide(true);
+				countup2.Hide(true);
+				countup1.Hide(true);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(true);
+				countup3.Hide(false);
+				countup2.Hide(true);
+				countup1.Hide(true);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(true);
+				countup3.Hide(true);
+				countup2.Hide(false);
+				countup1.Hide(true);
+				yield return new WaitForSeconds(4);
+				countup5.Hide(true);
+				countup4.Hide(true);
+				countup3.Hide(true);
+				countup2.Hide(true);
+				countup1.Hide(false);
+				yield return new WaitForSeconds(1);
 				// This is the final verdict. If the piece ends below 47 the stage is lost.
-				if (!(transform.position.y >= (float)47))
+				if (!(transform.position.y >= 47))
 				{
-					((AutoSpriteBase)sprite).DoAnim("lost");
+					sprite.DoAnim("lost");
 					Destroys60.pauseable = false;
 					Destroythings60.destroyable = false;
 					lost = true;
@@ -139,13 +139,13 @@ public class Reload60 : MonoBehaviour
 					{
 						audio.PlayOneShot(crowdoh);
 					}
-					Time.timeScale = (float)0;
-					((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+					Time.timeScale = 0;
+					ingamemenubackground.Hide(false);
 					panel.BringIn("lost menu");
 				}
 				// A height of exactly 47 takes neither branch, because both comparisons are
 				// strict.
-				if (!(transform.position.y <= (float)47))
+				if (!(transform.position.y <= 47))
 				{
 					Time.timeScale = 1E-05f;
 					if (gamesoundmanager.soundon)
@@ -158,8 +158,8 @@ public class Reload60 : MonoBehaviour
 					Destroys60.pauseable = false;
 					Destroythings60.destroyable = false;
 					AdMobAndroid.hideBanner(true);
-					Time.timeScale = (float)0;
-					((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+					Time.timeScale = 0;
+					ingamemenubackground.Hide(false);
 					panel.BringIn("win menu");
 					// plus60 makes sure numstag4 rises only on the first win of this stage. The
 					// done check that follows is always true.
@@ -184,9 +184,9 @@ public class Reload60 : MonoBehaviour
 							RankProgress.rank3lvl60 = true;
 							RankProgress.rank2lvl60 = false;
 							RankProgress.rank1lvl60 = false;
-							((AutoSpriteControlBase)star3win).Hide(false);
+							star3win.Hide(false);
 							score.CurrentScore = checked(score.CurrentScore + 3);
-							((AutoSpriteControlBase)score3).Hide(false);
+							score3.Hide(false);
 						}
 						else
 						{
@@ -194,8 +194,8 @@ public class Reload60 : MonoBehaviour
 							RankProgress.rank2lvl60 = false;
 							RankProgress.rank1lvl60 = false;
 							score.CurrentScore = checked(score.CurrentScore + 3);
-							((AutoSpriteControlBase)star3win).Hide(false);
-							((AutoSpriteControlBase)score3).Hide(false);
+							star3win.Hide(false);
+							score3.Hide(false);
 						}
 					}
 					// Exactly three destroyed earns two stars.
@@ -205,22 +205,22 @@ public class Reload60 : MonoBehaviour
 						{
 							RankProgress.rank2lvl60 = true;
 							score.CurrentScore = checked(score.CurrentScore + 2);
-							((AutoSpriteControlBase)score2).Hide(false);
-							((AutoSpriteControlBase)star2win).Hide(false);
+							score2.Hide(false);
+							star2win.Hide(false);
 						}
 						if (RankProgress.rank3lvl60)
 						{
 							score.CurrentScore = checked(score.CurrentScore + 2);
-							((AutoSpriteControlBase)score2).Hide(false);
-							((AutoSpriteControlBase)star2win).Hide(false);
+							score2.Hide(false);
+							star2win.Hide(false);
 						}
 						if (RankProgress.rank1lvl60)
 						{
 							RankProgress.rank2lvl60 = true;
 							RankProgress.rank1lvl60 = false;
 							score.CurrentScore = checked(score.CurrentScore + 2);
-							((AutoSpriteControlBase)score2).Hide(false);
-							((AutoSpriteControlBase)star2win).Hide(false);
+							score2.Hide(false);
+							star2win.Hide(false);
 						}
 					}
 					// The one-star range is four to eight destroyed, wider than the four-to-six
@@ -231,14 +231,14 @@ public class Reload60 : MonoBehaviour
 						{
 							RankProgress.rank1lvl60 = true;
 							score.CurrentScore = checked(score.CurrentScore + 1);
-							((AutoSpriteControlBase)star1win).Hide(false);
-							((AutoSpriteControlBase)score1).Hide(false);
+							star1win.Hide(false);
+							score1.Hide(false);
 						}
 						if (RankProgress.rank3lvl60 || RankProgress.rank2lvl60)
 						{
 							score.CurrentScore = checked(score.CurrentScore + 1);
-							((AutoSpriteControlBase)star1win).Hide(false);
-							((AutoSpriteControlBase)score1).Hide(false);
+							star1win.Hide(false);
+							score1.Hide(false);
 						}
 					}
 					// This writes to the same total-score key, sco.re, that every stage uses.

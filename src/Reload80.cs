@@ -72,20 +72,20 @@ public class Reload80 : MonoBehaviour
 	{
 		// This height check runs on every collision, whatever it hits and before the base check,
 		// so any contact below 47 loses at once.
-		bool flag = !(((Component)this).transform.position.y >= 47f);
+		bool flag = !(transform.position.y >= 47f);
 		if (flag)
 		{
-			((AutoSpriteBase)sprite).DoAnim("lost");
+			sprite.DoAnim("lost");
 			Destroys80.pauseable = false;
 			Destroythings80.destroyable = false;
 			if (gamesoundmanager.soundon)
 			{
-				((Component)this).audio.PlayOneShot(crowdoh);
+				audio.PlayOneShot(crowdoh);
 			}
 			// With timeScale at 0, WaitForSeconds never completes, so a countdown already running
 			// will not reach its verdict.
 			Time.timeScale = 0f;
-			((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+			ingamemenubackground.Hide(false);
 			panel.BringIn("lost menu");
 		}
 		// The again flag lets only the first base contact start the countdown.
@@ -94,72 +94,72 @@ public class Reload80 : MonoBehaviour
 		{
 			again = true;
 			land = true;
-			((AutoSpriteBase)sprite).DoAnim("land");
-			yield return (object)new WaitForSeconds(1f);
-			((AutoSpriteControlBase)edestroycount).Hide(false);
-			((AutoSpriteControlBase)odestroycount).Hide(true);
-			((AutoSpriteControlBase)countup5).Hide(false);
-			((AutoSpriteControlBase)countup4).Hide(true);
-			((AutoSpriteControlBase)countup3).Hide(true);
-			((AutoSpriteControlBase)countup2).Hide(true);
-			((AutoSpriteControlBase)countup1).Hide(true);
+			sprite.DoAnim("land");
+			yield return new WaitForSeconds(1f);
+			edestroycount.Hide(false);
+			odestroycount.Hide(true);
+			countup5.Hide(false);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(true);
 			// again is already set at the first base contact, so another base contact during that
 			// second starts no sequence.
 			again = true;
 			// The waits total 1 + 4×4 + 1 = 18 seconds of scaled time. countup5 to countup1 are
 			// shown one at a time, four seconds each.
-			yield return (object)new WaitForSeconds(4f);
-			((AutoSpriteControlBase)countup5).Hide(true);
-			((AutoSpriteControlBase)countup4).Hide(false);
-			((AutoSpriteControlBase)countup3).Hide(true);
-			((AutoSpriteControlBase)countup2).Hide(true);
-			((AutoSpriteControlBase)countup1).Hide(true);
-			yield return (object)new WaitForSeconds(4f);
-			((AutoSpriteControlBase)countup5).Hide(true);
-			((AutoSpriteControlBase)countup4).Hide(true);
-			((AutoSpriteControlBase)countup3).Hide(false);
-			((AutoSpriteControlBase)countup2).Hide(true);
-			((AutoSpriteControlBase)countup1).Hide(true);
-			yield return (object)new WaitForSeconds(4f);
-			((AutoSpriteControlBase)countup5).Hide(true);
-			((AutoSpriteControlBase)countup4).Hide(true);
-			((AutoSpriteControlBase)countup3).Hide(true);
-			((AutoSpriteControlBase)countup2).Hide(false);
-			((AutoSpriteControlBase)countup1).Hide(true);
-			yield return (object)new WaitForSeconds(4f);
-			((AutoSpriteControlBase)countup5).Hide(true);
-			((AutoSpriteControlBase)countup4).Hide(true);
-			((AutoSpriteControlBase)countup3).Hide(true);
-			((AutoSpriteControlBase)countup2).Hide(true);
-			((AutoSpriteControlBase)countup1).Hide(false);
-			yield return (object)new WaitForSeconds(1f);
+			yield return new WaitForSeconds(4f);
+			countup5.Hide(true);
+			countup4.Hide(false);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(true);
+			yield return new WaitForSeconds(4f);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(false);
+			countup2.Hide(true);
+			countup1.Hide(true);
+			yield return new WaitForSeconds(4f);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(false);
+			countup1.Hide(true);
+			yield return new WaitForSeconds(4f);
+			countup5.Hide(true);
+			countup4.Hide(true);
+			countup3.Hide(true);
+			countup2.Hide(true);
+			countup1.Hide(false);
+			yield return new WaitForSeconds(1f);
 			// The height is read again after the countdown, so the piece must still be high enough
 			// when time runs out.
-			bool flag3 = !(((Component)this).transform.position.y >= 47f);
+			bool flag3 = !(transform.position.y >= 47f);
 			if (flag3)
 			{
-				((AutoSpriteBase)sprite).DoAnim("lost");
+				sprite.DoAnim("lost");
 				Destroys80.pauseable = false;
 				Destroythings80.destroyable = false;
 				lost = true;
 				if (gamesoundmanager.soundon)
 				{
-					((Component)this).audio.PlayOneShot(crowdoh);
+					audio.PlayOneShot(crowdoh);
 				}
 				Time.timeScale = 0f;
-				((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+				ingamemenubackground.Hide(false);
 				panel.BringIn("lost menu");
 			}
 			// A height of exactly 47 matches neither this test nor the loss test, so no menu
 			// opens.
-			bool flag4 = (double)((Component)this).transform.position.y > 47.0;
+			bool flag4 = transform.position.y > 47.0;
 			if (flag4)
 			{
 				Time.timeScale = 1E-05f;
 				if (gamesoundmanager.soundon)
 				{
-					((Component)this).audio.PlayOneShot(sweep);
-					((Component)this).audio.PlayOneShot(childrencheer);
+					audio.PlayOneShot(sweep);
+					audio.PlayOneShot(childrencheer);
 				}
 				actives = true;
 				WinParticleSpawner80.stops = true;
@@ -167,7 +167,7 @@ public class Reload80 : MonoBehaviour
 				Destroythings80.destroyable = false;
 				AdMobAndroid.hideBanner(true);
 				Time.timeScale = 0f;
-				((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+				ingamemenubackground.Hide(false);
 				panel.BringIn("win menu");
 				// The stage counter goes up only once per level, guarded by plus80, but it is
 				// saved on every win.
@@ -196,13 +196,13 @@ public class Reload80 : MonoBehaviour
 						RankProgress.rank3lvl80 = true;
 						RankProgress.rank2lvl80 = false;
 						RankProgress.rank1lvl80 = false;
-						((AutoSpriteControlBase)star3win).Hide(false);
+						star3win.Hide(false);
 						// Score is added on every win, including replays of a level already
 						// ranked, and the total is saved below.
 						score.CurrentScore++;
 						score.CurrentScore++;
 						score.CurrentScore++;
-						((AutoSpriteControlBase)score3).Hide(false);
+						score3.Hide(false);
 					}
 					else
 					{
@@ -212,8 +212,8 @@ public class Reload80 : MonoBehaviour
 						score.CurrentScore++;
 						score.CurrentScore++;
 						score.CurrentScore++;
-						((AutoSpriteControlBase)star3win).Hide(false);
-						((AutoSpriteControlBase)score3).Hide(false);
+						star3win.Hide(false);
+						score3.Hide(false);
 					}
 				}
 				bool flag10 = Destroythings80.destroynum < 6 && Destroythings80.destroynum > 4;
@@ -225,16 +225,16 @@ public class Reload80 : MonoBehaviour
 						RankProgress.rank2lvl80 = true;
 						score.CurrentScore++;
 						score.CurrentScore++;
-						((AutoSpriteControlBase)score2).Hide(false);
-						((AutoSpriteControlBase)star2win).Hide(false);
+						score2.Hide(false);
+						star2win.Hide(false);
 					}
 					bool flag12 = RankProgress.rank3lvl80;
 					if (flag12)
 					{
 						score.CurrentScore++;
 						score.CurrentScore++;
-						((AutoSpriteControlBase)score2).Hide(false);
-						((AutoSpriteControlBase)star2win).Hide(false);
+						score2.Hide(false);
+						star2win.Hide(false);
 					}
 					bool flag13 = RankProgress.rank1lvl80;
 					if (flag13)
@@ -243,8 +243,8 @@ public class Reload80 : MonoBehaviour
 						RankProgress.rank1lvl80 = false;
 						score.CurrentScore++;
 						score.CurrentScore++;
-						((AutoSpriteControlBase)score2).Hide(false);
-						((AutoSpriteControlBase)star2win).Hide(false);
+						score2.Hide(false);
+						star2win.Hide(false);
 					}
 				}
 				bool flag14 = Destroythings80.destroynum < 11 && Destroythings80.destroynum > 5;
@@ -255,15 +255,15 @@ public class Reload80 : MonoBehaviour
 					{
 						RankProgress.rank1lvl80 = true;
 						score.CurrentScore++;
-						((AutoSpriteControlBase)star1win).Hide(false);
-						((AutoSpriteControlBase)score1).Hide(false);
+						star1win.Hide(false);
+						score1.Hide(false);
 					}
 					bool flag16 = RankProgress.rank3lvl80 || RankProgress.rank2lvl80;
 					if (flag16)
 					{
 						score.CurrentScore++;
-						((AutoSpriteControlBase)star1win).Hide(false);
-						((AutoSpriteControlBase)score1).Hide(false);
+						star1win.Hide(false);
+						score1.Hide(false);
 					}
 				}
 				// The rank flags are saved after the bands above have updated them.

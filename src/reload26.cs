@@ -38,15 +38,15 @@ public class Reload26 : UnityEngine.MonoBehaviour
     {
         // The early loss check runs on every collision, whatever the tag, before the landing
         // branch is considered.
-        if (!(((UnityEngine.Component)this).transform.position.y >= 47))
+        if (!(transform.position.y >= 47))
         {
-            ((AutoSpriteBase)sprite).DoAnim("lost");
+            sprite.DoAnim("lost");
             Destroys26.pauseable = false;
             Destroythings26.destroyable = false;
             if (gamesoundmanager.soundon)
-                ((UnityEngine.Component)this).audio.PlayOneShot(crowdoh);
+                audio.PlayOneShot(crowdoh);
             UnityEngine.Time.timeScale = 0f;
-            ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+            ingamemenubackground.Hide(false);
             panel.BringIn("lost menu");
         }
 
@@ -56,69 +56,69 @@ public class Reload26 : UnityEngine.MonoBehaviour
         {
             again = true;
             land = true;
-            ((AutoSpriteBase)sprite).DoAnim("land");
+            sprite.DoAnim("land");
             // WaitForSeconds uses scaled time. If timeScale is already 0 from the early loss
             // branch, this coroutine stalls here.
             yield return new UnityEngine.WaitForSeconds(1f);
-            ((AutoSpriteControlBase)edestroycount).Hide(false);
-            ((AutoSpriteControlBase)odestroycount).Hide(true);
-            ((AutoSpriteControlBase)countup5).Hide(false);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            edestroycount.Hide(false);
+            odestroycount.Hide(true);
+            countup5.Hide(false);
+            countup4.Hide(true);
+            countup3.Hide(true);
+            countup2.Hide(true);
+            countup1.Hide(true);
             // Already set at the first base hit, so later base collisions are ignored until the
             // component is reset.
             again = true;
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(false);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            countup5.Hide(true);
+            countup4.Hide(false);
+            countup3.Hide(true);
+            countup2.Hide(true);
+            countup1.Hide(true);
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(false);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            countup5.Hide(true);
+            countup4.Hide(true);
+            countup3.Hide(false);
+            countup2.Hide(true);
+            countup1.Hide(true);
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(false);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            countup5.Hide(true);
+            countup4.Hide(true);
+            countup3.Hide(true);
+            countup2.Hide(false);
+            countup1.Hide(true);
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(false);
+            countup5.Hide(true);
+            countup4.Hide(true);
+            countup3.Hide(true);
+            countup2.Hide(true);
+            countup1.Hide(false);
             // The countdown totals 1 + 4×4 + 1 = 18 seconds of scaled time before the height is
             // judged.
             yield return new UnityEngine.WaitForSeconds(1);
             // Height check after settling. A y below 47 loses, and a y above 47 wins.
-            if (!(((UnityEngine.Component)this).transform.position.y >= 47))
+            if (!(transform.position.y >= 47))
             {
-                ((AutoSpriteBase)sprite).DoAnim("lost");
+                sprite.DoAnim("lost");
                 Destroys26.pauseable = false;
                 Destroythings26.destroyable = false;
                 lost = true;
                 if (gamesoundmanager.soundon)
-                    ((UnityEngine.Component)this).audio.PlayOneShot(crowdoh);
+                    audio.PlayOneShot(crowdoh);
                 UnityEngine.Time.timeScale = 0f;
-                ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+                ingamemenubackground.Hide(false);
                 panel.BringIn("lost menu");
             }
 
             // Exactly 47 passes neither check, so no menu is shown.
-            if (!(((UnityEngine.Component)this).transform.position.y <= 47))
+            if (!(transform.position.y <= 47))
             {
                 UnityEngine.Time.timeScale = 0.00001f;
                 if (gamesoundmanager.soundon)
                 {
-                    ((UnityEngine.Component)this).audio.PlayOneShot(sweep);
-                    ((UnityEngine.Component)this).audio.PlayOneShot(childrencheer);
+                    audio.PlayOneShot(sweep);
+                    audio.PlayOneShot(childrencheer);
                 }
                 actives = true;
                 WinParticleLevel26.stops = true;
@@ -127,7 +127,7 @@ public class Reload26 : UnityEngine.MonoBehaviour
                 AdMobAndroid.hideBanner(true);
                 // The 0.00001 timeScale set above is replaced by a full pause here.
                 UnityEngine.Time.timeScale = 0f;
-                ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+                ingamemenubackground.Hide(false);
                 panel.BringIn("win menu");
                 Gameunlock.done26 = true;
                 EasySave.saveBool(Gameunlock.done26, "calnenor/done.26");
@@ -149,9 +149,9 @@ public class Reload26 : UnityEngine.MonoBehaviour
                         RankProgress.rank3lvl26 = true;
                         RankProgress.rank2lvl26 = false;
                         RankProgress.rank1lvl26 = false;
-                        ((AutoSpriteControlBase)star3win).Hide(false);
+                        star3win.Hide(false);
                         score.CurrentScore = checked(score.CurrentScore + 3);
-                        ((AutoSpriteControlBase)score3).Hide(false);
+                        score3.Hide(false);
                     }
                     else
                     {
@@ -159,8 +159,8 @@ public class Reload26 : UnityEngine.MonoBehaviour
                         RankProgress.rank2lvl26 = false;
                         RankProgress.rank1lvl26 = false;
                         score.CurrentScore = checked(score.CurrentScore + 3);
-                        ((AutoSpriteControlBase)star3win).Hide(false);
-                        ((AutoSpriteControlBase)score3).Hide(false);
+                        star3win.Hide(false);
+                        score3.Hide(false);
                     }
 
                 // The range 3 < n < 5 means exactly 4 destroyed gives 2 stars.
@@ -170,8 +170,8 @@ public class Reload26 : UnityEngine.MonoBehaviour
                     {
                         RankProgress.rank2lvl26 = true;
                         score.CurrentScore = checked(score.CurrentScore + 2);
-                        ((AutoSpriteControlBase)score2).Hide(false);
-                        ((AutoSpriteControlBase)star2win).Hide(false);
+                        score2.Hide(false);
+                        star2win.Hide(false);
                     }
 
                     // rank3 can only be true here from an earlier saved win. The score is still
@@ -179,8 +179,8 @@ public class Reload26 : UnityEngine.MonoBehaviour
                     if (RankProgress.rank3lvl26)
                     {
                         score.CurrentScore = checked(score.CurrentScore + 2);
-                        ((AutoSpriteControlBase)score2).Hide(false);
-                        ((AutoSpriteControlBase)star2win).Hide(false);
+                        score2.Hide(false);
+                        star2win.Hide(false);
                     }
 
                     if (RankProgress.rank1lvl26)
@@ -188,8 +188,8 @@ public class Reload26 : UnityEngine.MonoBehaviour
                         RankProgress.rank2lvl26 = true;
                         RankProgress.rank1lvl26 = false;
                         score.CurrentScore = checked(score.CurrentScore + 2);
-                        ((AutoSpriteControlBase)score2).Hide(false);
-                        ((AutoSpriteControlBase)star2win).Hide(false);
+                        score2.Hide(false);
+                        star2win.Hide(false);
                     }
                 }
 
@@ -201,15 +201,15 @@ public class Reload26 : UnityEngine.MonoBehaviour
                     {
                         RankProgress.rank1lvl26 = true;
                         score.CurrentScore = checked(score.CurrentScore + 1);
-                        ((AutoSpriteControlBase)star1win).Hide(false);
-                        ((AutoSpriteControlBase)score1).Hide(false);
+                        star1win.Hide(false);
+                        score1.Hide(false);
                     }
 
                     if (RankProgress.rank3lvl26 || RankProgress.rank2lvl26)
                     {
                         score.CurrentScore = checked(score.CurrentScore + 1);
-                        ((AutoSpriteControlBase)star1win).Hide(false);
-                        ((AutoSpriteControlBase)score1).Hide(false);
+                        star1win.Hide(false);
+                        score1.Hide(false);
                     }
                 }
 

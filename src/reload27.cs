@@ -35,15 +35,15 @@ public class Reload27 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual IEnumerator OnCollisionEnter(UnityEngine.Collision col)
     {
-        if (!(((UnityEngine.Component)this).transform.position.y >= 47))
+        if (!(transform.position.y >= 47))
         {
-            ((AutoSpriteBase)sprite).DoAnim("lost");
+            sprite.DoAnim("lost");
             Destroys27.pauseable = false;
             Destroythings27.destroyable = false;
             if (gamesoundmanager.soundon)
-                ((UnityEngine.Component)this).audio.PlayOneShot(crowdoh);
+                audio.PlayOneShot(crowdoh);
             UnityEngine.Time.timeScale = 0f;
-            ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+            ingamemenubackground.Hide(false);
             panel.BringIn("lost menu");
         }
 
@@ -53,64 +53,64 @@ public class Reload27 : UnityEngine.MonoBehaviour
         {
             again = true;
             land = true;
-            ((AutoSpriteBase)sprite).DoAnim("land");
+            sprite.DoAnim("land");
             yield return new UnityEngine.WaitForSeconds(1f);
-            ((AutoSpriteControlBase)edestroycount).Hide(false);
-            ((AutoSpriteControlBase)odestroycount).Hide(true);
-            ((AutoSpriteControlBase)countup5).Hide(false);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            edestroycount.Hide(false);
+            odestroycount.Hide(true);
+            countup5.Hide(false);
+            countup4.Hide(true);
+            countup3.Hide(true);
+            countup2.Hide(true);
+            countup1.Hide(true);
             // Already set at the first base hit, so later base collisions are ignored.
             again = true;
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(false);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            countup5.Hide(true);
+            countup4.Hide(false);
+            countup3.Hide(true);
+            countup2.Hide(true);
+            countup1.Hide(true);
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(false);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            countup5.Hide(true);
+            countup4.Hide(true);
+            countup3.Hide(false);
+            countup2.Hide(true);
+            countup1.Hide(true);
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(false);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            countup5.Hide(true);
+            countup4.Hide(true);
+            countup3.Hide(true);
+            countup2.Hide(false);
+            countup1.Hide(true);
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(false);
+            countup5.Hide(true);
+            countup4.Hide(true);
+            countup3.Hide(true);
+            countup2.Hide(true);
+            countup1.Hide(false);
             // The countdown totals 18 seconds of scaled time before the height is judged.
             yield return new UnityEngine.WaitForSeconds(1);
             // A y below 47 loses. A y above 47 wins. Exactly 47 triggers neither.
-            if (!(((UnityEngine.Component)this).transform.position.y >= 47))
+            if (!(transform.position.y >= 47))
             {
-                ((AutoSpriteBase)sprite).DoAnim("lost");
+                sprite.DoAnim("lost");
                 Destroys27.pauseable = false;
                 Destroythings27.destroyable = false;
                 lost = true;
                 if (gamesoundmanager.soundon)
-                    ((UnityEngine.Component)this).audio.PlayOneShot(crowdoh);
+                    audio.PlayOneShot(crowdoh);
                 UnityEngine.Time.timeScale = 0f;
-                ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+                ingamemenubackground.Hide(false);
                 panel.BringIn("lost menu");
             }
 
-            if (!(((UnityEngine.Component)this).transform.position.y <= 47))
+            if (!(transform.position.y <= 47))
             {
                 UnityEngine.Time.timeScale = 0.00001f;
                 if (gamesoundmanager.soundon)
                 {
-                    ((UnityEngine.Component)this).audio.PlayOneShot(sweep);
-                    ((UnityEngine.Component)this).audio.PlayOneShot(childrencheer);
+                    audio.PlayOneShot(sweep);
+                    audio.PlayOneShot(childrencheer);
                 }
                 actives = true;
                 WinParticleLevel27.stops = true;
@@ -119,7 +119,7 @@ public class Reload27 : UnityEngine.MonoBehaviour
                 AdMobAndroid.hideBanner(true);
                 // The near-zero scale above is overwritten by a full pause.
                 UnityEngine.Time.timeScale = 0f;
-                ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+                ingamemenubackground.Hide(false);
                 panel.BringIn("win menu");
                 Gameunlock.done27 = true;
                 EasySave.saveBool(Gameunlock.done27, "calnenor/done.27");
@@ -139,9 +139,9 @@ public class Reload27 : UnityEngine.MonoBehaviour
                         RankProgress.rank3lvl27 = true;
                         RankProgress.rank2lvl27 = false;
                         RankProgress.rank1lvl27 = false;
-                        ((AutoSpriteControlBase)star3win).Hide(false);
+                        star3win.Hide(false);
                         score.CurrentScore = checked(score.CurrentScore + 3);
-                        ((AutoSpriteControlBase)score3).Hide(false);
+                        score3.Hide(false);
                     }
                     else
                     {
@@ -149,8 +149,8 @@ public class Reload27 : UnityEngine.MonoBehaviour
                         RankProgress.rank2lvl27 = false;
                         RankProgress.rank1lvl27 = false;
                         score.CurrentScore = checked(score.CurrentScore + 3);
-                        ((AutoSpriteControlBase)star3win).Hide(false);
-                        ((AutoSpriteControlBase)score3).Hide(false);
+                        star3win.Hide(false);
+                        score3.Hide(false);
                     }
 
                 // 5 or 6 destroyed gives 2 stars.
@@ -160,16 +160,16 @@ public class Reload27 : UnityEngine.MonoBehaviour
                     {
                         RankProgress.rank2lvl27 = true;
                         score.CurrentScore = checked(score.CurrentScore + 2);
-                        ((AutoSpriteControlBase)score2).Hide(false);
-                        ((AutoSpriteControlBase)star2win).Hide(false);
+                        score2.Hide(false);
+                        star2win.Hide(false);
                     }
 
                     // rank3 can only be set here by a previous saved win. Score is still added.
                     if (RankProgress.rank3lvl27)
                     {
                         score.CurrentScore = checked(score.CurrentScore + 2);
-                        ((AutoSpriteControlBase)score2).Hide(false);
-                        ((AutoSpriteControlBase)star2win).Hide(false);
+                        score2.Hide(false);
+                        star2win.Hide(false);
                     }
 
                     if (RankProgress.rank1lvl27)
@@ -177,8 +177,8 @@ public class Reload27 : UnityEngine.MonoBehaviour
                         RankProgress.rank2lvl27 = true;
                         RankProgress.rank1lvl27 = false;
                         score.CurrentScore = checked(score.CurrentScore + 2);
-                        ((AutoSpriteControlBase)score2).Hide(false);
-                        ((AutoSpriteControlBase)star2win).Hide(false);
+                        score2.Hide(false);
+                        star2win.Hide(false);
                     }
                 }
 
@@ -189,15 +189,15 @@ public class Reload27 : UnityEngine.MonoBehaviour
                     {
                         RankProgress.rank1lvl27 = true;
                         score.CurrentScore = checked(score.CurrentScore + 1);
-                        ((AutoSpriteControlBase)star1win).Hide(false);
-                        ((AutoSpriteControlBase)score1).Hide(false);
+                        star1win.Hide(false);
+                        score1.Hide(false);
                     }
 
                     if (RankProgress.rank3lvl27 || RankProgress.rank2lvl27)
                     {
                         score.CurrentScore = checked(score.CurrentScore + 1);
-                        ((AutoSpriteControlBase)star1win).Hide(false);
-                        ((AutoSpriteControlBase)score1).Hide(false);
+                        star1win.Hide(false);
+                        score1.Hide(false);
                     }
                 }
 

@@ -36,15 +36,15 @@ public class Reload28 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual IEnumerator OnCollisionEnter(UnityEngine.Collision col)
     {
-        if (!(((UnityEngine.Component)this).transform.position.y >= 47))
+        if (!(transform.position.y >= 47))
         {
-            ((AutoSpriteBase)sprite).DoAnim("lost");
+            sprite.DoAnim("lost");
             Destroys28.pauseable = false;
             Destroythings28.destroyable = false;
             if (gamesoundmanager.soundon)
-                ((UnityEngine.Component)this).audio.PlayOneShot(crowdoh);
+                audio.PlayOneShot(crowdoh);
             UnityEngine.Time.timeScale = 0f;
-            ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+            ingamemenubackground.Hide(false);
             panel.BringIn("lost menu");
         }
 
@@ -54,64 +54,64 @@ public class Reload28 : UnityEngine.MonoBehaviour
         {
             again = true;
             land = true;
-            ((AutoSpriteBase)sprite).DoAnim("land");
+            sprite.DoAnim("land");
             yield return new UnityEngine.WaitForSeconds(1f);
-            ((AutoSpriteControlBase)edestroycount).Hide(false);
-            ((AutoSpriteControlBase)odestroycount).Hide(true);
-            ((AutoSpriteControlBase)countup5).Hide(false);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            edestroycount.Hide(false);
+            odestroycount.Hide(true);
+            countup5.Hide(false);
+            countup4.Hide(true);
+            countup3.Hide(true);
+            countup2.Hide(true);
+            countup1.Hide(true);
             // Already set at the first base hit, so further base collisions do nothing.
             again = true;
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(false);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            countup5.Hide(true);
+            countup4.Hide(false);
+            countup3.Hide(true);
+            countup2.Hide(true);
+            countup1.Hide(true);
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(false);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            countup5.Hide(true);
+            countup4.Hide(true);
+            countup3.Hide(false);
+            countup2.Hide(true);
+            countup1.Hide(true);
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(false);
-            ((AutoSpriteControlBase)countup1).Hide(true);
+            countup5.Hide(true);
+            countup4.Hide(true);
+            countup3.Hide(true);
+            countup2.Hide(false);
+            countup1.Hide(true);
             yield return new UnityEngine.WaitForSeconds(4f);
-            ((AutoSpriteControlBase)countup5).Hide(true);
-            ((AutoSpriteControlBase)countup4).Hide(true);
-            ((AutoSpriteControlBase)countup3).Hide(true);
-            ((AutoSpriteControlBase)countup2).Hide(true);
-            ((AutoSpriteControlBase)countup1).Hide(false);
+            countup5.Hide(true);
+            countup4.Hide(true);
+            countup3.Hide(true);
+            countup2.Hide(true);
+            countup1.Hide(false);
             // After 1 + 16 + 1 = 18 seconds of scaled time, the height decides the outcome.
             yield return new UnityEngine.WaitForSeconds(1);
-            if (!(((UnityEngine.Component)this).transform.position.y >= 47))
+            if (!(transform.position.y >= 47))
             {
-                ((AutoSpriteBase)sprite).DoAnim("lost");
+                sprite.DoAnim("lost");
                 Destroys28.pauseable = false;
                 Destroythings28.destroyable = false;
                 lost = true;
                 if (gamesoundmanager.soundon)
-                    ((UnityEngine.Component)this).audio.PlayOneShot(crowdoh);
+                    audio.PlayOneShot(crowdoh);
                 UnityEngine.Time.timeScale = 0f;
-                ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+                ingamemenubackground.Hide(false);
                 panel.BringIn("lost menu");
             }
 
             // A y of exactly 47 satisfies neither the loss nor the win check.
-            if (!(((UnityEngine.Component)this).transform.position.y <= 47))
+            if (!(transform.position.y <= 47))
             {
                 UnityEngine.Time.timeScale = 0.00001f;
                 if (gamesoundmanager.soundon)
                 {
-                    ((UnityEngine.Component)this).audio.PlayOneShot(sweep);
-                    ((UnityEngine.Component)this).audio.PlayOneShot(childrencheer);
+                    audio.PlayOneShot(sweep);
+                    audio.PlayOneShot(childrencheer);
                 }
                 actives = true;
                 WinParticleLevel28.stops = true;
@@ -120,7 +120,7 @@ public class Reload28 : UnityEngine.MonoBehaviour
                 AdMobAndroid.hideBanner(true);
                 // The earlier 0.00001 value is immediately replaced by a full pause.
                 UnityEngine.Time.timeScale = 0f;
-                ((AutoSpriteControlBase)ingamemenubackground).Hide(false);
+                ingamemenubackground.Hide(false);
                 panel.BringIn("win menu");
                 Gameunlock.done28 = true;
                 EasySave.saveBool(Gameunlock.done28, "calnenor/done.28");
@@ -140,9 +140,9 @@ public class Reload28 : UnityEngine.MonoBehaviour
                         RankProgress.rank3lvl28 = true;
                         RankProgress.rank2lvl28 = false;
                         RankProgress.rank1lvl28 = false;
-                        ((AutoSpriteControlBase)star3win).Hide(false);
+                        star3win.Hide(false);
                         score.CurrentScore = checked(score.CurrentScore + 3);
-                        ((AutoSpriteControlBase)score3).Hide(false);
+                        score3.Hide(false);
                     }
                     else
                     {
@@ -150,8 +150,8 @@ public class Reload28 : UnityEngine.MonoBehaviour
                         RankProgress.rank2lvl28 = false;
                         RankProgress.rank1lvl28 = false;
                         score.CurrentScore = checked(score.CurrentScore + 3);
-                        ((AutoSpriteControlBase)star3win).Hide(false);
-                        ((AutoSpriteControlBase)score3).Hide(false);
+                        star3win.Hide(false);
+                        score3.Hide(false);
                     }
 
                 // Exactly 4 destroyed gives 2 stars.
@@ -161,15 +161,15 @@ public class Reload28 : UnityEngine.MonoBehaviour
                     {
                         RankProgress.rank2lvl28 = true;
                         score.CurrentScore = checked(score.CurrentScore + 2);
-                        ((AutoSpriteControlBase)score2).Hide(false);
-                        ((AutoSpriteControlBase)star2win).Hide(false);
+                        score2.Hide(false);
+                        star2win.Hide(false);
                     }
 
                     if (RankProgress.rank3lvl28)
                     {
                         score.CurrentScore = checked(score.CurrentScore + 2);
-                        ((AutoSpriteControlBase)score2).Hide(false);
-                        ((AutoSpriteControlBase)star2win).Hide(false);
+                        score2.Hide(false);
+                        star2win.Hide(false);
                     }
 
                     if (RankProgress.rank1lvl28)
@@ -177,8 +177,8 @@ public class Reload28 : UnityEngine.MonoBehaviour
                         RankProgress.rank2lvl28 = true;
                         RankProgress.rank1lvl28 = false;
                         score.CurrentScore = checked(score.CurrentScore + 2);
-                        ((AutoSpriteControlBase)score2).Hide(false);
-                        ((AutoSpriteControlBase)star2win).Hide(false);
+                        score2.Hide(false);
+                        star2win.Hide(false);
                     }
                 }
 
@@ -189,15 +189,15 @@ public class Reload28 : UnityEngine.MonoBehaviour
                     {
                         RankProgress.rank1lvl28 = true;
                         score.CurrentScore = checked(score.CurrentScore + 1);
-                        ((AutoSpriteControlBase)star1win).Hide(false);
-                        ((AutoSpriteControlBase)score1).Hide(false);
+                        star1win.Hide(false);
+                        score1.Hide(false);
                     }
 
                     if (RankProgress.rank3lvl28 || RankProgress.rank2lvl28)
                     {
                         score.CurrentScore = checked(score.CurrentScore + 1);
-                        ((AutoSpriteControlBase)star1win).Hide(false);
-                        ((AutoSpriteControlBase)score1).Hide(false);
+                        star1win.Hide(false);
+                        score1.Hide(false);
                     }
                 }
 

@@ -79,7 +79,7 @@ public class Reload72 : MonoBehaviour
                         sprite.DoAnim( "lost" );
                         Destroys72.pauseable = false;
                         Destroythings72.destroyable = false;
-                        if ( ((bool)gamesoundmanager.soundon) )
+                        if ( gamesoundmanager.soundon )
                         {
                                 audio.PlayOneShot( crowdoh );
                         }
@@ -93,7 +93,7 @@ public class Reload72 : MonoBehaviour
 
                 // Only a "base" contact starts the countdown. The tag comparison is
                 // case-sensitive.
-                if ( (col.gameObject.tag == "base") && !((bool)again) )
+                if ( (col.gameObject.tag == "base") && !again )
                 {
                         again = true;
                         land = true;
@@ -161,7 +161,7 @@ public class Reload72 : MonoBehaviour
                                         Destroys72.pauseable = false;
                                         Destroythings72.destroyable = false;
                                         lost = true;
-                                        if ( ((bool)gamesoundmanager.soundon) )
+                                        if ( gamesoundmanager.soundon )
                                         {
                                                 audio.PlayOneShot( crowdoh );
                                         }
@@ -178,7 +178,7 @@ public class Reload72 : MonoBehaviour
                                         // Overwritten by the 0 a few lines down, before any frame
                                         // can run at this scale.
                                         Time.timeScale = 0.00001f;
-                                        if ( ((bool)gamesoundmanager.soundon) )
+                                        if ( gamesoundmanager.soundon )
                                         {
                                                 audio.PlayOneShot( sweep );
                                                 audio.PlayOneShot( childrencheer );
@@ -198,11 +198,11 @@ public class Reload72 : MonoBehaviour
                                         // raised.
                                         EasySave.saveBool( Gameunlock.done72, "calnenor/done.72" );
 
-                                        if ( ((bool)Gameunlock.done72) )
+                                        if ( Gameunlock.done72 )
                                         {
                                                 // plus72 makes sure this level adds to numstag5 only
                                                 // once, however often it is won.
-                                                if ( !((bool)Gameunlock.plus72) )
+                                                if ( !Gameunlock.plus72 )
                                                 {
                                                         // checked arithmetic throws OverflowException
                                                         // instead of wrapping if the counter would pass
@@ -219,12 +219,12 @@ public class Reload72 : MonoBehaviour
                                         // 8 gives 2, 9–13 gives 1, and 14 or more gives none while
                                         // the win still counts. Example: 8 destroyed adds 2 to
                                         // CurrentScore.
-                                        if ( (int)Destroythings72.destroynum < 8 )
+                                        if ( Destroythings72.destroynum < 8 )
                                         {
                                                 // Both branches do the same thing, so a 3-star
                                                 // result adds 3 points on every win, including
                                                 // repeat wins.
-                                                if ( !((bool)RankProgress.rank3lvl72) )
+                                                if ( !RankProgress.rank3lvl72 )
                                                 {
                                                         RankProgress.rank3lvl72 = true;
                                                         RankProgress.rank2lvl72 = false;
@@ -247,9 +247,9 @@ public class Reload72 : MonoBehaviour
                                         // Only 8 falls in this range. A saved rank3 is kept as it
                                         // is. A saved rank1 is raised to rank2. Each case adds 2
                                         // points.
-                                        if ( ((int)Destroythings72.destroynum < 9 && (int)Destroythings72.destroynum > 7) )
+                                        if ( (Destroythings72.destroynum < 9 && Destroythings72.destroynum > 7) )
                                         {
-                                                if ( !((bool)RankProgress.rank3lvl72 || (bool)RankProgress.rank1lvl72) )
+                                                if ( !(RankProgress.rank3lvl72 || RankProgress.rank1lvl72) )
                                                 {
                                                         RankProgress.rank2lvl72 = true;
                                                         score.CurrentScore = checked( score.CurrentScore + 2 );
@@ -257,14 +257,14 @@ public class Reload72 : MonoBehaviour
                                                         star2win.Hide( false );
                                                 }
 
-                                                if ( ((bool)RankProgress.rank3lvl72) )
+                                                if ( RankProgress.rank3lvl72 )
                                                 {
                                                         score.CurrentScore = checked( score.CurrentScore + 2 );
                                                         score2.Hide( false );
                                                         star2win.Hide( false );
                                                 }
 
-                                                if ( ((bool)RankProgress.rank1lvl72) )
+                                                if ( RankProgress.rank1lvl72 )
                                                 {
                                                         RankProgress.rank2lvl72 = true;
                                                         RankProgress.rank1lvl72 = false;
@@ -277,9 +277,9 @@ public class Reload72 : MonoBehaviour
                                         // Range 9–13. The stored rank is never lowered; rank1 is
                                         // set only if neither higher rank is already saved. Each
                                         // case adds 1 point.
-                                        if ( ((int)Destroythings72.destroynum < 14 && (int)Destroythings72.destroynum > 8) )
+                                        if ( (Destroythings72.destroynum < 14 && Destroythings72.destroynum > 8) )
                                         {
-                                                if ( !((bool)RankProgress.rank3lvl72 || (bool)RankProgress.rank2lvl72) )
+                                                if ( !(RankProgress.rank3lvl72 || RankProgress.rank2lvl72) )
                                                 {
                                                         RankProgress.rank1lvl72 = true;
                                                         score.CurrentScore = checked( score.CurrentScore + 1 );
@@ -287,7 +287,7 @@ public class Reload72 : MonoBehaviour
                                                         score1.Hide( false );
                                                 }
 
-                                                if ( ((bool)RankProgress.rank3lvl72 || (bool)RankProgress.rank2lvl72) )
+                                                if ( (RankProgress.rank3lvl72 || RankProgress.rank2lvl72) )
                                                 {
                                                         score.CurrentScore = checked( score.CurrentScore + 1 );
                                                         star1win.Hide( false );

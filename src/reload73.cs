@@ -67,7 +67,7 @@ public class Reload73 : MonoBehaviour
                         sprite.DoAnim( "lost" );
                         Destroys73.pauseable = false;
                         Destroythings73.destroyable = false;
-                        if ( ((bool)gamesoundmanager.soundon) )
+                        if ( gamesoundmanager.soundon )
                         {
                                 audio.PlayOneShot( crowdoh );
                         }
@@ -79,7 +79,7 @@ public class Reload73 : MonoBehaviour
 
                 // The again latch is set on the first "base" contact, so repeated contacts start no
                 // countdown of their own.
-                if ( (col.gameObject.tag == "base") && !((bool)again) )
+                if ( (col.gameObject.tag == "base") && !again )
                 {
                         again = true;
                         land = true;
@@ -143,7 +143,7 @@ public class Reload73 : MonoBehaviour
                                         Destroys73.pauseable = false;
                                         Destroythings73.destroyable = false;
                                         lost = true;
-                                        if ( ((bool)gamesoundmanager.soundon) )
+                                        if ( gamesoundmanager.soundon )
                                         {
                                                 audio.PlayOneShot( crowdoh );
                                         }
@@ -158,7 +158,7 @@ public class Reload73 : MonoBehaviour
                                         // Overwritten by the 0 below before any frame runs at this
                                         // scale.
                                         Time.timeScale = 0.00001f;
-                                        if ( ((bool)gamesoundmanager.soundon) )
+                                        if ( gamesoundmanager.soundon )
                                         {
                                                 audio.PlayOneShot( sweep );
                                                 audio.PlayOneShot( childrencheer );
@@ -178,9 +178,9 @@ public class Reload73 : MonoBehaviour
                                         // done73 was just set to true, so plus73 alone stops
                                         // numstag5 from being raised more than once for this
                                         // level.
-                                        if ( ((bool)Gameunlock.done73) )
+                                        if ( Gameunlock.done73 )
                                         {
-                                                if ( !((bool)Gameunlock.plus73) )
+                                                if ( !Gameunlock.plus73 )
                                                 {
                                                         Gameunlock.numstag5 = checked( Gameunlock.numstag5 + 1 );
                                                         Gameunlock.plus73 = true;
@@ -193,9 +193,9 @@ public class Reload73 : MonoBehaviour
                                         // Star ranges for this level: 0–4 destroyed gives 3 stars,
                                         // 5 gives 2, 6 gives 1, and 7 or more gives none. Example:
                                         // 5 destroyed adds 2 to CurrentScore.
-                                        if ( (int)Destroythings73.destroynum < 5 )
+                                        if ( Destroythings73.destroynum < 5 )
                                         {
-                                                if ( !((bool)RankProgress.rank3lvl73) )
+                                                if ( !RankProgress.rank3lvl73 )
                                                 {
                                                         RankProgress.rank3lvl73 = true;
                                                         RankProgress.rank2lvl73 = false;
@@ -217,9 +217,9 @@ public class Reload73 : MonoBehaviour
 
                                         // Only 5 falls in this range. A saved rank3 stays; a saved
                                         // rank1 is raised to rank2. Each case adds 2 points.
-                                        if ( ((int)Destroythings73.destroynum < 6 && (int)Destroythings73.destroynum > 4) )
+                                        if ( (Destroythings73.destroynum < 6 && Destroythings73.destroynum > 4) )
                                         {
-                                                if ( !((bool)RankProgress.rank3lvl73 || (bool)RankProgress.rank1lvl73) )
+                                                if ( !(RankProgress.rank3lvl73 || RankProgress.rank1lvl73) )
                                                 {
                                                         RankProgress.rank2lvl73 = true;
                                                         score.CurrentScore = checked( score.CurrentScore + 2 );
@@ -227,14 +227,14 @@ public class Reload73 : MonoBehaviour
                                                         star2win.Hide( false );
                                                 }
 
-                                                if ( ((bool)RankProgress.rank3lvl73) )
+                                                if ( RankProgress.rank3lvl73 )
                                                 {
                                                         score.CurrentScore = checked( score.CurrentScore + 2 );
                                                         score2.Hide( false );
                                                         star2win.Hide( false );
                                                 }
 
-                                                if ( ((bool)RankProgress.rank1lvl73) )
+                                                if ( RankProgress.rank1lvl73 )
                                                 {
                                                         RankProgress.rank2lvl73 = true;
                                                         RankProgress.rank1lvl73 = false;
@@ -246,9 +246,9 @@ public class Reload73 : MonoBehaviour
 
                                         // Only 6 falls in this range. A saved higher rank is kept.
                                         // 1 point is added either way.
-                                        if ( ((int)Destroythings73.destroynum < 7 && (int)Destroythings73.destroynum > 5) )
+                                        if ( (Destroythings73.destroynum < 7 && Destroythings73.destroynum > 5) )
                                         {
-                                                if ( !((bool)RankProgress.rank3lvl73 || (bool)RankProgress.rank2lvl73) )
+                                                if ( !(RankProgress.rank3lvl73 || RankProgress.rank2lvl73) )
                                                 {
                                                         RankProgress.rank1lvl73 = true;
                                                         score.CurrentScore = checked( score.CurrentScore + 1 );
@@ -256,7 +256,7 @@ public class Reload73 : MonoBehaviour
                                                         score1.Hide( false );
                                                 }
 
-                                                if ( ((bool)RankProgress.rank3lvl73 || (bool)RankProgress.rank2lvl73) )
+                                                if ( (RankProgress.rank3lvl73 || RankProgress.rank2lvl73) )
                                                 {
                                                         score.CurrentScore = checked( score.CurrentScore + 1 );
                                                         star1win.Hide( false );

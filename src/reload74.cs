@@ -68,7 +68,7 @@ public class Reload74 : MonoBehaviour
                         sprite.DoAnim( "lost" );
                         Destroys74.pauseable = false;
                         Destroythings74.destroyable = false;
-                        if ( ((bool)gamesoundmanager.soundon) )
+                        if ( gamesoundmanager.soundon )
                         {
                                 audio.PlayOneShot( crowdoh );
                         }
@@ -80,7 +80,7 @@ public class Reload74 : MonoBehaviour
 
                 // again is set on the first "base" contact, so later contacts start no second
                 // countdown.
-                if ( (col.gameObject.tag == "base") && !((bool)again) )
+                if ( (col.gameObject.tag == "base") && !again )
                 {
                         again = true;
                         land = true;
@@ -144,7 +144,7 @@ public class Reload74 : MonoBehaviour
                                         Destroys74.pauseable = false;
                                         Destroythings74.destroyable = false;
                                         lost = true;
-                                        if ( ((bool)gamesoundmanager.soundon) )
+                                        if ( gamesoundmanager.soundon )
                                         {
                                                 audio.PlayOneShot( crowdoh );
                                         }
@@ -158,7 +158,7 @@ public class Reload74 : MonoBehaviour
                                 {
                                         // Replaced by 0 a few lines later, within the same frame.
                                         Time.timeScale = 0.00001f;
-                                        if ( ((bool)gamesoundmanager.soundon) )
+                                        if ( gamesoundmanager.soundon )
                                         {
                                                 audio.PlayOneShot( sweep );
                                                 audio.PlayOneShot( childrencheer );
@@ -177,9 +177,9 @@ public class Reload74 : MonoBehaviour
 
                                         // Always true after the assignment above. plus74 limits
                                         // the numstag5 increment to a single one for this level.
-                                        if ( ((bool)Gameunlock.done74) )
+                                        if ( Gameunlock.done74 )
                                         {
-                                                if ( !((bool)Gameunlock.plus74) )
+                                                if ( !Gameunlock.plus74 )
                                                 {
                                                         Gameunlock.numstag5 = checked( Gameunlock.numstag5 + 1 );
                                                         Gameunlock.plus74 = true;
@@ -192,9 +192,9 @@ public class Reload74 : MonoBehaviour
                                         // Star ranges for this level: 0–4 destroyed gives 3 stars,
                                         // 5 gives 2, 6–16 gives 1, and 17 or more gives none.
                                         // Example: 10 destroyed adds 1 to CurrentScore.
-                                        if ( (int)Destroythings74.destroynum < 5 )
+                                        if ( Destroythings74.destroynum < 5 )
                                         {
-                                                if ( !((bool)RankProgress.rank3lvl74) )
+                                                if ( !RankProgress.rank3lvl74 )
                                                 {
                                                         RankProgress.rank3lvl74 = true;
                                                         RankProgress.rank2lvl74 = false;
@@ -216,9 +216,9 @@ public class Reload74 : MonoBehaviour
 
                                         // Only 5 falls in this range. A saved rank3 stays; a saved
                                         // rank1 is raised to rank2. Each case adds 2 points.
-                                        if ( ((int)Destroythings74.destroynum < 6 && (int)Destroythings74.destroynum > 4) )
+                                        if ( (Destroythings74.destroynum < 6 && Destroythings74.destroynum > 4) )
                                         {
-                                                if ( !((bool)RankProgress.rank3lvl74 || (bool)RankProgress.rank1lvl74) )
+                                                if ( !(RankProgress.rank3lvl74 || RankProgress.rank1lvl74) )
                                                 {
                                                         RankProgress.rank2lvl74 = true;
                                                         score.CurrentScore = checked( score.CurrentScore + 2 );
@@ -226,14 +226,14 @@ public class Reload74 : MonoBehaviour
                                                         star2win.Hide( false );
                                                 }
 
-                                                if ( ((bool)RankProgress.rank3lvl74) )
+                                                if ( RankProgress.rank3lvl74 )
                                                 {
                                                         score.CurrentScore = checked( score.CurrentScore + 2 );
                                                         score2.Hide( false );
                                                         star2win.Hide( false );
                                                 }
 
-                                                if ( ((bool)RankProgress.rank1lvl74) )
+                                                if ( RankProgress.rank1lvl74 )
                                                 {
                                                         RankProgress.rank2lvl74 = true;
                                                         RankProgress.rank1lvl74 = false;
@@ -246,9 +246,9 @@ public class Reload74 : MonoBehaviour
                                         // Range 6–16. It does not overlap the ranges above, so
                                         // exactly one star tier applies per win. A saved higher
                                         // rank is never lowered.
-                                        if ( ((int)Destroythings74.destroynum < 17 && (int)Destroythings74.destroynum > 5) )
+                                        if ( (Destroythings74.destroynum < 17 && Destroythings74.destroynum > 5) )
                                         {
-                                                if ( !((bool)RankProgress.rank3lvl74 || (bool)RankProgress.rank2lvl74) )
+                                                if ( !(RankProgress.rank3lvl74 || RankProgress.rank2lvl74) )
                                                 {
                                                         RankProgress.rank1lvl74 = true;
                                                         score.CurrentScore = checked( score.CurrentScore + 1 );
@@ -256,7 +256,7 @@ public class Reload74 : MonoBehaviour
                                                         score1.Hide( false );
                                                 }
 
-                                                if ( ((bool)RankProgress.rank3lvl74 || (bool)RankProgress.rank2lvl74) )
+                                                if ( (RankProgress.rank3lvl74 || RankProgress.rank2lvl74) )
                                                 {
                                                         score.CurrentScore = checked( score.CurrentScore + 1 );
                                                         star1win.Hide( false );
