@@ -82,8 +82,7 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void quick()
     {
-        bool flag = Controlingamemenu65.used < 2;
-        if (flag)
+        if (Controlingamemenu65.used < 2)
         {
             Destroythings65.destroyable = false;
             // A timeScale of 0 freezes physics and scaled time until resumes() or a power-up sets
@@ -95,8 +94,7 @@ public class Controlingamemenu65 : MonoBehaviour
             // Each button is enabled exactly when its count is above zero, and the flags set
             // afterwards are the same in every branch. The counts are expected never to go below
             // 0, because a negative count matches none of the branches.
-            bool flag2 = numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum > 0;
-            if (flag2)
+            if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = true;
@@ -105,8 +103,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag3 = numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum > 0;
-            if (flag3)
+            if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = false;
@@ -115,8 +112,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag4 = numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum > 0;
-            if (flag4)
+            if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = true;
@@ -125,8 +121,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag5 = numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum == 0;
-            if (flag5)
+            if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = true;
@@ -135,8 +130,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag6 = numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum > 0;
-            if (flag6)
+            if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = false;
@@ -145,8 +139,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag7 = numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum == 0;
-            if (flag7)
+            if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = false;
@@ -155,8 +148,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag8 = numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum == 0;
-            if (flag8)
+            if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = true;
@@ -165,8 +157,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag9 = numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum == 0;
-            if (flag9)
+            if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = false;
@@ -184,8 +175,7 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void levelselect()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             Destroythings65.ispressed = false;
             Destroys65.pauseable = true;
@@ -201,8 +191,7 @@ public class Controlingamemenu65 : MonoBehaviour
             // with the scene.
             Application.LoadLevel(126);
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             Destroythings65.ispressed = false;
             Destroys65.pauseable = true;
@@ -222,8 +211,7 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void menu()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             Destroythings65.ispressed = false;
             Destroys65.pauseable = true;
@@ -237,8 +225,7 @@ public class Controlingamemenu65 : MonoBehaviour
             this.audio.PlayOneShot(this.click);
             Application.LoadLevel(135);
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             Destroythings65.ispressed = false;
             Destroys65.pauseable = true;
@@ -262,8 +249,7 @@ public class Controlingamemenu65 : MonoBehaviour
         Destroythings65.powering = false;
         // Called before the sound check, so the banner is handled whether or not the click plays.
         AdMobAndroid.hideBanner(false);
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             Destroythings65.ispressed = false;
             Destroys65.pauseable = true;
@@ -279,8 +265,7 @@ public class Controlingamemenu65 : MonoBehaviour
             // speed used throughout this class.
             Time.timeScale = 5f;
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             Destroythings65.ispressed = false;
             Destroys65.pauseable = true;
@@ -300,8 +285,7 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void nextlevel()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             Destroythings65.ispressed = false;
             Destroys65.pauseable = true;
@@ -318,8 +302,7 @@ public class Controlingamemenu65 : MonoBehaviour
             Application.LoadLevel(66);
             Time.timeScale = 5f;
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             Destroythings65.ispressed = false;
             Destroys65.pauseable = true;
@@ -343,8 +326,7 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void resumes()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             this.ingamemenubackground.Hide(true);
@@ -355,8 +337,7 @@ public class Controlingamemenu65 : MonoBehaviour
             Destroys65.pauseable = true;
             Destroythings65.destroyable = true;
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             this.ingamemenubackground.Hide(true);
@@ -374,16 +355,14 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void turnonmusic()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.audio.PlayOneShot(this.click);
             this.musicons.Hide(false);
             this.musicoffs.Hide(true);
             gamemusicmanager.musicon = true;
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.musicons.Hide(false);
             this.musicoffs.Hide(true);
@@ -393,16 +372,14 @@ public class Controlingamemenu65 : MonoBehaviour
 
     public virtual void turnoffmusic()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.audio.PlayOneShot(this.click);
             this.musicons.Hide(true);
             this.musicoffs.Hide(false);
             gamemusicmanager.musicon = false;
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.musicons.Hide(true);
             this.musicoffs.Hide(false);
@@ -436,13 +413,11 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void powerups()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.audio.PlayOneShot(this.click);
             this.panel.BringIn("powerup");
-            bool flag2 = numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum > 0;
-            if (flag2)
+            if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = true;
@@ -451,8 +426,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag3 = numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum > 0;
-            if (flag3)
+            if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = false;
@@ -461,8 +435,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag4 = numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum > 0;
-            if (flag4)
+            if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = true;
@@ -471,8 +444,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag5 = numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum == 0;
-            if (flag5)
+            if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = true;
@@ -481,8 +453,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag6 = numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum > 0;
-            if (flag6)
+            if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = false;
@@ -491,8 +462,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag7 = numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum == 0;
-            if (flag7)
+            if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = false;
@@ -501,8 +471,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag8 = numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum == 0;
-            if (flag8)
+            if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = true;
@@ -511,8 +480,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag9 = numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum == 0;
-            if (flag9)
+            if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = false;
@@ -522,12 +490,10 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroys65.pauseable = false;
             }
         }
-        bool flag10 = !gamesoundmanager.soundon;
-        if (flag10)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.BringIn("powerup");
-            bool flag11 = numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum > 0;
-            if (flag11)
+            if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = true;
@@ -536,8 +502,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag12 = numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum > 0;
-            if (flag12)
+            if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = false;
@@ -546,8 +511,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag13 = numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum > 0;
-            if (flag13)
+            if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = true;
@@ -556,8 +520,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag14 = numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum == 0;
-            if (flag14)
+            if (numbers.slownum > 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = true;
@@ -566,8 +529,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag15 = numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum > 0;
-            if (flag15)
+            if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum > 0)
             {
                 this.cheater.controlIsEnabled = true;
                 this.slowmotion.controlIsEnabled = false;
@@ -576,8 +538,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag16 = numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum == 0;
-            if (flag16)
+            if (numbers.slownum == 0 && numbers.timenum > 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = false;
@@ -586,8 +547,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag17 = numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum == 0;
-            if (flag17)
+            if (numbers.slownum > 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = true;
@@ -596,8 +556,7 @@ public class Controlingamemenu65 : MonoBehaviour
                 Destroythings65.powering = true;
                 Destroys65.pauseable = false;
             }
-            bool flag18 = numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum == 0;
-            if (flag18)
+            if (numbers.slownum == 0 && numbers.timenum == 0 && numbers.cheatnum == 0)
             {
                 this.cheater.controlIsEnabled = false;
                 this.slowmotion.controlIsEnabled = false;
@@ -615,8 +574,7 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void backs()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.audio.PlayOneShot(this.click);
             this.panel.BringIn("pause menu");
@@ -624,8 +582,7 @@ public class Controlingamemenu65 : MonoBehaviour
             Destroythings65.powering = false;
             Destroys65.pauseable = false;
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.BringIn("pause menu");
             Destroythings65.ispressed = true;
@@ -646,8 +603,7 @@ public class Controlingamemenu65 : MonoBehaviour
         Destroythings65.destroyenough = 0;
         // Copies of slows5 still waiting from the last slow motion would end this one at once.
         this.StopCoroutine("slows5");
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             this.ingamemenubackground.Hide(true);
@@ -662,8 +618,7 @@ public class Controlingamemenu65 : MonoBehaviour
             numbers.slownum--;
             Controlingamemenu65.used++;
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             this.ingamemenubackground.Hide(true);
@@ -685,8 +640,7 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void timemachines()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             this.ingamemenubackground.Hide(true);
@@ -699,8 +653,7 @@ public class Controlingamemenu65 : MonoBehaviour
             numbers.timenum--;
             Controlingamemenu65.used++;
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             this.ingamemenubackground.Hide(true);
@@ -721,8 +674,7 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void cheaters()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             this.ingamemenubackground.Hide(true);
@@ -735,8 +687,7 @@ public class Controlingamemenu65 : MonoBehaviour
             numbers.cheatnum--;
             Controlingamemenu65.used++;
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             this.ingamemenubackground.Hide(true);
@@ -759,24 +710,19 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool flag = Controlingamemenu65.slow;
-        if (flag)
+        if (Controlingamemenu65.slow)
         {
             this.StartCoroutine("slowss");
-            bool flag2 = this.slo1done;
-            if (flag2)
+            if (this.slo1done)
             {
                 this.StartCoroutine("slows2");
-                bool flag3 = this.slo2done;
-                if (flag3)
+                if (this.slo2done)
                 {
                     this.StartCoroutine("slows3");
-                    bool flag4 = this.slo3done;
-                    if (flag4)
+                    if (this.slo3done)
                     {
                         this.StartCoroutine("slows4");
-                        bool flag5 = this.slo4done;
-                        if (flag5)
+                        if (this.slo4done)
                         {
                             this.StartCoroutine("slows5");
                         }
@@ -786,8 +732,7 @@ public class Controlingamemenu65 : MonoBehaviour
         }
         // This starts another timings() each frame while timing is true. The first copy whose wait
         // finishes clears the flag and restores speed.
-        bool flag6 = Controlingamemenu65.timing;
-        if (flag6)
+        if (Controlingamemenu65.timing)
         {
             this.StartCoroutine("timings");
         }
@@ -810,8 +755,7 @@ public class Controlingamemenu65 : MonoBehaviour
             yield return new WaitForSeconds(1f);
             this.slo1done = true;
         }
-        bool flag = Reload65.land;
-        if (flag)
+        if (Reload65.land)
         {
             this.SlowIcon5.Hide(true);
             this.SlowIcon4.Hide(true);
@@ -830,16 +774,14 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual IEnumerator slows2()
     {
-        bool flag = !Reload65.land;
-        if (flag)
+        if (!Reload65.land)
         {
             this.SlowIcon5.Hide(true);
             this.SlowIcon4.Hide(false);
             yield return new WaitForSeconds(1f);
             this.slo2done = true;
         }
-        bool flag2 = Reload65.land;
-        if (flag2)
+        if (Reload65.land)
         {
             this.SlowIcon5.Hide(true);
             this.SlowIcon4.Hide(true);
@@ -854,16 +796,14 @@ public class Controlingamemenu65 : MonoBehaviour
 
     public virtual IEnumerator slows3()
     {
-        bool flag = !Reload65.land;
-        if (flag)
+        if (!Reload65.land)
         {
             this.SlowIcon4.Hide(true);
             this.SlowIcon3.Hide(false);
             yield return new WaitForSeconds(1f);
             this.slo3done = true;
         }
-        bool flag2 = Reload65.land;
-        if (flag2)
+        if (Reload65.land)
         {
             this.SlowIcon5.Hide(true);
             this.SlowIcon4.Hide(true);
@@ -878,16 +818,14 @@ public class Controlingamemenu65 : MonoBehaviour
 
     public virtual IEnumerator slows4()
     {
-        bool flag = !Reload65.land;
-        if (flag)
+        if (!Reload65.land)
         {
             this.SlowIcon3.Hide(true);
             this.SlowIcon2.Hide(false);
             yield return new WaitForSeconds(1f);
             this.slo4done = true;
         }
-        bool flag2 = Reload65.land;
-        if (flag2)
+        if (Reload65.land)
         {
             this.SlowIcon5.Hide(true);
             this.SlowIcon4.Hide(true);
@@ -907,8 +845,7 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual IEnumerator slows5()
     {
-        bool flag = !Reload65.land;
-        if (flag)
+        if (!Reload65.land)
         {
             this.SlowIcon5.Hide(true);
             this.SlowIcon4.Hide(true);
@@ -932,8 +869,7 @@ public class Controlingamemenu65 : MonoBehaviour
             this.slo4done = false;
             // If land became true during the one-second wait, the destroy boxes are swapped back
             // and all icons are cleared after a short extra wait.
-            bool flag2 = Reload65.land;
-            if (flag2)
+            if (Reload65.land)
             {
                 this.edestroybox.Hide(false);
                 this.odestroybox.Hide(true);
@@ -953,8 +889,7 @@ public class Controlingamemenu65 : MonoBehaviour
             }
         }
         // The land path ends slow motion the same way but leaves edestroybox showing.
-        bool flag3 = Reload65.land;
-        if (flag3)
+        if (Reload65.land)
         {
             yield return new WaitForSeconds(1f);
             this.SlowIcon5.Hide(true);
@@ -986,16 +921,14 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual IEnumerator timings()
     {
-        bool flag = Destroythings65.destroyenough == 2;
-        if (flag)
+        if (Destroythings65.destroyenough == 2)
         {
             Time.timeScale = 5f;
             Destroythings65.destroyenough = 0;
             Destroys65.pauseable = true;
             Controlingamemenu65.timing = false;
         }
-        bool flag2 = Destroythings65.destroyenough != 2;
-        if (flag2)
+        if (Destroythings65.destroyenough != 2)
         {
             yield return new WaitForSeconds(0.0002f);
             Time.timeScale = 5f;
@@ -1013,8 +946,7 @@ public class Controlingamemenu65 : MonoBehaviour
     public virtual void Start()
     {
         Controlingamemenu65.slow = false;
-        bool flag = Controlingamemenu65.displaythegoal;
-        if (flag)
+        if (Controlingamemenu65.displaythegoal)
         {
             this.ingamemenubackground.Hide(false);
             this.panel.BringIn("primary goals");
@@ -1029,8 +961,7 @@ public class Controlingamemenu65 : MonoBehaviour
     {
         AdMobAndroid.hideBanner(false);
         Destroythings65.powering = false;
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.audio.PlayOneShot(this.click);
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
@@ -1039,8 +970,7 @@ public class Controlingamemenu65 : MonoBehaviour
             Controlingamemenu65.rockon = true;
             Destroythings65.doit = false;
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
             this.ingamemenubackground.Hide(true);
@@ -1052,14 +982,12 @@ public class Controlingamemenu65 : MonoBehaviour
 
     public virtual void goal()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.panel.BringIn("primary goal");
             this.audio.PlayOneShot(this.click);
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.BringIn("primary goal");
         }
@@ -1067,14 +995,12 @@ public class Controlingamemenu65 : MonoBehaviour
 
     public virtual void backgoal()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.panel.BringIn("pause menu");
             this.audio.PlayOneShot(this.click);
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.BringIn("pause menu");
         }
@@ -1082,14 +1008,12 @@ public class Controlingamemenu65 : MonoBehaviour
 
     public virtual void backoption()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.panel.BringIn("pause menu");
             this.audio.PlayOneShot(this.click);
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.BringIn("pause menu");
         }
@@ -1102,60 +1026,50 @@ public class Controlingamemenu65 : MonoBehaviour
     /// </summary>
     public virtual void optionss()
     {
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.panel.BringIn("options");
             this.audio.PlayOneShot(this.click);
-            bool flag2 = gamesoundmanager.soundon && gamemusicmanager.musicon;
-            if (flag2)
+            if (gamesoundmanager.soundon && gamemusicmanager.musicon)
             {
                 this.musicoffs.Hide(true);
                 this.soundoffs.Hide(true);
             }
-            bool flag3 = !gamesoundmanager.soundon && !gamemusicmanager.musicon;
-            if (flag3)
+            if (!gamesoundmanager.soundon && !gamemusicmanager.musicon)
             {
                 this.soundons.Hide(true);
                 this.musicons.Hide(true);
             }
-            bool flag4 = gamesoundmanager.soundon && !gamemusicmanager.musicon;
-            if (flag4)
+            if (gamesoundmanager.soundon && !gamemusicmanager.musicon)
             {
                 this.soundoffs.Hide(true);
                 this.musicons.Hide(true);
             }
-            bool flag5 = !gamesoundmanager.soundon && gamemusicmanager.musicon;
-            if (flag5)
+            if (!gamesoundmanager.soundon && gamemusicmanager.musicon)
             {
                 this.soundons.Hide(true);
                 this.musicoffs.Hide(true);
             }
         }
-        bool flag6 = !gamesoundmanager.soundon;
-        if (flag6)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.BringIn("options");
-            bool flag2 = gamesoundmanager.soundon && gamemusicmanager.musicon;
-            if (flag2)
+            if (gamesoundmanager.soundon && gamemusicmanager.musicon)
             {
                 this.musicoffs.Hide(true);
                 this.soundoffs.Hide(true);
             }
-            bool flag7 = !gamesoundmanager.soundon && !gamemusicmanager.musicon;
-            if (flag7)
+            if (!gamesoundmanager.soundon && !gamemusicmanager.musicon)
             {
                 this.soundons.Hide(true);
                 this.musicons.Hide(true);
             }
-            bool flag4 = gamesoundmanager.soundon && !gamemusicmanager.musicon;
-            if (flag4)
+            if (gamesoundmanager.soundon && !gamemusicmanager.musicon)
             {
                 this.soundoffs.Hide(true);
                 this.musicons.Hide(true);
             }
-            bool flag5 = !gamesoundmanager.soundon && gamemusicmanager.musicon;
-            if (flag5)
+            if (!gamesoundmanager.soundon && gamemusicmanager.musicon)
             {
                 this.soundons.Hide(true);
                 this.musicoffs.Hide(true);
@@ -1172,14 +1086,12 @@ public class Controlingamemenu65 : MonoBehaviour
         this.cheater.controlIsEnabled = numbers.cheatnum > 0;
         this.slowmotion.controlIsEnabled = numbers.slownum > 0;
         this.timemachine.controlIsEnabled = numbers.timenum > 0;
-        bool flag = gamesoundmanager.soundon;
-        if (flag)
+        if (gamesoundmanager.soundon)
         {
             this.panel.BringIn("powerup");
             this.audio.PlayOneShot(this.click);
         }
-        bool flag2 = !gamesoundmanager.soundon;
-        if (flag2)
+        if (!gamesoundmanager.soundon)
         {
             this.panel.BringIn("powerup");
         }

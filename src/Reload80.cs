@@ -72,8 +72,7 @@ public class Reload80 : MonoBehaviour
 	{
 		// This height check runs on every collision, whatever it hits and before the base check,
 		// so any contact below 47 loses at once.
-		bool flag = !(transform.position.y >= 47f);
-		if (flag)
+		if (!(transform.position.y >= 47f))
 		{
 			sprite.DoAnim("lost");
 			Destroys80.pauseable = false;
@@ -89,8 +88,7 @@ public class Reload80 : MonoBehaviour
 			panel.BringIn("lost menu");
 		}
 		// The again flag lets only the first base contact start the countdown.
-		bool flag2 = col.gameObject.tag == "base" && !again;
-		if (flag2)
+		if (col.gameObject.tag == "base" && !again)
 		{
 			again = true;
 			land = true;
@@ -135,8 +133,7 @@ public class Reload80 : MonoBehaviour
 			yield return new WaitForSeconds(1f);
 			// The height is read again after the countdown, so the piece must still be high enough
 			// when time runs out.
-			bool flag3 = !(transform.position.y >= 47f);
-			if (flag3)
+			if (!(transform.position.y >= 47f))
 			{
 				sprite.DoAnim("lost");
 				Destroys80.pauseable = false;
@@ -152,8 +149,7 @@ public class Reload80 : MonoBehaviour
 			}
 			// A height of exactly 47 matches neither this test nor the loss test, so no menu
 			// opens.
-			bool flag4 = transform.position.y > 47.0;
-			if (flag4)
+			if (transform.position.y > 47.0)
 			{
 				Time.timeScale = 1E-05f;
 				if (gamesoundmanager.soundon)
@@ -173,11 +169,9 @@ public class Reload80 : MonoBehaviour
 				// saved on every win.
 				Gameunlock.done80 = true;
 				EasySave.saveBool(Gameunlock.done80, "calnenor/done.80");
-				bool flag5 = Gameunlock.done80;
-				if (flag5)
+				if (Gameunlock.done80)
 				{
-					bool flag6 = !Gameunlock.plus80;
-					if (flag6)
+					if (!Gameunlock.plus80)
 					{
 						Gameunlock.numstag6++;
 						Gameunlock.plus80 = true;
@@ -187,11 +181,9 @@ public class Reload80 : MonoBehaviour
 				EasySave.saveInt(Gameunlock.numstag6, "calnenor/numstag.6");
 				// Star bands by destroynum: 0 to 4 gives 3 stars (+3 score), 5 gives 2 stars (+2),
 				// 6 to 10 gives 1 star (+1), and 11 or more gives none.
-				bool flag8 = Destroythings80.destroynum < 5;
-				if (flag8)
+				if (Destroythings80.destroynum < 5)
 				{
-					bool flag9 = !RankProgress.rank3lvl80;
-					if (flag9)
+					if (!RankProgress.rank3lvl80)
 					{
 						RankProgress.rank3lvl80 = true;
 						RankProgress.rank2lvl80 = false;
@@ -216,11 +208,9 @@ public class Reload80 : MonoBehaviour
 						score3.Hide(false);
 					}
 				}
-				bool flag10 = Destroythings80.destroynum < 6 && Destroythings80.destroynum > 4;
-				if (flag10)
+				if (Destroythings80.destroynum < 6 && Destroythings80.destroynum > 4)
 				{
-					bool flag11 = !RankProgress.rank3lvl80 && !RankProgress.rank1lvl80;
-					if (flag11)
+					if (!RankProgress.rank3lvl80 && !RankProgress.rank1lvl80)
 					{
 						RankProgress.rank2lvl80 = true;
 						score.CurrentScore++;
@@ -228,16 +218,14 @@ public class Reload80 : MonoBehaviour
 						score2.Hide(false);
 						star2win.Hide(false);
 					}
-					bool flag12 = RankProgress.rank3lvl80;
-					if (flag12)
+					if (RankProgress.rank3lvl80)
 					{
 						score.CurrentScore++;
 						score.CurrentScore++;
 						score2.Hide(false);
 						star2win.Hide(false);
 					}
-					bool flag13 = RankProgress.rank1lvl80;
-					if (flag13)
+					if (RankProgress.rank1lvl80)
 					{
 						RankProgress.rank2lvl80 = true;
 						RankProgress.rank1lvl80 = false;
@@ -247,19 +235,16 @@ public class Reload80 : MonoBehaviour
 						star2win.Hide(false);
 					}
 				}
-				bool flag14 = Destroythings80.destroynum < 11 && Destroythings80.destroynum > 5;
-				if (flag14)
+				if (Destroythings80.destroynum < 11 && Destroythings80.destroynum > 5)
 				{
-					bool flag15 = !RankProgress.rank3lvl80 && !RankProgress.rank2lvl80;
-					if (flag15)
+					if (!RankProgress.rank3lvl80 && !RankProgress.rank2lvl80)
 					{
 						RankProgress.rank1lvl80 = true;
 						score.CurrentScore++;
 						star1win.Hide(false);
 						score1.Hide(false);
 					}
-					bool flag16 = RankProgress.rank3lvl80 || RankProgress.rank2lvl80;
-					if (flag16)
+					if (RankProgress.rank3lvl80 || RankProgress.rank2lvl80)
 					{
 						score.CurrentScore++;
 						star1win.Hide(false);

@@ -72,8 +72,7 @@ public class Reload82 : MonoBehaviour
 	{
 		// This height check runs on every collision, whatever it hits and before the base check,
 		// so any contact below 47 loses at once.
-		bool flag = !(transform.position.y >= 47f);
-		if (flag)
+		if (!(transform.position.y >= 47f))
 		{
 			sprite.DoAnim("lost");
 			Destroys82.pauseable = false;
@@ -89,8 +88,7 @@ public class Reload82 : MonoBehaviour
 			panel.BringIn("lost menu");
 		}
 		// The again flag lets only the first base contact start the countdown.
-		bool flag2 = col.gameObject.tag == "base" && !again;
-		if (flag2)
+		if (col.gameObject.tag == "base" && !again)
 		{
 			again = true;
 			land = true;
@@ -135,8 +133,7 @@ public class Reload82 : MonoBehaviour
 			yield return new WaitForSeconds(1f);
 			// The height is read again after the countdown, so the piece must still be high enough
 			// when time runs out.
-			bool flag3 = !(transform.position.y >= 47f);
-			if (flag3)
+			if (!(transform.position.y >= 47f))
 			{
 				sprite.DoAnim("lost");
 				Destroys82.pauseable = false;
@@ -152,8 +149,7 @@ public class Reload82 : MonoBehaviour
 			}
 			// A height of exactly 47 matches neither this test nor the loss test, so no menu
 			// opens.
-			bool flag4 = transform.position.y > 47.0;
-			if (flag4)
+			if (transform.position.y > 47.0)
 			{
 				Time.timeScale = 1E-05f;
 				if (gamesoundmanager.soundon)
@@ -173,11 +169,9 @@ public class Reload82 : MonoBehaviour
 				// saved on every win.
 				Gameunlock.done82 = true;
 				EasySave.saveBool(Gameunlock.done82, "calnenor/done.82");
-				bool flag5 = Gameunlock.done82;
-				if (flag5)
+				if (Gameunlock.done82)
 				{
-					bool flag6 = !Gameunlock.plus82;
-					if (flag6)
+					if (!Gameunlock.plus82)
 					{
 						Gameunlock.numstag6++;
 						Gameunlock.plus82 = true;
@@ -188,11 +182,9 @@ public class Reload82 : MonoBehaviour
 				// This level has its own star bands by destroynum: 0 to 5 gives 3 stars (+3
 				// score), 6 gives 2 stars (+2), 7 to 9 gives 1 star (+1), and 10 or more gives
 				// none.
-				bool flag8 = Destroythings82.destroynum < 6;
-				if (flag8)
+				if (Destroythings82.destroynum < 6)
 				{
-					bool flag9 = !RankProgress.rank3lvl82;
-					if (flag9)
+					if (!RankProgress.rank3lvl82)
 					{
 						RankProgress.rank3lvl82 = true;
 						RankProgress.rank2lvl82 = false;
@@ -217,11 +209,9 @@ public class Reload82 : MonoBehaviour
 						score3.Hide(false);
 					}
 				}
-				bool flag10 = Destroythings82.destroynum < 7 && Destroythings82.destroynum > 5;
-				if (flag10)
+				if (Destroythings82.destroynum < 7 && Destroythings82.destroynum > 5)
 				{
-					bool flag11 = !RankProgress.rank3lvl82 && !RankProgress.rank1lvl82;
-					if (flag11)
+					if (!RankProgress.rank3lvl82 && !RankProgress.rank1lvl82)
 					{
 						RankProgress.rank2lvl82 = true;
 						score.CurrentScore++;
@@ -229,16 +219,14 @@ public class Reload82 : MonoBehaviour
 						score2.Hide(false);
 						star2win.Hide(false);
 					}
-					bool flag12 = RankProgress.rank3lvl82;
-					if (flag12)
+					if (RankProgress.rank3lvl82)
 					{
 						score.CurrentScore++;
 						score.CurrentScore++;
 						score2.Hide(false);
 						star2win.Hide(false);
 					}
-					bool flag13 = RankProgress.rank1lvl82;
-					if (flag13)
+					if (RankProgress.rank1lvl82)
 					{
 						RankProgress.rank2lvl82 = true;
 						RankProgress.rank1lvl82 = false;
@@ -248,19 +236,16 @@ public class Reload82 : MonoBehaviour
 						star2win.Hide(false);
 					}
 				}
-				bool flag14 = Destroythings82.destroynum < 10 && Destroythings82.destroynum > 6;
-				if (flag14)
+				if (Destroythings82.destroynum < 10 && Destroythings82.destroynum > 6)
 				{
-					bool flag15 = !RankProgress.rank3lvl82 && !RankProgress.rank2lvl82;
-					if (flag15)
+					if (!RankProgress.rank3lvl82 && !RankProgress.rank2lvl82)
 					{
 						RankProgress.rank1lvl82 = true;
 						score.CurrentScore++;
 						star1win.Hide(false);
 						score1.Hide(false);
 					}
-					bool flag16 = RankProgress.rank3lvl82 || RankProgress.rank2lvl82;
-					if (flag16)
+					if (RankProgress.rank3lvl82 || RankProgress.rank2lvl82)
 					{
 						score.CurrentScore++;
 						star1win.Hide(false);

@@ -144,8 +144,7 @@ public class rankmanager1 : MonoBehaviour
 		// Level 1 with no rating flag set: only the zero-star image is shown. When any flag is set
 		// this block is skipped, and whichever rated block runs below hides the zero-star image
 		// instead.
-		bool flag = !RankProgress.rank3lvl1 && !RankProgress.rank2lvl1 && !RankProgress.rank1lvl1;
-		if (flag)
+		if (!RankProgress.rank3lvl1 && !RankProgress.rank2lvl1 && !RankProgress.rank1lvl1)
 		{
 			RankProgress.rank3lvl1 = false;
 			RankProgress.rank2lvl1 = false;
@@ -197,8 +196,7 @@ public class rankmanager1 : MonoBehaviour
 		// Level 2 follows the same steps as level 1: none set shows zero stars, then three, two
 		// and one are checked in that order so the highest set flag wins and the lower ones are
 		// cleared.
-		flag = (!RankProgress.rank3lvl2 && !RankProgress.rank2lvl2 && !RankProgress.rank1lvl2);
-		if (flag)
+		if (!RankProgress.rank3lvl2 && !RankProgress.rank2lvl2 && !RankProgress.rank1lvl2)
 		{
 			RankProgress.rank3lvl2 = false;
 			RankProgress.rank2lvl2 = false;
@@ -241,8 +239,7 @@ public class rankmanager1 : MonoBehaviour
 		}
 		// Level 3 uses the same order: the zero-star case first, then the highest set flag wins
 		// and clears the others.
-		flag = (!RankProgress.rank3lvl3 && !RankProgress.rank2lvl3 && !RankProgress.rank1lvl3);
-		if (flag)
+		if (!RankProgress.rank3lvl3 && !RankProgress.rank2lvl3 && !RankProgress.rank1lvl3)
 		{
 			RankProgress.rank3lvl3 = false;
 			RankProgress.rank2lvl3 = false;
@@ -284,8 +281,7 @@ public class rankmanager1 : MonoBehaviour
 			RankProgress.rank3lvl3 = false;
 		}
 		// Level 4 uses the same order: the zero-star case first, then three, two, one.
-		flag = (!RankProgress.rank3lvl4 && !RankProgress.rank2lvl4 && !RankProgress.rank1lvl4);
-		if (flag)
+		if (!RankProgress.rank3lvl4 && !RankProgress.rank2lvl4 && !RankProgress.rank1lvl4)
 		{
 			RankProgress.rank3lvl4 = false;
 			RankProgress.rank2lvl4 = false;
@@ -327,8 +323,7 @@ public class rankmanager1 : MonoBehaviour
 			RankProgress.rank3lvl4 = false;
 		}
 		// Level 5 uses the same order: the zero-star case first, then three, two, one.
-		flag = (!RankProgress.rank3lvl5 && !RankProgress.rank2lvl5 && !RankProgress.rank1lvl5);
-		if (flag)
+		if (!RankProgress.rank3lvl5 && !RankProgress.rank2lvl5 && !RankProgress.rank1lvl5)
 		{
 			RankProgress.rank3lvl5 = false;
 			RankProgress.rank2lvl5 = false;
@@ -369,8 +364,7 @@ public class rankmanager1 : MonoBehaviour
 			RankProgress.rank3lvl5 = false;
 		}
 		// Level 6 uses the same order: the zero-star case first, then three, two, one.
-		flag = (!RankProgress.rank3lvl6 && !RankProgress.rank2lvl6 && !RankProgress.rank1lvl6);
-		if (flag)
+		if (!RankProgress.rank3lvl6 && !RankProgress.rank2lvl6 && !RankProgress.rank1lvl6)
 		{
 			RankProgress.rank3lvl6 = false;
 			RankProgress.rank2lvl6 = false;
@@ -411,8 +405,7 @@ public class rankmanager1 : MonoBehaviour
 			RankProgress.rank3lvl6 = false;
 		}
 		// Level 7 uses the same order: the zero-star case first, then three, two, one.
-		flag = (!RankProgress.rank3lvl7 && !RankProgress.rank2lvl7 && !RankProgress.rank1lvl7);
-		if (flag)
+		if (!RankProgress.rank3lvl7 && !RankProgress.rank2lvl7 && !RankProgress.rank1lvl7)
 		{
 			RankProgress.rank3lvl7 = false;
 			RankProgress.rank2lvl7 = false;
@@ -453,8 +446,7 @@ public class rankmanager1 : MonoBehaviour
 			RankProgress.rank3lvl7 = false;
 		}
 		// Level 8 uses the same order: the zero-star case first, then three, two, one.
-		flag = (!RankProgress.rank3lvl8 && !RankProgress.rank2lvl8 && !RankProgress.rank1lvl8);
-		if (flag)
+		if (!RankProgress.rank3lvl8 && !RankProgress.rank2lvl8 && !RankProgress.rank1lvl8)
 		{
 			RankProgress.rank3lvl8 = false;
 			RankProgress.rank2lvl8 = false;
@@ -495,8 +487,7 @@ public class rankmanager1 : MonoBehaviour
 			RankProgress.rank3lvl8 = false;
 		}
 		// Level 9 uses the same order: the zero-star case first, then three, two, one.
-		flag = (!RankProgress.rank3lvl9 && !RankProgress.rank2lvl9 && !RankProgress.rank1lvl9);
-		if (flag)
+		if (!RankProgress.rank3lvl9 && !RankProgress.rank2lvl9 && !RankProgress.rank1lvl9)
 		{
 			RankProgress.rank3lvl9 = false;
 			RankProgress.rank2lvl9 = false;
@@ -537,8 +528,7 @@ public class rankmanager1 : MonoBehaviour
 			RankProgress.rank3lvl9 = false;
 		}
 		// Level 10 uses the same order: the zero-star case first, then three, two, one.
-		flag = (!RankProgress.rank3lvl10 && !RankProgress.rank2lvl10 && !RankProgress.rank1lvl10);
-		if (flag)
+		if (!RankProgress.rank3lvl10 && !RankProgress.rank2lvl10 && !RankProgress.rank1lvl10)
 		{
 			RankProgress.rank3lvl10 = false;
 			RankProgress.rank2lvl10 = false;
@@ -579,8 +569,7 @@ public class rankmanager1 : MonoBehaviour
 			RankProgress.rank3lvl10 = false;
 		}
 		// Level 11 uses the same order: the zero-star case first, then three, two, one.
-		flag = (!RankProgress.rank3lvl11 && !RankProgress.rank2lvl11 && !RankProgress.rank1lvl11);
-		if (flag)
+		if (!RankProgress.rank3lvl11 && !RankProgress.rank2lvl11 && !RankProgress.rank1lvl11)
 		{
 			RankProgress.rank3lvl11 = false;
 			RankProgress.rank2lvl11 = false;
@@ -621,8 +610,7 @@ public class rankmanager1 : MonoBehaviour
 			RankProgress.rank3lvl11 = false;
 		}
 		// Level 12 uses the same order: the zero-star case first, then three, two, one.
-		flag = (!RankProgress.rank3lvl12 && !RankProgress.rank2lvl12 && !RankProgress.rank1lvl12);
-		if (flag)
+		if (!RankProgress.rank3lvl12 && !RankProgress.rank2lvl12 && !RankProgress.rank1lvl12)
 		{
 			RankProgress.rank3lvl12 = false;
 			RankProgress.rank2lvl12 = false;
@@ -663,8 +651,7 @@ public class rankmanager1 : MonoBehaviour
 			RankProgress.rank3lvl12 = false;
 		}
 		// Level 13 uses the same order: the zero-star case first, then three, two, one.
-		flag = (!RankProgress.rank3lvl13 && !RankProgress.rank2lvl13 && !RankProgress.rank1lvl13);
-		if (flag)
+		if (!RankProgress.rank3lvl13 && !RankProgress.rank2lvl13 && !RankProgress.rank1lvl13)
 		{
 			RankProgress.rank3lvl13 = false;
 			RankProgress.rank2lvl13 = false;
@@ -705,8 +692,7 @@ public class rankmanager1 : MonoBehaviour
 			RankProgress.rank3lvl13 = false;
 		}
 		// Level 14 uses the same order: the zero-star case first, then three, two, one.
-		flag = (!RankProgress.rank3lvl14 && !RankProgress.rank2lvl14 && !RankProgress.rank1lvl14);
-		if (flag)
+		if (!RankProgress.rank3lvl14 && !RankProgress.rank2lvl14 && !RankProgress.rank1lvl14)
 		{
 			RankProgress.rank3lvl14 = false;
 			RankProgress.rank2lvl14 = false;
@@ -748,8 +734,7 @@ public class rankmanager1 : MonoBehaviour
 		}
 		// Level 15 is the last level. It keeps the same order, so a new level added after it would
 		// need its own four buttons and its own three rank flags in RankProgress.
-		flag = (!RankProgress.rank3lvl15 && !RankProgress.rank2lvl15 && !RankProgress.rank1lvl15);
-		if (flag)
+		if (!RankProgress.rank3lvl15 && !RankProgress.rank2lvl15 && !RankProgress.rank1lvl15)
 		{
 			RankProgress.rank3lvl15 = false;
 			RankProgress.rank2lvl15 = false;
