@@ -37,7 +37,7 @@ public class Controlingamemenu101 : MonoBehaviour
 
     public bool slo4done;
 
-    private int slostage;
+    private int slowstep;
     /// <summary>
     /// This counts power-ups spent in the current attempt. quick allows at most 2, and every exit
     /// from the level resets it.
@@ -1400,42 +1400,42 @@ public class Controlingamemenu101 : MonoBehaviour
         if (slow == true)
         {
 
-            if (slostage < 1)
+            if (slowstep < 1)
             {
-                slostage = 1;
+                slowstep = 1;
                 StartCoroutine("slowss");
             }
 
             if (slo1done == true)
             {
 
-                if (slostage < 2)
+                if (slowstep < 2)
                 {
-                    slostage = 2;
+                    slowstep = 2;
                     StartCoroutine("slows2");
                 }
 
                 if (slo2done == true)
                 {
 
-                    if (slostage < 3)
+                    if (slowstep < 3)
                     {
-                        slostage = 3;
+                        slowstep = 3;
                         StartCoroutine("slows3");
                     }
 
                     if (slo3done == true)
                     {
 
-                        if (slostage < 4)
+                        if (slowstep < 4)
                         {
-                            slostage = 4;
+                            slowstep = 4;
                             StartCoroutine("slows4");
                         }
 
-                        if (slo4done == true && slostage < 5)
+                        if (slo4done == true && slowstep < 5)
                         {
-                            slostage = 5;
+                            slowstep = 5;
                             StartCoroutine("slows5");
                         }
 
@@ -1445,7 +1445,7 @@ public class Controlingamemenu101 : MonoBehaviour
             }
         }
         else
-            slostage = 0;
+            slowstep = 0;
 
         // The time-freeze countdown runs from here until timings clears this flag.
         if (timing == true)

@@ -28,7 +28,7 @@ public class Controlingamemenu104 : MonoBehaviour {
   public bool slo2done=false;
   public bool slo3done=false;
   public bool slo4done=false;
-  private int slostarted=0;
+  private int slowstep=0;
   public static int used=0;
   public UIButton ingamemenubackground;
   public static bool rockon;
@@ -727,25 +727,25 @@ public class Controlingamemenu104 : MonoBehaviour {
    // indicator, from 5 down to 1.
    if(slow==true)
    {
-   if(slostarted<1){slostarted=1; StartCoroutine("slowss");}
+   if(slowstep<1){slowstep=1; StartCoroutine("slowss");}
    if(slo1done==true)
    {
-   if(slostarted<2){slostarted=2; StartCoroutine("slows2");}
+   if(slowstep<2){slowstep=2; StartCoroutine("slows2");}
     if(slo2done==true)
    {
-   if(slostarted<3){slostarted=3; StartCoroutine("slows3");}
+   if(slowstep<3){slowstep=3; StartCoroutine("slows3");}
     if(slo3done==true)
    {
-   if(slostarted<4){slostarted=4; StartCoroutine("slows4");}
+   if(slowstep<4){slowstep=4; StartCoroutine("slows4");}
     if(slo4done==true)
    {
-   if(slostarted<5){slostarted=5; StartCoroutine("slows5");}
+   if(slowstep<5){slowstep=5; StartCoroutine("slows5");}
    }
    }
    }
    }
    }
-   else slostarted=0;
+   else slowstep=0;
   // timings ends the freeze and resets timing, so this check stops once the effect is over.
   if(timing==true)
   {

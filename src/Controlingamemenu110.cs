@@ -43,7 +43,7 @@ public class Controlingamemenu110 : MonoBehaviour
     public bool slo3done;
     public bool slo4done;
     // Highest countdown stage already started for the current slow-motion use.
-    private int slostage;
+    private int slowstep;
 
     /// <summary>
     /// Power-ups used in the current level. quick refuses to open the power-up panel once this
@@ -730,23 +730,23 @@ public class Controlingamemenu110 : MonoBehaviour
 
     /// <summary>
     /// Runs every frame. Each countdown stage is started by name once per slow-motion use, and
-    /// slostage records which stages have already been started.
+    /// slowstep records which stages have already been started.
     /// </summary>
     public virtual void Update () {
         
         if(slow){
-            if(slostage<1){ slostage=1; StartCoroutine("slowss"); }
+            if(slowstep<1){ slowstep=1; StartCoroutine("slowss"); }
  
             // Each stage starts only after the previous stage's done flag is set, which gives the
             // indicator countdown 5, 4, 3, 2, 1.
             if(slo1done){
-                if(slostage<2){ slostage=2; StartCoroutine("slows2"); }
+                if(slowstep<2){ slowstep=2; StartCoroutine("slows2"); }
                 if(slo2done){
-                    if(slostage<3){ slostage=3; StartCoroutine("slows3"); }
+                    if(slowstep<3){ slowstep=3; StartCoroutine("slows3"); }
                     if(slo3done){
-                        if(slostage<4){ slostage=4; StartCoroutine("slows4"); }
+                        if(slowstep<4){ slowstep=4; StartCoroutine("slows4"); }
                         if(slo4done){
-                            if(slostage<5){ slostage=5; StartCoroutine("slows5"); }
+                            if(slowstep<5){ slowstep=5; StartCoroutine("slows5"); }
                         }
                     }
                 }
@@ -878,7 +878,7 @@ public class Controlingamemenu110 : MonoBehaviour
 
                                     // The stage flags are cleared so that a later slow-motion use
                                     // starts again at stage 1.
-                                    slostage=0;
+                                    slowstep=0;
                                     slo1done=false;
                                     slo2done=false;
                                     slo3done=false;
@@ -926,7 +926,7 @@ public class Controlingamemenu110 : MonoBehaviour
                                    edestroybox.Hide(false);
                                    odestroybox.Hide(true);
                                     slow=false;
-                                    slostage=0;
+                                    slowstep=0;
 
                                     slo1done=false;
                                     slo2done=false;

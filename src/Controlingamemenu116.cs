@@ -39,7 +39,7 @@ public class Controlingamemenu116 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
-	private int slowStage;
+	private int slowstep;
 	/// <summary>
 	/// Power-ups spent in this run of the level; quick only opens the power-up panel while this is
 	/// below 2, so at most two are used per run. Reset to 0 on every scene change.
@@ -797,31 +797,31 @@ public class Controlingamemenu116 : MonoBehaviour {
 		if(slow == true) 
 		{
 
-			if(slowStage < 1) { slowStage = 1; StartCoroutine("slowss"); }
+			if(slowstep < 1) { slowstep = 1; StartCoroutine("slowss"); }
 
 			if(slo1done == true) 
 			{
 				
-				if(slowStage < 2) { slowStage = 2; StartCoroutine("slows2"); }
+				if(slowstep < 2) { slowstep = 2; StartCoroutine("slows2"); }
 			
 				if(slo2done == true) 
 				{
 						
-					if(slowStage < 3) { slowStage = 3; StartCoroutine("slows3"); }
+					if(slowstep < 3) { slowstep = 3; StartCoroutine("slows3"); }
 					if(slo3done == true) 
 					{
 						
-						if(slowStage < 4) { slowStage = 4; StartCoroutine("slows4"); }
+						if(slowstep < 4) { slowstep = 4; StartCoroutine("slows4"); }
 						if(slo4done == true) 
 						{
-							if(slowStage < 5) { slowStage = 5; StartCoroutine("slows5"); }
+							if(slowstep < 5) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 			}
 		}
 
-		if(slow == false) slowStage = 0;
+		if(slow == false) slowstep = 0;
 
 		// Runs every frame until a timings coroutine clears timing, starting more copies while the
 		// freeze lasts.

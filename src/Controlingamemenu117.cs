@@ -41,7 +41,7 @@ public class Controlingamemenu117 : MonoBehaviour
     public bool slo3done = false;
     public bool slo4done = false;
     // Last countdown step started by Update in the current slow motion. 0 means none yet.
-    private int slostep = 0;
+    private int slowstep = 0;
     /// <summary>
     /// Counts power-ups spent in this run of the level. quick only opens the power-up panel while
     /// it is below 2. The level-exit methods reset it to 0.
@@ -623,7 +623,7 @@ public class Controlingamemenu117 : MonoBehaviour
 
             used += 1;
         }
-        slostep = 0;
+        slowstep = 0;
         // Saved after the decrement, so a spent charge persists even if the level is left.
         EasySave.saveInt(numbers.slownum, "calnenor/other/slowmo.tion");
     }
@@ -714,37 +714,37 @@ public class Controlingamemenu117 : MonoBehaviour
             // Chain of steps: slowss shows indicator 5, slows2 shows 4, slows3 shows 3, slows4
             // shows 2, and slows5 shows 1 then ends slow motion. Each waits one second, so the
             // whole countdown lasts about five seconds.
-            if (slostep == 0)
+            if (slowstep == 0)
             {
-                slostep = 1;
+                slowstep = 1;
                 StartCoroutine("slowss");
             }
             if (slo1done)
             {
-                if (slostep == 1)
+                if (slowstep == 1)
                 {
-                    slostep = 2;
+                    slowstep = 2;
                     StartCoroutine("slows2");
                 }
                 if (slo2done)
                 {
 
 
-                    if (slostep == 2)
+                    if (slowstep == 2)
                     {
-                        slostep = 3;
+                        slowstep = 3;
                         StartCoroutine("slows3");
                     }
                     if (slo3done)
                     {
-                        if (slostep == 3)
+                        if (slowstep == 3)
                         {
-                            slostep = 4;
+                            slowstep = 4;
                             StartCoroutine("slows4");
                         }
-                        if (slo4done && slostep == 4)
+                        if (slo4done && slowstep == 4)
                         {
-                            slostep = 5;
+                            slowstep = 5;
                             StartCoroutine("slows5");
                         }
                     }

@@ -26,7 +26,7 @@ public class Controlingamemenu118 : MonoBehaviour
 	public bool slo2done = false;
 	public bool slo3done = false;
 	public bool slo4done = false;
-	private int slowStarted = 0;
+	private int slowstep = 0;
 	public static int used = 0;
 	public UIButton ingamemenubackground;
 	public static bool rockon = false;
@@ -647,23 +647,23 @@ public class Controlingamemenu118 : MonoBehaviour
 	{
 		if(slow == true)
 		{
-				if(slowStarted < 1) { slowStarted = 1; StartCoroutine("slowss"); }
+				if(slowstep < 1) { slowstep = 1; StartCoroutine("slowss"); }
 				if(slo1done == true)
 				{
-						if(slowStarted < 2) { slowStarted = 2; StartCoroutine("slows2"); }
+						if(slowstep < 2) { slowstep = 2; StartCoroutine("slows2"); }
 					if(slo2done == true)
 					{
-						if(slowStarted < 3) { slowStarted = 3; StartCoroutine("slows3"); }
+						if(slowstep < 3) { slowstep = 3; StartCoroutine("slows3"); }
 						if(slo3done == true)
 						{
-							if(slowStarted < 4) { slowStarted = 4; StartCoroutine("slows4"); }
+							if(slowstep < 4) { slowstep = 4; StartCoroutine("slows4"); }
 							if(slo4done == true)
-							if(slowStarted < 5) { slowStarted = 5; StartCoroutine("slows5"); }
+							if(slowstep < 5) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
 		}
-		else slowStarted = 0;
+		else slowstep = 0;
 		// timings is started every frame while timing is true. Whichever instance finishes first
 		// clears the flag and restores the time scale of 5.
 		if(timing == true)

@@ -47,7 +47,7 @@ public bool slo3done = false;
 
 public bool slo4done = false;
 
-private int slostep = 0;
+private int slowstep = 0;
 
 public static int used = 0;
 
@@ -639,26 +639,26 @@ public void Update()
 	{
 	if(slow)
 		{
-		// slostep records how many steps have been started, so each step runs only once per
+		// slowstep records how many steps have been started, so each step runs only once per
 		// slow motion. Each step only sets its done flag after one second, which chains the
 		// five-step countdown (5, 4, 3, 2, 1 indicators) about one second apart.
-		if(slostep==0){slostep = 1;StartCoroutine("slowss");}
+		if(slowstep==0){slowstep = 1;StartCoroutine("slowss");}
 		
 		if(slo1done)
 			{
-			if(slostep==1){slostep = 2;StartCoroutine("slows2");}
+			if(slowstep==1){slowstep = 2;StartCoroutine("slows2");}
 			
 			if(slo2done)
 				{
-				if(slostep==2){slostep = 3;StartCoroutine("slows3");}
+				if(slowstep==2){slowstep = 3;StartCoroutine("slows3");}
 				
 				if(slo3done)
 					{
-					if(slostep==3){slostep = 4;StartCoroutine("slows4");}
+					if(slowstep==3){slowstep = 4;StartCoroutine("slows4");}
 					
 					if(slo4done)
 						{
-						if(slostep==4){slostep = 5;StartCoroutine("slows5");}
+						if(slowstep==4){slowstep = 5;StartCoroutine("slows5");}
 						}
 					}
 					
@@ -769,7 +769,7 @@ public IEnumerator slows5()
 		odestroybox.Hide(false);
 		edestroybox.Hide(true);
 		slow = false;
-		slostep = 0;
+		slowstep = 0;
 		slo1done = false;
 		slo2done = false;
 		slo3done = false;
@@ -799,7 +799,7 @@ public IEnumerator slows5()
 	// always cleared.
 	if(Reload120.land==true)
 		{yield return new WaitForSeconds(1);
-		slostep = 0;
+		slowstep = 0;
 		SlowIndicator5.Hide(true);
 		SlowIndicator4.Hide(true);
 		SlowIndicator3.Hide(true);

@@ -648,37 +648,37 @@ public class Controlingamemenu14 : MonoBehaviour
 	{
 		if (slow)
 		{
-			if (slowstage < 1)
+			if (slowstep < 1)
 			{
-				slowstage = 1;
+				slowstep = 1;
 				StartCoroutine("slowss");
 			}
 			if (slo1done)
 			{
-				if (slowstage < 2)
+				if (slowstep < 2)
 				{
-					slowstage = 2;
+					slowstep = 2;
 					StartCoroutine("slows2");
 				}
 				if (slo2done)
 				{
-					if (slowstage < 3)
+					if (slowstep < 3)
 					{
-						slowstage = 3;
+						slowstep = 3;
 						StartCoroutine("slows3");
 					}
 					if (slo3done)
 					{
-						if (slowstage < 4)
+						if (slowstep < 4)
 						{
-							slowstage = 4;
+							slowstep = 4;
 							StartCoroutine("slows4");
 						}
 						if (slo4done)
 						{
-							if (slowstage < 5)
+							if (slowstep < 5)
 							{
-								slowstage = 5;
+								slowstep = 5;
 								StartCoroutine("slows5");
 							}
 						}
@@ -688,7 +688,7 @@ public class Controlingamemenu14 : MonoBehaviour
 		}
 		else
 		{
-			slowstage = 0;
+			slowstep = 0;
 		}
 		// Starts timings every frame while timing is set; timings clears timing when it ends.
 		if (timing)
@@ -1073,7 +1073,7 @@ public class Controlingamemenu14 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
-	private int slowstage;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;

@@ -26,7 +26,7 @@ public bool slo1done;
 public bool slo2done;
 public bool slo3done;
 public bool slo4done;
-private int slostage;
+private int slowstep;
 /// <summary>
 /// Count of power-ups taken this attempt; quick() only opens the power-up panel while it is below
 /// 2, and every scene exit resets it to 0.
@@ -703,21 +703,21 @@ EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 /// </summary>
 public void Update (){
 if(slow==true){
-if(slostage<1){slostage=1; StartCoroutine("slowss");}
+if(slowstep<1){slowstep=1; StartCoroutine("slowss");}
 if(slo1done){
-if(slostage<2){slostage=2; StartCoroutine("slows2");}
+if(slowstep<2){slowstep=2; StartCoroutine("slows2");}
 if(slo2done){
-if(slostage<3){slostage=3; StartCoroutine("slows3");}
+if(slowstep<3){slowstep=3; StartCoroutine("slows3");}
 if(slo3done){
-if(slostage<4){slostage=4; StartCoroutine("slows4");}
+if(slowstep<4){slowstep=4; StartCoroutine("slows4");}
 if(slo4done){
-if(slostage<5){slostage=5; StartCoroutine("slows5");}}
+if(slowstep<5){slowstep=5; StartCoroutine("slows5");}}
 }
 }
 }
 }
 else{
-slostage=0;
+slowstep=0;
 }
 
 // Restarted every frame while timing is set; the first copy to finish clears timing.

@@ -42,7 +42,7 @@ public class Controlingamemenu27 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
-	private int slostage;
+	private int slowstep;
 	/// <summary>
 	/// Power-ups spent this level. quick only opens the power-up panel while this is below 2. Every
 	/// scene-changing handler sets it back to 0.
@@ -616,15 +616,15 @@ public class Controlingamemenu27 : MonoBehaviour {
 	public virtual void Update (){
 		
 		if(slow == true){
-			if(slostage == 0){ slostage = 1; StartCoroutine("slowss"); }
+			if(slowstep == 0){ slowstep = 1; StartCoroutine("slowss"); }
 			if(slo1done == true){
-				if(slostage == 1){ slostage = 2; StartCoroutine("slows2"); }
+				if(slowstep == 1){ slowstep = 2; StartCoroutine("slows2"); }
 				if(slo2done == true){
-					if(slostage == 2){ slostage = 3; StartCoroutine("slows3"); }
+					if(slowstep == 2){ slowstep = 3; StartCoroutine("slows3"); }
 					if(slo3done == true){
-						if(slostage == 3){ slostage = 4; StartCoroutine("slows4"); }
+						if(slowstep == 3){ slowstep = 4; StartCoroutine("slows4"); }
 						if(slo4done == true){
-							if(slostage == 4){ slostage = 5; StartCoroutine("slows5"); }
+							if(slowstep == 4){ slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
@@ -734,7 +734,7 @@ public class Controlingamemenu27 : MonoBehaviour {
 			odestroybox.Hide (false);
 			edestroybox.Hide (true);
 			slow = false;
-			slostage = 0;
+			slowstep = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;
@@ -752,7 +752,7 @@ public class Controlingamemenu27 : MonoBehaviour {
 				SlowIndicator2.Hide(true);
 				SlowIndicator1.Hide(true);
 				slow = false;
-				slostage = 0;
+				slowstep = 0;
 				slo1done = false;
 				slo2done = false;
 				slo3done = false;
@@ -773,7 +773,7 @@ public class Controlingamemenu27 : MonoBehaviour {
 			edestroybox.Hide (false);
 			odestroybox.Hide (true);
 			slow = false;
-			slostage = 0;
+			slowstep = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;

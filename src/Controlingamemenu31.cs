@@ -602,27 +602,27 @@ used+=1;;
 }
 EasySave.saveInt(numbers.cheatnum,"calnenor/other/cheat.er");
 }
-private int slostage= 0;
+private int slowstep= 0;
 
 public virtual void Update (){if(slow)
 {
-if(slostage<1){slostage=1;StartCoroutine("slowss");}
+if(slowstep<1){slowstep=1;StartCoroutine("slowss");}
 if(slo1done)
 {
-if(slostage<2){slostage=2;StartCoroutine("slows2");}
+if(slowstep<2){slowstep=2;StartCoroutine("slows2");}
 if(slo2done)
 {
-if(slostage<3){slostage=3;StartCoroutine("slows3");}
+if(slowstep<3){slowstep=3;StartCoroutine("slows3");}
 if(slo3done)
 {
-if(slostage<4){slostage=4;StartCoroutine("slows4");}
-if(slo4done&&slostage<5)
-{slostage=5;StartCoroutine("slows5");}
+if(slowstep<4){slowstep=4;StartCoroutine("slows4");}
+if(slo4done&&slowstep<5)
+{slowstep=5;StartCoroutine("slows5");}
 }
 }
 }
 }
-else slostage=0;
+else slowstep=0;
 if(timing)
 StartCoroutine("timings");;
 }

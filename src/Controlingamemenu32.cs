@@ -31,7 +31,7 @@ public class Controlingamemenu32 : MonoBehaviour
     public static bool rockon;
     public static bool displaythegoal;
     public UIPanelManager panel;
-    private int slostage;
+    private int slowstep;
 
     /// <summary>
     /// Opens the power-up panel only while fewer than two power-ups have been used this level. The
@@ -694,39 +694,39 @@ public class Controlingamemenu32 : MonoBehaviour
         {
             // Coroutines are started by name, so renaming slowss, slows2 to slows5 or timings
             // without changing these strings stops the chain.
-            if (slostage == 0)
+            if (slowstep == 0)
             {
-                slostage = 1;
+                slowstep = 1;
                 StartCoroutine("slowss");
             }
 
             if (slo1done)
             {
-                if (slostage == 1)
+                if (slowstep == 1)
                 {
-                    slostage = 2;
+                    slowstep = 2;
                     StartCoroutine("slows2");
                 }
 
                 if (slo2done)
                 {
-                    if (slostage == 2)
+                    if (slowstep == 2)
                     {
-                        slostage = 3;
+                        slowstep = 3;
                         StartCoroutine("slows3");
                     }
 
                     if (slo3done)
                     {
-                        if (slostage == 3)
+                        if (slowstep == 3)
                         {
-                            slostage = 4;
+                            slowstep = 4;
                             StartCoroutine("slows4");
                         }
 
-                        if (slo4done && slostage == 4)
+                        if (slo4done && slowstep == 4)
                         {
-                            slostage = 5;
+                            slowstep = 5;
                             StartCoroutine("slows5");
                         }
                     }
@@ -734,7 +734,7 @@ public class Controlingamemenu32 : MonoBehaviour
             }
         }
         else
-            slostage = 0;
+            slowstep = 0;
 
         // The freeze ends through timings, which restores the normal time scale and clears timing.
         if (timing)

@@ -59,7 +59,7 @@ public class Controlingamemenu34 : MonoBehaviour
 
     public UIPanelManager panel;
 
-    private int slowStarted;
+    private int slowstep;
 
     private bool timingStarted;
 
@@ -674,19 +674,19 @@ public class Controlingamemenu34 : MonoBehaviour
             // which lets the next nested step start on a later frame. The countdown therefore
             // moves through the step images about one second apart until slows5 clears slow and
             // all four flags.
-            if (this.slowStarted == 0) { this.slowStarted = 1; StartCoroutine("slowss"); }
+            if (this.slowstep == 0) { this.slowstep = 1; StartCoroutine("slowss"); }
             if (this.slo1done)
             {
-                if (this.slowStarted == 1) { this.slowStarted = 2; StartCoroutine("slows2"); }
+                if (this.slowstep == 1) { this.slowstep = 2; StartCoroutine("slows2"); }
                 if (this.slo2done)
                 {
-                    if (this.slowStarted == 2) { this.slowStarted = 3; StartCoroutine("slows3"); }
+                    if (this.slowstep == 2) { this.slowstep = 3; StartCoroutine("slows3"); }
                     if (this.slo3done)
                     {
-                        if (this.slowStarted == 3) { this.slowStarted = 4; StartCoroutine("slows4"); }
+                        if (this.slowstep == 3) { this.slowstep = 4; StartCoroutine("slows4"); }
                         if (this.slo4done)
                         {
-                            if (this.slowStarted == 4) { this.slowStarted = 5; StartCoroutine("slows5"); }
+                            if (this.slowstep == 4) { this.slowstep = 5; StartCoroutine("slows5"); }
                         }
                     }
                 }
@@ -694,7 +694,7 @@ public class Controlingamemenu34 : MonoBehaviour
         }
         else
         {
-            this.slowStarted = 0;
+            this.slowstep = 0;
         }
         if (Controlingamemenu34.timing)
         {

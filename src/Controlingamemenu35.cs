@@ -31,7 +31,7 @@ public class Controlingamemenu35 : MonoBehaviour
     public bool slo2done;
     public bool slo3done;
     public bool slo4done;
-    private int slowStarted;
+    private int slowstep;
     public static int used;
     public UIButton ingamemenubackground;
     public static bool rockon;
@@ -560,7 +560,7 @@ public class Controlingamemenu35 : MonoBehaviour
         StopCoroutine("timings");
         timing = false;
         Destroythings35.destroyenough = 0;
-        slowStarted = 0;
+        slowstep = 0;
         if (gamesoundmanager.soundon)
         {
             panel.Dismiss(UIPanelManager.MENU_DIRECTION.Forwards);
@@ -692,9 +692,9 @@ public class Controlingamemenu35 : MonoBehaviour
 
     private void StartSlowStage(int stage, string name)
     {
-        if (slowStarted < stage)
+        if (slowstep < stage)
         {
-            slowStarted = stage;
+            slowstep = stage;
             StartCoroutine(name);
         }
     }

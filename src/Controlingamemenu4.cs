@@ -27,7 +27,7 @@ public class Controlingamemenu4 : MonoBehaviour
 	public bool slo2done = false;
 	public bool slo3done = false;
 	public bool slo4done = false;
-	private int slowStage = 0;
+	private int slowstep = 0;
 	public static int used = 0;
 	public UIButton ingamemenubackground;
 	public static bool rockon = false;
@@ -549,23 +549,23 @@ public class Controlingamemenu4 : MonoBehaviour
 	{
 		if (slow)
 		{
-			if (slowStage < 1) { slowStage = 1; StartCoroutine("slowss"); }
+			if (slowstep < 1) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done)
 			{
-				if (slowStage < 2) { slowStage = 2; StartCoroutine("slows2"); }
+				if (slowstep < 2) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done)
 				{
-					if (slowStage < 3) { slowStage = 3; StartCoroutine("slows3"); }
+					if (slowstep < 3) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done)
 					{
-						if (slowStage < 4) { slowStage = 4; StartCoroutine("slows4"); }
-						if (slo4done && slowStage < 5) { slowStage = 5; StartCoroutine("slows5"); }
+						if (slowstep < 4) { slowstep = 4; StartCoroutine("slows4"); }
+						if (slo4done && slowstep < 5) { slowstep = 5; StartCoroutine("slows5"); }
 					}
 				}
 			}
 		}
 		else
-			slowStage = 0;
+			slowstep = 0;
 		if (timing)
 			StartCoroutine("timings");
 	}

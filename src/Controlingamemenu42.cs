@@ -29,7 +29,7 @@ public bool slo1done;//switch
 public bool slo2done;//switch
 public bool slo3done;//switch
 public bool slo4done;//switch
-private int slostage;//highest slow motion stage started
+private int slowstep;//highest slow motion stage started
 public UIButton ingamemenubackground;
 public static bool rockon;//switch
 public static bool displaythegoal;//switch
@@ -616,25 +616,25 @@ public virtual void Update()
 {
 if (slow)//if you hit slow motion
 {
-if (slostage < 1) { slostage = 1; StartCoroutine(slowss()); }//this coroutine changes the slow motion animation so that it shows how much time you have to use it, slow will become false once its timed out, and it will also return time to 5
+if (slowstep < 1) { slowstep = 1; StartCoroutine(slowss()); }//this coroutine changes the slow motion animation so that it shows how much time you have to use it, slow will become false once its timed out, and it will also return time to 5
 if (slo1done)//if the slow motion coroutine is done
 {
-if (slostage < 2) { slostage = 2; StartCoroutine(slows2()); }//redundant, but it does the same thing for each remaining second
+if (slowstep < 2) { slowstep = 2; StartCoroutine(slows2()); }//redundant, but it does the same thing for each remaining second
 if (slo2done)//if the second coroutine is done
 {
-if (slostage < 3) { slostage = 3; StartCoroutine(slows3()); }//etc
+if (slowstep < 3) { slowstep = 3; StartCoroutine(slows3()); }//etc
 if (slo3done)
 {
-if (slostage < 4) { slostage = 4; StartCoroutine(slows4()); }
+if (slowstep < 4) { slowstep = 4; StartCoroutine(slows4()); }
 if (slo4done)
 {
-if (slostage < 5) { slostage = 5; StartCoroutine(slows5()); }//until all coroutines are done
+if (slowstep < 5) { slowstep = 5; StartCoroutine(slows5()); }//until all coroutines are done
 }
 }
 }
 }
 }
-else slostage = 0;
+else slowstep = 0;
 // Starts timings() every frame while timing is true. The first instance to finish clears the flag.
 if (timing)//if you hit time machine
 {

@@ -29,7 +29,7 @@ public class Controlingamemenu45 : MonoBehaviour {
 	public bool slo2done = false;
 	public bool slo3done = false;
 	public bool slo4done = false;
-	private int slostage = 0;
+	private int slowstep = 0;
 	/// <summary>
 	/// Capped by the `used &lt; 2` check in quick(). For example, after slow motion and a freeze,
 	/// `used` is 2 and quick() does nothing.
@@ -619,27 +619,27 @@ public class Controlingamemenu45 : MonoBehaviour {
 	/// </summary>
 	public void Update () {
 		if (slow == true) {
-			if (slostage == 0) {
-				slostage = 1;
+			if (slowstep == 0) {
+				slowstep = 1;
 				StartCoroutine ("slowss");
 			}
 			if (slo1done == true) {
-				if (slostage == 1) {
-					slostage = 2;
+				if (slowstep == 1) {
+					slowstep = 2;
 					StartCoroutine ("slows2");
 				}
 				if (slo2done == true) {
-					if (slostage == 2) {
-						slostage = 3;
+					if (slowstep == 2) {
+						slowstep = 3;
 						StartCoroutine ("slows3");
 					}
 					if (slo3done == true) {
-						if (slostage == 3) {
-							slostage = 4;
+						if (slowstep == 3) {
+							slowstep = 4;
 							StartCoroutine ("slows4");
 						}
-						if (slo4done == true && slostage == 4) {
-							slostage = 5;
+						if (slo4done == true && slowstep == 4) {
+							slowstep = 5;
 							StartCoroutine ("slows5");
 						}
 					}
@@ -753,7 +753,7 @@ public class Controlingamemenu45 : MonoBehaviour {
 			slo2done = false;
 			slo3done = false;
 			slo4done = false;
-			slostage = 0;
+			slowstep = 0;
 			Destroys45.pauseable = true;
 			Time.timeScale = 5;
 			if (Reload45.land == true) {
@@ -788,7 +788,7 @@ public class Controlingamemenu45 : MonoBehaviour {
 			slo2done = false;
 			slo3done = false;
 			slo4done = false;
-			slostage = 0;
+			slowstep = 0;
 			Destroys45.pauseable = true;
 			Time.timeScale = 5;
 		}

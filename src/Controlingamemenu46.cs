@@ -29,7 +29,7 @@ public class Controlingamemenu46 : MonoBehaviour {
 	public static bool rockon;
 	public static bool displaythegoal;
 	public UIPanelManager panel;
-	private int slowstage;
+	private int slowstep;
 	private bool timingstarted;
 	
 	
@@ -817,34 +817,34 @@ public class Controlingamemenu46 : MonoBehaviour {
 	public void Update () {
 		
 		if (slow) {
-			if (slowstage == 0) {
-				slowstage = 1;
+			if (slowstep == 0) {
+				slowstep = 1;
 				StartCoroutine ("slowss");
 			}
 			
 			
 			if (slo1done) {
-				if (slowstage == 1) {
-					slowstage = 2;
+				if (slowstep == 1) {
+					slowstep = 2;
 					StartCoroutine ("slows2");
 				}
 				
 				if (slo2done) {
 					
-					if (slowstage == 2) {
-						slowstage = 3;
+					if (slowstep == 2) {
+						slowstep = 3;
 						StartCoroutine ("slows3");
 					}
 					
 					if (slo3done) {
-						if (slowstage == 3) {
-							slowstage = 4;
+						if (slowstep == 3) {
+							slowstep = 4;
 							StartCoroutine ("slows4");
 						}
 					
 
-						if (slo4done && slowstage == 4) {
-							slowstage = 5;
+						if (slo4done && slowstep == 4) {
+							slowstep = 5;
 							StartCoroutine ("slows5");
 						}
 						
@@ -978,7 +978,7 @@ public class Controlingamemenu46 : MonoBehaviour {
 			odestroybox.Hide (false);
 			edestroybox.Hide (true);
 			slow = false;
-			slowstage = 0;
+			slowstep = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;
@@ -995,7 +995,7 @@ public class Controlingamemenu46 : MonoBehaviour {
 				SlowIcon2.Hide (true);
 				SlowIcon1.Hide (true);
 				slow = false;
-				slowstage = 0;
+				slowstep = 0;
 				slo1done = false;
 				slo2done = false;
 				slo3done = false;
@@ -1019,7 +1019,7 @@ public class Controlingamemenu46 : MonoBehaviour {
 			edestroybox.Hide (false);
 			odestroybox.Hide (true);
 			slow = false;
-			slowstage = 0;
+			slowstep = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;

@@ -29,7 +29,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	public bool slo2done=false;
 	public bool slo3done=false;
 	public bool slo4done=false;
-	private int slowstage=0;
+	private int slowstep=0;
 	public static int used=0;
 	public UIButton ingamemenubackground;
 	public static bool rockon=false;
@@ -585,7 +585,7 @@ public class Controlingamemenu48 : MonoBehaviour {
 	}
 	// The count is saved after the decrement and outside both branches, so it is stored whether
 	// sound is on or off.
-	slowstage=0;
+	slowstep=0;
 	EasySave.saveInt(numbers.slownum, "calnenor/other/slowmo.tion");
 	}
 	
@@ -661,16 +661,16 @@ public class Controlingamemenu48 : MonoBehaviour {
 	{
 	if(slow)
 	{
-	// Although this sits in Update, slowstage makes each stage start only once per slow motion.
-	if(slowstage==0){slowstage=1; StartCoroutine("slowss");}
+	// Although this sits in Update, slowstep makes each stage start only once per slow motion.
+	if(slowstep==0){slowstep=1; StartCoroutine("slowss");}
 	if(slo1done){
-	if(slowstage==1){slowstage=2; StartCoroutine("slows2");}
+	if(slowstep==1){slowstep=2; StartCoroutine("slows2");}
 		if(slo2done){
-		if(slowstage==2){slowstage=3; StartCoroutine("slows3");}
+		if(slowstep==2){slowstep=3; StartCoroutine("slows3");}
 		if(slo3done){
-		if(slowstage==3){slowstage=4; StartCoroutine("slows4");}
-		if(slo4done && slowstage==4)
-		{slowstage=5; StartCoroutine("slows5");}
+		if(slowstep==3){slowstep=4; StartCoroutine("slows4");}
+		if(slo4done && slowstep==4)
+		{slowstep=5; StartCoroutine("slows5");}
 		}
 		}
 	}

@@ -26,7 +26,7 @@ public class Controlingamemenu51 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
-	private int slowstage;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground; 
 	public static bool rockon;
@@ -706,23 +706,23 @@ public class Controlingamemenu51 : MonoBehaviour
 		{
 			// The stages show the indicators from 5 down to 1, one step per scaled second. slows5
 			// clears slow and all done flags, and that ends the chain.
-			if (slowstage < 1) { StartCoroutine("slowss"); slowstage = 1; }
+			if (slowstep < 1) { StartCoroutine("slowss"); slowstep = 1; }
 			if (slo1done)
 			{
-				if (slowstage < 2) { StartCoroutine("slows2"); slowstage = 2; }
+				if (slowstep < 2) { StartCoroutine("slows2"); slowstep = 2; }
 				if (slo2done)
 				{
-					if (slowstage < 3) { StartCoroutine("slows3"); slowstage = 3; }
+					if (slowstep < 3) { StartCoroutine("slows3"); slowstep = 3; }
 				
 					if (slo3done)
 					{
-						if (slowstage < 4) { StartCoroutine("slows4"); slowstage = 4; }
-						if (slo4done && slowstage < 5) { StartCoroutine("slows5"); slowstage = 5; }
+						if (slowstep < 4) { StartCoroutine("slows4"); slowstep = 4; }
+						if (slo4done && slowstep < 5) { StartCoroutine("slows5"); slowstep = 5; }
 					}
 				}
 			}
 		}
-		else slowstage = 0;
+		else slowstep = 0;
 		if (timing)
 		{
 			StartCoroutine("timings");

@@ -59,7 +59,7 @@ public class Controlingamemenu53 : MonoBehaviour
 
 	public UIPanelManager panel;
 
-	private int slostarted;
+	private int slowstep;
 
 	public Controlingamemenu53()
 	{
@@ -688,37 +688,37 @@ public class Controlingamemenu53 : MonoBehaviour
 		// seconds.
 		if (slow)
 		{
-			if (slostarted < 1)
+			if (slowstep < 1)
 			{
-				slostarted = 1;
+				slowstep = 1;
 				StartCoroutine("slowss");
 			}
 			if (slo1done)
 			{
-				if (slostarted < 2)
+				if (slowstep < 2)
 				{
-					slostarted = 2;
+					slowstep = 2;
 					StartCoroutine("slows2");
 				}
 				if (slo2done)
 				{
-					if (slostarted < 3)
+					if (slowstep < 3)
 					{
-						slostarted = 3;
+						slowstep = 3;
 						StartCoroutine("slows3");
 					}
 					if (slo3done)
 					{
-						if (slostarted < 4)
+						if (slowstep < 4)
 						{
-							slostarted = 4;
+							slowstep = 4;
 							StartCoroutine("slows4");
 						}
 						if (slo4done)
 						{
-							if (slostarted < 5)
+							if (slowstep < 5)
 							{
-								slostarted = 5;
+								slowstep = 5;
 								StartCoroutine("slows5");
 							}
 						}
@@ -728,7 +728,7 @@ public class Controlingamemenu53 : MonoBehaviour
 		}
 		else
 		{
-			slostarted = 0;
+			slowstep = 0;
 		}
 		// timings restores speed 5 and clears timing, which stops this from starting again on
 		// later frames.

@@ -52,7 +52,7 @@ public class Controlingamemenu54 : MonoBehaviour
 	
 	public bool slo4done;
 	
-	private int slostarted;
+	private int slowstep;
 	
 	public static int used;
 	
@@ -633,14 +633,14 @@ public class Controlingamemenu54 : MonoBehaviour
 		// stage starts, lets the next coroutine begin, so the countdown shows steps 5, 4, 3, 2 and
 		// 1 in turn.
 		if (slow) {
-			if (slostarted < 1) { slostarted = 1; StartCoroutine ("slowss"); }
+			if (slowstep < 1) { slowstep = 1; StartCoroutine ("slowss"); }
 			if (slo1done) {
-				if (slostarted < 2) { slostarted = 2; StartCoroutine ("slows2"); }
+				if (slowstep < 2) { slowstep = 2; StartCoroutine ("slows2"); }
 				if (slo2done) {
-					if (slostarted < 3) { slostarted = 3; StartCoroutine ("slows3"); }
+					if (slowstep < 3) { slowstep = 3; StartCoroutine ("slows3"); }
 					if (slo3done) {
-						if (slostarted < 4) { slostarted = 4; StartCoroutine ("slows4"); }
-						if (slo4done && slostarted < 5) { slostarted = 5; StartCoroutine ("slows5"); }
+						if (slowstep < 4) { slowstep = 4; StartCoroutine ("slows4"); }
+						if (slo4done && slowstep < 5) { slowstep = 5; StartCoroutine ("slows5"); }
 					}
 				}
 			}
@@ -747,7 +747,7 @@ public class Controlingamemenu54 : MonoBehaviour
 			odestroybox.Hide (false);
 			edestroybox.Hide (true);
 			slow = false;
-			slostarted = 0;
+			slowstep = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;
@@ -764,7 +764,7 @@ public class Controlingamemenu54 : MonoBehaviour
 				SlowStep2.Hide (true);
 				SlowStep1.Hide (true);
 				slow = false;
-				slostarted = 0;
+				slowstep = 0;
 				slo1done = false;
 				slo2done = false;
 				slo3done = false;
@@ -785,7 +785,7 @@ public class Controlingamemenu54 : MonoBehaviour
 			edestroybox.Hide (false);
 			odestroybox.Hide (true);
 			slow = false;
-			slostarted = 0;
+			slowstep = 0;
 			slo1done = false;
 			slo2done = false;
 			slo3done = false;

@@ -70,7 +70,7 @@ public class Controlingamemenu55 : MonoBehaviour
 
     public bool slo4done;
 
-    private int slowstage;
+    private int slowstep;
 
     /// <summary>
     /// Number of power-ups used in this attempt. quick opens the power-up panel only while this is
@@ -758,9 +758,9 @@ public class Controlingamemenu55 : MonoBehaviour
 
     private void StartSlowStage(int stage, string name)
     {
-        if (slowstage < stage)
+        if (slowstep < stage)
         {
-            slowstage = stage;
+            slowstep = stage;
             StartCoroutine(name);
         }
     }
@@ -886,7 +886,7 @@ public class Controlingamemenu55 : MonoBehaviour
             slo2done = false;
             slo3done = false;
             slo4done = false;
-            slowstage = 0;
+            slowstep = 0;
             Destroys55.pauseable = true;
             // timeScale must go back to 5 here. Otherwise play would stay at the slow motion speed
             // of 1 after the countdown.
@@ -928,7 +928,7 @@ public class Controlingamemenu55 : MonoBehaviour
             slo2done = false;
             slo3done = false;
             slo4done = false;
-            slowstage = 0;
+            slowstep = 0;
             Destroys55.pauseable = true;
             Time.timeScale = 5;
         }

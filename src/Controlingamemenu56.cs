@@ -27,7 +27,7 @@ public bool slo1done = false;
 public bool slo2done = false;
 public bool slo3done = false;
 public bool slo4done = false;
-private int slostarted = 0;
+private int slowstep = 0;
 public static int used = 0;
 
 public UIButton ingamemenubackground;
@@ -697,22 +697,22 @@ public virtual void Update()
 
     if(slow)
         {
-        // slostarted records the last step started, so no step is started twice in one use.
-        if(slostarted < 1){ slostarted = 1; StartCoroutine("slowss"); }
+        // slowstep records the last step started, so no step is started twice in one use.
+        if(slowstep < 1){ slowstep = 1; StartCoroutine("slowss"); }
         if(slo1done == true){
-        if(slostarted < 2){ slostarted = 2; StartCoroutine("slows2"); }
+        if(slowstep < 2){ slowstep = 2; StartCoroutine("slows2"); }
         if(slo2done == true){
-        if(slostarted < 3){ slostarted = 3; StartCoroutine("slows3"); }
+        if(slowstep < 3){ slowstep = 3; StartCoroutine("slows3"); }
         if(slo3done == true){
-        if(slostarted < 4){ slostarted = 4; StartCoroutine("slows4"); }
-        if(slo4done == true && slostarted < 5)
-        { slostarted = 5; StartCoroutine("slows5"); }
+        if(slowstep < 4){ slowstep = 4; StartCoroutine("slows4"); }
+        if(slo4done == true && slowstep < 5)
+        { slowstep = 5; StartCoroutine("slows5"); }
         }
         }
         }
         }
     else
-        slostarted = 0;
+        slowstep = 0;
     // The freeze ends through timings, which restores normal speed and clears timing.
     if(timing)
         StartCoroutine("timings");

@@ -56,7 +56,7 @@ public class Controlingamemenu58 : MonoBehaviour
 
 	public bool slo4done;
 
-	private int slowstage;
+	private int slowstep;
 
 	/// <summary>
 	/// Number of power-ups used in this play of the level. quick() allows more only while it is
@@ -695,37 +695,37 @@ public class Controlingamemenu58 : MonoBehaviour
 	{
 		if (Controlingamemenu58.slow)
 		{
-			if (slowstage < 1)
+			if (slowstep < 1)
 			{
-				slowstage = 1;
+				slowstep = 1;
 				StartCoroutine("slowss");
 			}
 			if (slo1done)
 			{
-				if (slowstage < 2)
+				if (slowstep < 2)
 				{
-					slowstage = 2;
+					slowstep = 2;
 					StartCoroutine("slows2");
 				}
 				if (slo2done)
 				{
-					if (slowstage < 3)
+					if (slowstep < 3)
 					{
-						slowstage = 3;
+						slowstep = 3;
 						StartCoroutine("slows3");
 					}
 					if (slo3done)
 					{
-						if (slowstage < 4)
+						if (slowstep < 4)
 						{
-							slowstage = 4;
+							slowstep = 4;
 							StartCoroutine("slows4");
 						}
 						if (slo4done)
 						{
-							if (slowstage < 5)
+							if (slowstep < 5)
 							{
-								slowstage = 5;
+								slowstep = 5;
 								StartCoroutine("slows5");
 							}
 						}
@@ -735,7 +735,7 @@ public class Controlingamemenu58 : MonoBehaviour
 		}
 		else
 		{
-			slowstage = 0;
+			slowstep = 0;
 		}
 		// The freeze ends inside timings(). That coroutine clears timing itself, either right away
 		// or after its short wait.

@@ -38,7 +38,7 @@ public static bool cheating;
     public bool slo3done = false;
     public bool slo4done = false;
 
-    private int slowstage = 0;
+    private int slowstep = 0;
 	
 	/// <summary>
 	/// Power-ups taken in this level. quick() refuses to open the power-up panel once this reaches
@@ -925,19 +925,19 @@ public void Update()
 {
 if(slow == true)
 	{
-		if(slowstage < 1) { slowstage = 1; StartCoroutine("slowss"); }
+		if(slowstep < 1) { slowstep = 1; StartCoroutine("slowss"); }
 	if(slo1done == true)
 	{
-		if(slowstage < 2) { slowstage = 2; StartCoroutine("slows2"); }
+		if(slowstep < 2) { slowstep = 2; StartCoroutine("slows2"); }
 		if(slo2done == true)
 		{
-			if(slowstage < 3) { slowstage = 3; StartCoroutine("slows3"); }
+			if(slowstep < 3) { slowstep = 3; StartCoroutine("slows3"); }
 			if(slo3done == true)
 			{
-				if(slowstage < 4) { slowstage = 4; StartCoroutine("slows4"); }
+				if(slowstep < 4) { slowstep = 4; StartCoroutine("slows4"); }
 				if(slo4done == true)
 				{
-					if(slowstage < 5) { slowstage = 5; StartCoroutine("slows5"); }
+					if(slowstep < 5) { slowstep = 5; StartCoroutine("slows5"); }
 				}
 			}
 		}
@@ -945,7 +945,7 @@ if(slow == true)
 	}
 else
 	{
-		slowstage = 0;
+		slowstep = 0;
 	}
 
 if(timing == true)

@@ -32,7 +32,7 @@ public bool slo2done = false;
 public bool slo3done = false;
 public bool slo4done = false;
 public static int used = 0;
-private int slowstarted = 0;
+private int slowstep = 0;
 
 	/// <summary>
 	/// Update starts each meter coroutine once while slow is set. Each stage starts
@@ -43,25 +43,25 @@ private int slowstarted = 0;
 	// The nesting is the ordering rule: slows2 runs only once slo1done is true, slows3 only once
 	// slo2done is true, and so on. Flattening these checks would light every stage at once.
 	if(slow == true){
-		if(slowstarted < 1){ slowstarted = 1; StartCoroutine("slowss"); }
+		if(slowstep < 1){ slowstep = 1; StartCoroutine("slowss"); }
 		
 		if(slo1done == true){
-			if(slowstarted < 2){ slowstarted = 2; StartCoroutine("slows2"); }
+			if(slowstep < 2){ slowstep = 2; StartCoroutine("slows2"); }
 	
 		if(slo2done == true){
-			if(slowstarted < 3){ slowstarted = 3; StartCoroutine("slows3"); }
+			if(slowstep < 3){ slowstep = 3; StartCoroutine("slows3"); }
 	
 		if(slo3done == true){
-			if(slowstarted < 4){ slowstarted = 4; StartCoroutine("slows4"); }
+			if(slowstep < 4){ slowstep = 4; StartCoroutine("slows4"); }
 	
 		if(slo4done == true){
-			if(slowstarted < 5){ slowstarted = 5; StartCoroutine("slows5"); }
+			if(slowstep < 5){ slowstep = 5; StartCoroutine("slows5"); }
 			}
 			}
 			}
 			}
 			}
-	if(slow == false){ slowstarted = 0; }
+	if(slow == false){ slowstep = 0; }
 	// timing is raised by timemachines and cleared by the timings coroutine, which restores normal
 	// speed.
 	if(timing == true){

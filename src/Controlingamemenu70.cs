@@ -27,7 +27,7 @@ public class Controlingamemenu70 : MonoBehaviour
 	public bool slo3done = false;
 	public bool slo4done = false;
 	public static int used = 0;
-	private int slowStarted = 0;
+	private int slowstep = 0;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
 	public static bool displaythegoal;
@@ -667,19 +667,19 @@ public class Controlingamemenu70 : MonoBehaviour
 
 	        if (slow == true)
 	        {     
-		        if (slowStarted < 1) { slowStarted = 1; StartCoroutine("slowss"); }
+		        if (slowstep < 1) { slowstep = 1; StartCoroutine("slowss"); }
 		        if (slo1done == true)
 		        {
-		        	if (slowStarted < 2) { slowStarted = 2; StartCoroutine("slows2"); }
+		        	if (slowstep < 2) { slowstep = 2; StartCoroutine("slows2"); }
 		        	if (slo2done == true)
 		        	{
-		        	    if (slowStarted < 3) { slowStarted = 3; StartCoroutine("slows3"); }
+		        	    if (slowstep < 3) { slowstep = 3; StartCoroutine("slows3"); }
 		        	    if (slo3done == true)
 		        	    {
-		        	        if (slowStarted < 4) { slowStarted = 4; StartCoroutine("slows4"); }
+		        	        if (slowstep < 4) { slowstep = 4; StartCoroutine("slows4"); }
 		        	        if (slo4done == true)
 		        	        {
-	                	        if (slowStarted < 5) { slowStarted = 5; StartCoroutine("slows5"); }
+	                	        if (slowstep < 5) { slowstep = 5; StartCoroutine("slows5"); }
 	                	    }
 		                 }
 		             }
@@ -805,7 +805,7 @@ public class Controlingamemenu70 : MonoBehaviour
             slo2done = false;
             slo3done = false;
             slo4done = false;
-            slowStarted = 0;
+            slowstep = 0;
             Destroys70.pauseable = true;
 	        Time.timeScale = 5f;
             if (Reload70.land == true)
@@ -844,7 +844,7 @@ public class Controlingamemenu70 : MonoBehaviour
             slo2done = false;
             slo3done = false;
             slo4done = false;
-            slowStarted = 0;
+            slowstep = 0;
             Destroys70.pauseable = true;
 	        Time.timeScale = 5f;
         }

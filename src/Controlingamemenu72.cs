@@ -27,7 +27,7 @@ public class Controlingamemenu72 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
-	private int slostarted = 0;
+	private int slowstep = 0;
 	public static int used = 0;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -767,19 +767,19 @@ public class Controlingamemenu72 : MonoBehaviour
 		// name starts a new instance on every call.
 		if(Controlingamemenu72.slow == true)
 				{
-					if(this.slostarted < 1) { this.slostarted = 1; this.StartCoroutine("slowss"); }
+					if(this.slowstep < 1) { this.slowstep = 1; this.StartCoroutine("slowss"); }
 					if(this.slo1done == true)
 							{
-								if(this.slostarted < 2) { this.slostarted = 2; this.StartCoroutine("slows2"); }
+								if(this.slowstep < 2) { this.slowstep = 2; this.StartCoroutine("slows2"); }
 								if(this.slo2done == true)
 										{
-											if(this.slostarted < 3) { this.slostarted = 3; this.StartCoroutine("slows3"); }
+											if(this.slowstep < 3) { this.slowstep = 3; this.StartCoroutine("slows3"); }
 											if(this.slo3done == true)
 													{
-														if(this.slostarted < 4) { this.slostarted = 4; this.StartCoroutine("slows4"); }
+														if(this.slowstep < 4) { this.slowstep = 4; this.StartCoroutine("slows4"); }
 														if(this.slo4done == true)
 																{
-																	if(this.slostarted < 5) { this.slostarted = 5; this.StartCoroutine("slows5"); }
+																	if(this.slowstep < 5) { this.slowstep = 5; this.StartCoroutine("slows5"); }
 																}
 													}
 										}
@@ -910,7 +910,7 @@ public class Controlingamemenu72 : MonoBehaviour
 						this.SlowIndicator1.Hide(true);
 						this.odestroybox.Hide(false);
 						this.edestroybox.Hide(true);
-						this.slostarted = 0;
+						this.slowstep = 0;
 						Controlingamemenu72.slow = false;
 						this.slo1done = false;
 						this.slo2done = false;
@@ -949,7 +949,7 @@ public class Controlingamemenu72 : MonoBehaviour
 						this.SlowIndicator1.Hide(true);
 						this.edestroybox.Hide(false);
 						this.odestroybox.Hide(true);
-						this.slostarted = 0;
+						this.slowstep = 0;
 						Controlingamemenu72.slow = false;
 						this.slo1done = false;
 						this.slo2done = false;

@@ -27,7 +27,7 @@ public class Controlingamemenu76 : MonoBehaviour {
 	public bool slo3done =false;
 	public bool slo4done =false;
 	public static int used=0;
-	private int slowstarted=0;
+	private int slowstep=0;
 	public UIButton ingamemenubackground;
 	public static bool rockon = false;
 	public static bool displaythegoal = false;
@@ -628,26 +628,26 @@ public class Controlingamemenu76 : MonoBehaviour {
 	public virtual void Update () {
 		if(slow==true)
 		{
-			if(slowstarted<1){slowstarted=1; StartCoroutine("slowss");}
+			if(slowstep<1){slowstep=1; StartCoroutine("slowss");}
 			if(slo1done==true)
 			{
-				if(slowstarted<2){slowstarted=2; StartCoroutine("slows2");}
+				if(slowstep<2){slowstep=2; StartCoroutine("slows2");}
 				if(slo2done==true)
 				{
-					if(slowstarted<3){slowstarted=3; StartCoroutine("slows3");}
+					if(slowstep<3){slowstep=3; StartCoroutine("slows3");}
 					if(slo3done==true)
 					{
-						if(slowstarted<4){slowstarted=4; StartCoroutine("slows4");}
+						if(slowstep<4){slowstep=4; StartCoroutine("slows4");}
 						if(slo4done == true)
 						{
-							if(slowstarted<5){slowstarted=5; StartCoroutine("slows5");}
+							if(slowstep<5){slowstep=5; StartCoroutine("slows5");}
 						}
 					}
 				}
 			}
 		}
 		else
-			slowstarted=0;
+			slowstep=0;
 		if(timing==true)
 		{
 			StartCoroutine("timings");

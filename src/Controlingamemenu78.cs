@@ -51,7 +51,7 @@ public class Controlingamemenu78 : MonoBehaviour
 
 	public bool slo4done;
 
-	private int slostage;
+	private int slowstep;
 
 	public static int used;
 
@@ -624,19 +624,19 @@ public class Controlingamemenu78 : MonoBehaviour
 	{
 		if (slow)
 		{
-			if (slostage < 1) { slostage = 1; StartCoroutine("slowss"); }
+			if (slowstep < 1) { slowstep = 1; StartCoroutine("slowss"); }
 			if (slo1done)
 			{
-				if (slostage < 2) { slostage = 2; StartCoroutine("slows2"); }
+				if (slowstep < 2) { slowstep = 2; StartCoroutine("slows2"); }
 				if (slo2done)
 				{
-					if (slostage < 3) { slostage = 3; StartCoroutine("slows3"); }
+					if (slowstep < 3) { slowstep = 3; StartCoroutine("slows3"); }
 					if (slo3done)
 					{
-						if (slostage < 4) { slostage = 4; StartCoroutine("slows4"); }
+						if (slowstep < 4) { slowstep = 4; StartCoroutine("slows4"); }
 						if (slo4done)
 						{
-							if (slostage < 5) { slostage = 5; StartCoroutine("slows5"); }
+							if (slowstep < 5) { slowstep = 5; StartCoroutine("slows5"); }
 						}
 					}
 				}
@@ -644,7 +644,7 @@ public class Controlingamemenu78 : MonoBehaviour
 		}
 		else
 		{
-			slostage = 0;
+			slowstep = 0;
 		}
 		if (timing)
 		{

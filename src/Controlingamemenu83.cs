@@ -26,7 +26,7 @@ public    bool  slo1done = false;
 public    bool  slo2done = false;
 public    bool  slo3done = false;
 public    bool  slo4done = false;
-private   int   slostarted = 0;
+private   int   slowstep = 0;
 /// <summary>
 /// Power-ups spent in this level; quick only opens the power-up panel while this is below 2, and it
 /// returns to 0 on every scene change made from this menu.
@@ -867,7 +867,7 @@ public    void slowmotions ()
        // The remaining count is saved after either branch, so it lasts across sessions. Each
        // power-up uses its own EasySave key.
        EasySave.saveInt(numbers.slownum, "calnenor/other/slowmo.tion");
-       slostarted = 0;
+       slowstep = 0;
 
 
 	   
@@ -985,22 +985,22 @@ public    void Update ()
 // sloNdone flag, which lets Update start the next stage; slows5 clears slow and every stage flag.
 if(Controlingamemenu83.slow==true)
 {
-if(slostarted<1){slostarted=1; StartCoroutine("slowss");}
+if(slowstep<1){slowstep=1; StartCoroutine("slowss");}
 
 if(slo1done==true)
 {
-if(slostarted<2){slostarted=2; StartCoroutine("slows2");}
+if(slowstep<2){slowstep=2; StartCoroutine("slows2");}
 
 if(slo2done==true)
 {
-if(slostarted<3){slostarted=3; StartCoroutine("slows3");}
+if(slowstep<3){slowstep=3; StartCoroutine("slows3");}
 if(slo3done==true)
 {
-if(slostarted<4){slostarted=4; StartCoroutine("slows4");}
+if(slowstep<4){slowstep=4; StartCoroutine("slows4");}
 
 if(slo4done==true)
 {
-if(slostarted<5){slostarted=5; StartCoroutine("slows5");}
+if(slowstep<5){slowstep=5; StartCoroutine("slows5");}
 }
 
 }}}}

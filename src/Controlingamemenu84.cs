@@ -33,7 +33,7 @@ public class Controlingamemenu84 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
-	private int slostarted;
+	private int slowstep;
 	/// <summary>
 	/// Number of power-ups spent in the current attempt. quick refuses to open when it is 2 or
 	/// more.
@@ -702,27 +702,27 @@ public class Controlingamemenu84 : MonoBehaviour
 	{
 	    if (!slow)
 	    {
-	    slostarted = 0;
+	    slowstep = 0;
 	    }
 	    if (slow)
 	    {
-        	 if (slostarted < 1) { StartCoroutine("slowss"); slostarted = 1; }
+        	 if (slowstep < 1) { StartCoroutine("slowss"); slowstep = 1; }
 		
 		if (slo1done)
 		{
-        	if (slostarted < 2) { StartCoroutine("slows2"); slostarted = 2; }
+        	if (slowstep < 2) { StartCoroutine("slows2"); slowstep = 2; }
 		
 		   	if (slo2done)
        	   	{
-              if (slostarted < 3) { StartCoroutine("slows3"); slostarted = 3; }
+              if (slowstep < 3) { StartCoroutine("slows3"); slowstep = 3; }
 			
 		    	   if (slo3done)
 			   	   {
-                if (slostarted < 4) { StartCoroutine("slows4"); slostarted = 4; }
+                if (slowstep < 4) { StartCoroutine("slows4"); slowstep = 4; }
 				
 				   	if (slo4done)
                 	{
-                    if (slostarted < 5) { StartCoroutine("slows5"); slostarted = 5; }
+                    if (slowstep < 5) { StartCoroutine("slows5"); slowstep = 5; }
 					}
 
 					}

@@ -37,7 +37,7 @@ public class Controlingamemenu85 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
-	private int sloStarted=0;
+	private int slowstep=0;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon=false;
@@ -605,22 +605,22 @@ public class Controlingamemenu85 : MonoBehaviour {
 		/// </summary>
 		public virtual void  Update (){
 			if(slow){
-				if(sloStarted<1){ sloStarted=1; StartCoroutine("slowss"); }
+				if(slowstep<1){ slowstep=1; StartCoroutine("slowss"); }
 				if(slo1done){
-					if(sloStarted<2){ sloStarted=2; StartCoroutine("slows2"); }
+					if(slowstep<2){ slowstep=2; StartCoroutine("slows2"); }
 					if(slo2done){
-						if(sloStarted<3){ sloStarted=3; StartCoroutine("slows3"); }
+						if(slowstep<3){ slowstep=3; StartCoroutine("slows3"); }
 						if(slo3done){
-							if(sloStarted<4){ sloStarted=4; StartCoroutine("slows4"); }
+							if(slowstep<4){ slowstep=4; StartCoroutine("slows4"); }
 							if(slo4done){
-								if(sloStarted<5){ sloStarted=5; StartCoroutine("slows5"); }
+								if(slowstep<5){ slowstep=5; StartCoroutine("slows5"); }
 							}
 						}
 					}
 				}
 			}
 			else{
-				sloStarted=0;
+				slowstep=0;
 			}
 			// While timing is set, each frame starts timings, which restores the time scale and
 			// clears timing.

@@ -29,7 +29,7 @@ public class Controlingamemenu87 : MonoBehaviour
     public bool slo2done;
     public bool slo3done;
     public bool slo4done;
-    private int slowstage;
+    private int slowstep;
     public static int used;
     public UIButton ingamemenubackground;
     public static bool rockon;
@@ -699,27 +699,27 @@ public class Controlingamemenu87 : MonoBehaviour
     {
         if (Controlingamemenu87.slow == true)
         {
-            if (slowstage < 1) { StartCoroutine("slowss"); slowstage = 1; }
+            if (slowstep < 1) { StartCoroutine("slowss"); slowstep = 1; }
             if (slo1done == true)
             {
-                if (slowstage < 2) { StartCoroutine("slows2"); slowstage = 2; }
+                if (slowstep < 2) { StartCoroutine("slows2"); slowstep = 2; }
                 if (slo2done == true)
                 {
-                    if (slowstage < 3) { StartCoroutine("slows3"); slowstage = 3; }
+                    if (slowstep < 3) { StartCoroutine("slows3"); slowstep = 3; }
                     if (slo3done == true)
                     {
-                        if (slowstage < 4) { StartCoroutine("slows4"); slowstage = 4; }
-                        if (slo4done == true && slowstage < 5)
+                        if (slowstep < 4) { StartCoroutine("slows4"); slowstep = 4; }
+                        if (slo4done == true && slowstep < 5)
                         {
                             StartCoroutine("slows5");
-                            slowstage = 5;
+                            slowstep = 5;
                         }
                     }
                 }
             }
         }
         else
-            slowstage = 0;
+            slowstep = 0;
 
         if (Controlingamemenu87.timing == true)
             StartCoroutine("timings");

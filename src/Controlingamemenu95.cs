@@ -45,13 +45,13 @@ public class Controlingamemenu95 : MonoBehaviour
     /// </summary>
     public static bool displaythegoal;
     public UIPanelManager panel;
-    private int sloStarted;
+    private int slowstep;
 
     private void startSlowStage(int stage, string routine)
     {
-        if (sloStarted < stage)
+        if (slowstep < stage)
         {
-            sloStarted = stage;
+            slowstep = stage;
             StartCoroutine(routine);
         }
     }
@@ -761,7 +761,7 @@ public class Controlingamemenu95 : MonoBehaviour
             }
         }
         else
-            sloStarted = 0;
+            slowstep = 0;
 
         // timings() ends freeze by setting timing false, which stops this from firing.
         if (timing)

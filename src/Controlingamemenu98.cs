@@ -26,7 +26,7 @@ public class Controlingamemenu98 : MonoBehaviour {
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
-	private int slostage;
+	private int slowstep;
 	public static int used;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -585,15 +585,15 @@ public class Controlingamemenu98 : MonoBehaviour {
 	/// </summary>
 	public void Update(){
 		if(slow==true){
-		if(slostage < 1){ slostage = 1; StartCoroutine("slowss"); }
+		if(slowstep < 1){ slowstep = 1; StartCoroutine("slowss"); }
 		if(slo1done == true){
-		if(slostage < 2){ slostage = 2; StartCoroutine("slows2"); }
+		if(slowstep < 2){ slowstep = 2; StartCoroutine("slows2"); }
 		if(slo2done == true){
-		if(slostage < 3){ slostage = 3; StartCoroutine("slows3"); }
+		if(slowstep < 3){ slowstep = 3; StartCoroutine("slows3"); }
 		if(slo3done == true){
-		if(slostage < 4){ slostage = 4; StartCoroutine("slows4"); }
+		if(slowstep < 4){ slowstep = 4; StartCoroutine("slows4"); }
 		if(slo4done == true){
-		if(slostage < 5){ slostage = 5; StartCoroutine("slows5"); }
+		if(slowstep < 5){ slowstep = 5; StartCoroutine("slows5"); }
 		}
 		}
 		}
@@ -702,7 +702,7 @@ public IEnumerator slows2(){
 		odestroybox.Hide(false);
 			edestroybox.Hide(true);
 			slow = false;
-			slostage = 0;
+			slowstep = 0;
 		slo1done = false;
 		slo2done = false;
 		slo3done = false;
@@ -721,7 +721,7 @@ public IEnumerator slows2(){
 		SlowMeterSegment2.Hide(true);
 		SlowMeterSegment1.Hide(true);
 			slow = false;
-			slostage = 0;
+			slowstep = 0;
 		slo1done = false;
 		slo2done = false;
 		slo3done = false;
@@ -742,7 +742,7 @@ public IEnumerator slows2(){
 			edestroybox.Hide(false);
 			odestroybox.Hide(true);
 			slow = false;
-			slostage = 0;
+			slowstep = 0;
 		slo1done = false;
 		slo2done = false;
 		slo3done = false;

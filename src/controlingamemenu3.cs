@@ -25,7 +25,7 @@ public class Controlingamemenu3 : MonoBehaviour
 	public bool slo2done;
 	public bool slo3done;
 	public bool slo4done;
-	private int slostarted;
+	private int slowstep;
 	public static int used = 0;
 	public UIButton ingamemenubackground;
 	public static bool rockon;
@@ -550,28 +550,28 @@ public class Controlingamemenu3 : MonoBehaviour
 	public void Update ()
 	{
 
-		// Update runs every frame, so slostarted makes sure each countdown step is started only
+		// Update runs every frame, so slowstep makes sure each countdown step is started only
 		// once per slow motion. The countdown moves on only as each slo*done flag turns
 		// true; every step waits one second of scaled time before setting its flag.
 		if (slow == true) {
-						if (slostarted < 1) { slostarted = 1; StartCoroutine ("slowss"); }
+						if (slowstep < 1) { slowstep = 1; StartCoroutine ("slowss"); }
 			if (slo1done == true)
 				{
-				if (slostarted < 2) { slostarted = 2; StartCoroutine ("slows2"); }
+				if (slowstep < 2) { slowstep = 2; StartCoroutine ("slows2"); }
 					if (slo2done == true)
 					{
-					if (slostarted < 3) { slostarted = 3; StartCoroutine ("slows3"); }
+					if (slowstep < 3) { slowstep = 3; StartCoroutine ("slows3"); }
 					if (slo3done == true)
 						{
-						if (slostarted < 4) { slostarted = 4; StartCoroutine ("slows4"); }
-						if (slo4done == true && slostarted < 5)
-							{ slostarted = 5; StartCoroutine ("slows5"); }
+						if (slowstep < 4) { slowstep = 4; StartCoroutine ("slows4"); }
+						if (slo4done == true && slowstep < 5)
+							{ slowstep = 5; StartCoroutine ("slows5"); }
 							}
 						}
 				}
 				}
 		else
-			slostarted = 0;
+			slowstep = 0;
 	if (timing == true)
 		StartCoroutine ("timings");
 	}
