@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using System.Security.Cryptography;
 
 public class Controlingamemenu98 : MonoBehaviour {
 	public UIButton musicons;

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// Handles the end of this level: when the stack touches the base it counts down, then judges

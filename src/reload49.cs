@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// Same flow as the level 48 handler, with wider star bands.

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// Handler for level 5; on a win it unlocks level 6, and replays after the first win earn less

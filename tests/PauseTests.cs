@@ -36,7 +36,7 @@ namespace Tests
 			Assert.Equal((null, 5f, true), (Session.Panel, Time.timeScale, Background.IsHidden()));
 		}
 
-		// Level 41's checks stood in backoption before a mend; they belong to optionss.
+		// Level 41 runs these checks in optionss, as the other levels do.
 		[Theory]
 		[InlineData(40, false, false)]
 		[InlineData(41, true, true)]
@@ -90,7 +90,7 @@ namespace Tests
 			Assert.Equal("1", Session.Control<UIButton>("destroybox").Text);
 		}
 
-		// Level 91's gate read level 90's counter before a mend.
+		// Level 91's gate reads level 91's own counter.
 		[Theory]
 		[InlineData(50)]
 		[InlineData(91)]
@@ -114,8 +114,8 @@ namespace Tests
 			Assert.Equal(("pause menu", 1), (Session.Panel, numbers.cheatnum));
 		}
 
-		// Levels 3, 24, 39, 75, 98, 103 and 110 saved the counts under a wrong key, and level 62 did
-		// not save the cheat, before a mend.
+		// Levels 3, 24, 39, 75, 98, 103 and 110 save the counts under the keys that loadgame reads, and
+		// level 62 saves the cheat too.
 		[Theory]
 		[InlineData(3)]
 		[InlineData(24)]
@@ -136,8 +136,7 @@ namespace Tests
 			Assert.Equal((1, 1, 1), (numbers.slownum, numbers.timenum, numbers.cheatnum));
 		}
 
-		// Level 75 primed its own goal flags instead of level 76's before a mend. Its win, the 12th of
-		// stage 5, opens stage 6.
+		// Level 75's nextlevel primes level 76's goal flags. Its win, the 12th of stage 5, opens stage 6.
 		[Fact]
 		public void Level75NextLevelOpensLevel76OnItsGoalPanel()
 		{
