@@ -71,20 +71,20 @@ namespace Tests
 			string o = Play(s, n);
 			Assert.True(Session.Panel == null, o);
 			o += s.Run("wait 1", "tap piece1");
-			Assert.True(Get<int>("Destroythings" + n, "destroynum") == 1, o);
+			Assert.True(Session.Get<int>("Destroythings" + n, "destroynum") == 1, o);
 			o += s.Run("land 60", "wait 4");
 			Assert.True(Session.Panel == "win menu", o);
 			Assert.DoesNotContain("error", o);
 			using var r = s.Restart();
 			if (n < 15)
-				Assert.True(Get<bool>("Gameunlock", "level" + (n + 1) + "unlock"));
+				Assert.True(Session.Get<bool>("Gameunlock", "level" + (n + 1) + "unlock"));
 			else if (n == 15)
 				Assert.True(Gameunlock.level15finish);
 			else
 			{
-				Assert.True(Get<bool>("Gameunlock", "done" + n));
-				Assert.True(Get<bool>("Gameunlock", "plus" + n));
-				Assert.Equal(1, Get<int>("Gameunlock", "numstag" + ((n - 1) / 15 + 1)));
+				Assert.True(Session.Get<bool>("Gameunlock", "done" + n));
+				Assert.True(Session.Get<bool>("Gameunlock", "plus" + n));
+				Assert.Equal(1, Session.Get<int>("Gameunlock", "numstag" + ((n - 1) / 15 + 1)));
 			}
 			Assert.Single(Ranks(n));
 			Assert.True(score.CurrentScore > 0);
@@ -164,16 +164,13 @@ namespace Tests
 			s.Run("wait 1");
 			for (int i = 1; i <= pieces; i++)
 				s.Run("tap piece" + i);
-			Assert.Equal(pieces, Get<int>("Destroythings" + n, "destroynum"));
+			Assert.Equal(pieces, Session.Get<int>("Destroythings" + n, "destroynum"));
 			s.Run("land 60", "wait 4");
 			Assert.Equal("win menu", Session.Panel);
 			using var r = s.Restart();
 			return (score.CurrentScore, string.Concat(Ranks(n)));
 		}
 
-		private static int[] Ranks(int n) => new[] { 1, 2, 3 }.Where(k => Get<bool>("RankProgress", "rank" + k + "lvl" + n)).ToArray();
-
-		private static T Get<T>(string type, string field) =>
-			(T)typeof(loadgame).Assembly.GetType(type).GetField(field).GetValue(null);
+		private static int[] Ranks(int n) => new[] { 1, 2, 3 }.Where(k => Session.Get<bool>("RankProgress", "rank" + k + "lvl" + n)).ToArray();
 	}
 }

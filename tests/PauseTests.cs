@@ -187,7 +187,7 @@ namespace Tests
 			s.Run("click " + quick, "click slowmotions", "wait 2", "land 40");
 			Assert.Equal("lost menu", Session.Panel);
 			s.Run("click playagain", "wait 0.1");
-			Assert.Equal((n, false), (Player.LoadedLevel, (bool)Host.Scenes.Find("Controlingamemenu" + n).GetField("slow").GetValue(null)));
+			Assert.Equal((n, false), (Player.LoadedLevel, Session.Get<bool>("Controlingamemenu" + n, "slow")));
 		}
 
 		// The panel opened again through powerupss does not offer a spent power-up, and the count stays at zero.
@@ -214,7 +214,7 @@ namespace Tests
 			using var s = Play(n, ("calnenor/other/sou.nd", false), ("calnenor/other/slowmo.tion", 1));
 			s.Run("key escape", "click powerupss", "click slowmotions", "tap piece1", "wait 0.1");
 			Assert.NotNull(Piece(1));
-			Assert.Equal(0, (int)Host.Scenes.Find("Destroythings" + n).GetField("destroynum").GetValue(null));
+			Assert.Equal(0, Session.Get<int>("Destroythings" + n, "destroynum"));
 		}
 
 		// Levels 2-9 and 13 open on "help" and bring in "primary goals" later; once confirmed, it stays away.

@@ -73,6 +73,10 @@ namespace Tests
 			return Array.Find(names, m => menu.GetMethod(m, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) != null);
 		}
 
+		/// <summary>A static field of one of the game's classes.</summary>
+		public static T Get<T>(string type, string field) =>
+			(T)typeof(loadgame).Assembly.GetType(type).GetField(field).GetValue(null);
+
 		/// <summary>Level n's handler that dismisses its goal panel.</summary>
 		public static string GoalOk(int n) => MenuHandler(n, "oks", "ConfirmGoal", "AcknowledgeGoal", "OnOkPressed");
 
