@@ -270,8 +270,8 @@ public class Controlingamemenu105 : MonoBehaviour
   }
 
   /// <summary>
-  /// The next level opens only when numstag7 is above 11, and the help panel shows when it is below
-  /// 11. At exactly 11 neither branch runs and the button does nothing.
+  /// The next level opens only when numstag7 is above 11, and the help panel shows when it is 11
+  /// or below.
   /// </summary>
   public virtual void nextlevel()
   {
@@ -315,7 +315,7 @@ public class Controlingamemenu105 : MonoBehaviour
       }
     }
 
-    else if (Gameunlock.numstag7 < 11)
+    else if (Gameunlock.numstag7 <= 11)
     {
       if (gamesoundmanager.soundon)
       {

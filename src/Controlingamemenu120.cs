@@ -246,8 +246,7 @@ public void playagain()
 	
 public void nextlevel()
 	{
-	// Values above 11 load the next level and values below 11 show the help panel. A value of
-	// exactly 11 matches neither branch, so the button does nothing.
+	// Values above 11 load the next level and values of 11 or below show the help panel.
 	if(Gameunlock.numstag8>11)
 		{
 		if(gamesoundmanager.soundon){
@@ -282,7 +281,7 @@ public void nextlevel()
 		Application.LoadLevel(120);
 		Time.timeScale = 5;}
 		}
-	else if(Gameunlock.numstag8<11)
+	else if(Gameunlock.numstag8<=11)
 		{
 		if(gamesoundmanager.soundon){
 		audio.PlayOneShot(click);

@@ -231,8 +231,7 @@ public class Controlingamemenu30 : MonoBehaviour
 
 	public void nextlevel()
 	{
-		// The next level opens only above 11; at 11 or below the help panel is shown, except at
-		// exactly 11, which matches neither branch and does nothing.
+		// The next level opens only above 11; at 11 or below the help panel is shown.
 		if (Gameunlock.numstag2 > 11)
 		{
 			if (gamesoundmanager.soundon)
@@ -271,7 +270,7 @@ public class Controlingamemenu30 : MonoBehaviour
 				Time.timeScale = 5f;
 			}
 		}
-		else if (Gameunlock.numstag2 < 11)
+		else if (Gameunlock.numstag2 <= 11)
 		{
 			if (gamesoundmanager.soundon)
 			{

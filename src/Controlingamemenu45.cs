@@ -225,8 +225,8 @@ public class Controlingamemenu45 : MonoBehaviour {
 	}
 	
 	public void nextlevel () {
-		// Moves on only when `Gameunlock.numstag3` is above 11. Below 11, the help panel is shown
-		// instead. At exactly 11, neither branch runs and the button does nothing.
+		// Moves on only when `Gameunlock.numstag3` is above 11. At 11 or below, the help panel is
+		// shown instead.
 		if (Gameunlock.numstag3 > 11) {
 			if (gamesoundmanager.soundon == true) {
 				Destroythings45.ispressed = false;
@@ -262,7 +262,7 @@ public class Controlingamemenu45 : MonoBehaviour {
 				Time.timeScale = 5;
 			}
 		}
-		else if (Gameunlock.numstag3 < 11) {
+		else if (Gameunlock.numstag3 <= 11) {
 			if (gamesoundmanager.soundon == true) {
 				audio.PlayOneShot (click);
 				panel.BringIn ("help");

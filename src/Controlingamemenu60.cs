@@ -330,8 +330,7 @@ if(gamesoundmanager.soundon == false)
 
 /// <summary>
 /// Moves on to level 61 only when Gameunlock.numstag4 is above 11. It primes level 61's static goal
-/// flags so that level opens on its goal panel. Below 11 it shows the help panel instead. Exactly
-/// 11 matches neither branch, so nothing happens.
+/// flags so that level opens on its goal panel. At 11 or below it shows the help panel instead.
 /// </summary>
 public void nextlevel()
 {
@@ -379,7 +378,7 @@ if(gamesoundmanager.soundon == false)
 		Time.timeScale = 5;
 }
 }
-if(Gameunlock.numstag4 < 11)
+if(Gameunlock.numstag4 <= 11)
 {
 if(gamesoundmanager.soundon == true)
 {

@@ -298,8 +298,8 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// The next stage opens only when Gameunlock.numstag5 is above 11. Below 11, the help panel is
-    /// shown. At exactly 11, neither branch runs and nothing happens.
+    /// The next stage opens only when Gameunlock.numstag5 is above 11. At 11 or below, the help
+    /// panel is shown.
     /// </summary>
     public virtual void  nextlevel()
     {
@@ -347,7 +347,7 @@ public class Controlingamemenu75 : UnityEngine.MonoBehaviour
         else
         {
             {
-                var locked = Gameunlock.numstag5 < 11;
+                var locked = Gameunlock.numstag5 <= 11;
                 if (locked)
                 {
                     if (gamesoundmanager.soundon)

@@ -273,8 +273,8 @@ Time.timeScale = 5;
 
 
 /// <summary>
-/// The next level opens only when Gameunlock.numstag6 is above 11. Below 11 the help panel is shown
-/// instead, and exactly 11 does nothing.
+/// The next level opens only when Gameunlock.numstag6 is above 11. At 11 or below the help panel is
+/// shown instead.
 /// </summary>
 public virtual void nextlevel() {
 
@@ -320,7 +320,7 @@ Time.timeScale = 5;
 
 }
 
-else if(Gameunlock.numstag6 < 11){
+else if(Gameunlock.numstag6 <= 11){
 
 if(gamesoundmanager.soundon){
 audio.PlayOneShot(click);

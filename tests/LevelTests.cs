@@ -61,6 +61,25 @@ namespace Tests
 			Assert.Equal(next, Player.LoadedLevel);
 		}
 
+		// A stage's last level won as the stage's 11th win: its next level shows the help panel and stays put.
+		[Theory]
+		[InlineData(30)]
+		[InlineData(45)]
+		[InlineData(60)]
+		[InlineData(75)]
+		[InlineData(90)]
+		[InlineData(105)]
+		[InlineData(120)]
+		public void NextLevelWithElevenStageWinsShowsHelp(int n)
+		{
+			using var s = new Session(("calnenor/numstag." + ((n - 1) / 15 + 1), 10));
+			Play(s, n);
+			s.Run("land 60", "wait 4");
+			Assert.Equal(11, Session.Get<int>("Gameunlock", "numstag" + ((n - 1) / 15 + 1)));
+			s.Run("click nextlevel");
+			Assert.Equal(("help", n), (Session.Panel, Player.LoadedLevel));
+		}
+
 		public static IEnumerable<object[]> Levels => Enumerable.Range(1, 120).Select(n => new object[] { n });
 
 		[Theory]
