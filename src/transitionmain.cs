@@ -7,17 +7,17 @@ public class transitionmain : MonoBehaviour
 {
 	public UIPanelManager panel;
 
-	public virtual void Start()
+	public virtual IEnumerator Start()
 	{
-		// Both panels are brought in during this Start call. The coroutine runs on its own, so the
-		// main menu does not wait for it.
+		// Start runs as a coroutine: the logo stays in front until WaitTenSeconds ends, then the
+		// main menu comes in.
 		panel.BringIn("logo");
-		StartCoroutine_Auto(WaitTenSeconds());
+		yield return StartCoroutine_Auto(WaitTenSeconds());
 		panel.BringIn("Main menu");
 	}
 
 	/// <summary>
-	/// Only waits ten seconds. Nothing after the wait and nothing outside depends on it finishing.
+	/// Waits ten seconds (game time); Start waits for it before it brings in the main menu.
 	/// </summary>
 	public virtual IEnumerator WaitTenSeconds()
 	{

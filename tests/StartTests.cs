@@ -12,6 +12,8 @@ namespace Tests
 				("calnenor/other/sco.re", 7), ("calnenor/other/slowmo.tion", 2), ("calnenor/other/free.ze", 3),
 				("calnenor/other/cheat.er", 4), ("calnenor/other/mus.ic", false), ("calnenor/numstag.2", 5));
 			Assert.Contains("panel logo", s.Boot);
+			Assert.Equal("logo", Session.Panel);
+			s.Run("wait 10");
 			Assert.Equal("Main menu", Session.Panel);
 			Assert.True(Gameunlock.level2unlock);
 			Assert.False(Gameunlock.level3unlock);
