@@ -214,10 +214,10 @@ public class Reload12 : UnityEngine.MonoBehaviour
                 }
                 else
                 {
-                    // Replays use tighter bands, 0–4 destroyed for three stars, 5 for two and 6–7
-                    // for one, and the reward drops to 1 point with the one-point label. For
-                    // example, 3 destroyed on a replay keeps three stars and adds 1.
-                    if (Destroythings12.destroynum < 5)
+                    // Replays use the first-clear bands, but the reward drops to 1 point with the
+                    // one-point label. For example, 3 destroyed on a replay keeps three stars and
+                    // adds 1.
+                    if (Destroythings12.destroynum < 6)
                     {
                         if (!RankProgress.rank3lvl12)
                         {
@@ -238,7 +238,7 @@ public class Reload12 : UnityEngine.MonoBehaviour
                             score1.Hide(false);
                         }
                     }
-                    if ((Destroythings12.destroynum < 6)&&(Destroythings12.destroynum > 4))
+                    if ((Destroythings12.destroynum < 7)&&(Destroythings12.destroynum > 5))
                     {
                         if (!RankProgress.rank3lvl12 && !RankProgress.rank1lvl12)
                         {
@@ -262,7 +262,7 @@ public class Reload12 : UnityEngine.MonoBehaviour
                             star2win.Hide(false);
                         }
                     }
-                    if ((Destroythings12.destroynum < 8)&&(Destroythings12.destroynum > 5))
+                    if ((Destroythings12.destroynum < 8)&&(Destroythings12.destroynum > 6))
                     {
                         if ((!RankProgress.rank3lvl12)&&(!RankProgress.rank2lvl12))
                         {

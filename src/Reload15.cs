@@ -199,9 +199,8 @@ public class Reload15 : MonoBehaviour
 				}
 				else
 				{
-					// Replay bands are wider than first-clear bands: below 5 for three stars
-					// against below 3.
-					if (Destroythings15.destroynum < 5)
+					// Replays use the first-clear bands; each matched block adds 1.
+					if (Destroythings15.destroynum < 3)
 					if ( !RankProgress.rank3lvl15 )
 					{
 						RankProgress.rank3lvl15 = true;
@@ -220,7 +219,7 @@ public class Reload15 : MonoBehaviour
 						star3win.Hide(false);
 						score1.Hide(false);
 					}
-					if(Destroythings15.destroynum < 6 && Destroythings15.destroynum > 4)
+					if(Destroythings15.destroynum < 4 && Destroythings15.destroynum > 2)
 					{
 						if(!RankProgress.rank3lvl15 && !RankProgress.rank1lvl15 )
 						{
@@ -244,8 +243,8 @@ public class Reload15 : MonoBehaviour
 							star2win.Hide (false);
 						}
 					}
-					// For 6 and 7 on a replay, no earlier band matches, so only this one adds 1.
-					if(Destroythings15.destroynum < 8 && Destroythings15.destroynum > 5)
+					// For 4 to 7 on a replay, no earlier band matches, so only this one adds 1.
+					if(Destroythings15.destroynum < 8 && Destroythings15.destroynum > 3)
 					{
 						if(!RankProgress.rank3lvl15 && !RankProgress.rank2lvl15)
 						{

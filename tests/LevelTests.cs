@@ -135,6 +135,15 @@ namespace Tests
 			Assert.Equal((1, "3"), Win(5, 0, ("calnenor/level5.f", true), ("calnenor/rank/rank" + stored + ".lvl5", true)));
 		}
 
+		// A replay with no stored rank pays 1 and saves the rank that the first-clear bands give that piece count.
+		[Theory]
+		[InlineData(15, 3, "2")]
+		[InlineData(12, 5, "3")]
+		public void AReplayIsRatedByTheFirstClearBands(int n, int pieces, string rank)
+		{
+			Assert.Equal((1, rank), Win(n, pieces, ("calnenor/level" + n + ".f", true)));
+		}
+
 		// The piece count just past the 2-star band earns one star.
 		[Theory]
 		[InlineData(17, 5)]
